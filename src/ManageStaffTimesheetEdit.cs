@@ -1,0 +1,169 @@
+using log4net;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace PriroZa
+{
+    internal partial class ManageStaffTimesheetEdit : Form
+    {
+        //Private Variables
+        internal int staff_timesheet_id = 0;
+        internal int staff_id = 0;
+        internal string staff_fullname;
+        internal string startStation;
+        internal bool saved = false;
+        DateTime? start = null;
+        DateTime? end = null;
+        //Constructors
+        private static readonly ILog _log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        public ManageStaffTimesheetEdit(int instaff_timesheet_id, int instaff_id, string instaff_fullname, string instartStation)
+        {
+            _log.Debug(".ManageStaffTimesheetEdit()");
+            staff_timesheet_id = instaff_timesheet_id;
+            staff_id = instaff_id;
+            staff_fullname = instaff_fullname;
+            if (string.IsNullOrEmpty(instartStation))
+            {
+                startStation = "0";
+            }
+            else
+            {
+                startStation = instartStation;
+            }
+            InitializeComponent();
+        }
+        //Runtime UI Procedures
+        private void ManageStaffTimesheetEdit_Load(object sender, EventArgs e)
+        {
+            _log.Debug(".ManageStaffTimesheetEdit_Load(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
+            lblStaff.Text = staff_fullname;
+            // The date can only be today or one of the previous seven days.
+            datDate.MaxDate = DateTime.Now;
+            datDate.MinDate = DateTime.Now.AddDays(-7);
+            datDate.Value = DateTime.Now;
+            // The designer caps these pickers at fixed dates. Raising MaxDate first keeps the
+            // Value assignments below within range.
+            datStart.MaxDate = DateTime.Now.AddYears(1);
+            datEnd.MaxDate = DateTime.Now.AddYears(1);
+            datStart.Value = datStart.Value.AddMilliseconds(datStart.Value.Millisecond * -1);
+            datEnd.Value = datEnd.Value.AddMilliseconds(datEnd.Value.Millisecond * -1);
+            // Bind Combo Data
+            cboStation.DataSource = DAL.Stations.GetStationsWithNull(Main.session_id, false);
+            cboStation.DisplayMember = "display";
+            cboStation.ValueMember = "value";
+            if (staff_timesheet_id == 0)
+            {
+                // Add Mode
+                materialHeader.ValuesPrimary.Heading = "Add Timesheet";
+                datStart.Checked = true;
+                datEnd.Checked = false;
+                // FindStringExact matches the display text and returns -1 when nothing matches,
+                // which leaves no station selected.
+                cboStation.SelectedIndex = cboStation.FindStringExact(startStation);
+                lblMaterialLastModified.Visible = false;
+            }
+            else
+            {
+                // Edit Mode
+                materialHeader.ValuesPrimary.Heading = "Edit Timesheet";
+                DataRow dr = DAL.StaffTimesheet.GetByID(staff_timesheet_id);
+                cboStation.SelectedIndex = cboStation.FindStringExact(dr["station_no"].ToString());
+                // An empty stored time leaves the picker unchecked, so the entry follows the
+                // session.
+                if (string.IsNullOrEmpty(dr["startDateTime"].ToString()))
+                {
+                    datStart.Checked = false;
+                }
+                else
+                {
+                    datStart.Value = DateTime.Parse(dr["startDateTime"].ToString());
+                }
+                if (string.IsNullOrEmpty(dr["endDateTime"].ToString()))
+                {
+                    datEnd.Checked = false;
+                }
+                else
+                {
+                    datEnd.Value = DateTime.Parse(dr["endDateTime"].ToString());
+                }
+                lblMaterialLastModified.Text = dr["modified_datetime"].ToString();
+                lblMaterialLastModified.Visible = true;
+            }
+            cboStation.Focus();
+        }
+        /// <summary>
+        /// Sets the start and end fields that the save handler passes to Add or Edit, so it must
+        /// run before either. An unchecked picker gives null, meaning the entry follows the
+        /// session.
+        /// </summary>
+        private bool ValidateForm()
+        {
+            DateTime date = datDate.Value;
+            if (datStart.Checked == true)
+            {
+                start = datStart.Value;
+                // Only hour and minute come from the time picker; the day comes from datDate and
+                // seconds are zeroed. Example: date 12 March with a picker value of 09:30:45 gives
+                // 12 March 09:30:00. Both times use the same day, so an entry running past
+                // midnight fails the order check.
+                start = new DateTime(date.Year, date.Month, date.Day, start.Value.Hour, start.Value.Minute, 0);
+            }
+            else
+            {
+                start = null;
+            }
+            if (datEnd.Checked == true)
+            {
+                end = datEnd.Value;
+                end = new DateTime(date.Year, date.Month, date.Day, end.Value.Hour, end.Value.Minute, 0);
+            }
+            else
+            {
+                end = null;
+            }
+            // The order check runs only when both times are set, since a null side follows the
+            // session.
+            if ((datStart.Checked == true) & (datEnd.Checked == true) && (start >= end))
+            {
+                COM.UI.ShowMessageBox("Start Time must be before End Time.", "Invalid Start Time", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            // Check for existing Timesheet
+            if (DAL.StaffTimesheet.ExistsByStartEnd(staff_timesheet_id, staff_id, start, end))
+            {
+                COM.UI.ShowMessageBox("A timesheet entry already exists between the Start Time and End Time. Edit the conflicting Timesheet entry first, then try again.", "Timesheet Conflict", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+            return true;
+        }
+        //Home UI Procedures
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            _log.Debug(".btnSave_Click(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
+            if (ValidateForm() == false)
+            {
+                return;
+            }
+            if (staff_timesheet_id == 0)
+            {
+                // Add
+                staff_timesheet_id = DAL.StaffTimesheet.Add(staff_id, Main.session_id, byte.Parse(cboStation.SelectedValue.ToString()), start, end, false);
+            }
+            else
+            {
+                // Edit
+                DAL.StaffTimesheet.Edit(staff_id, byte.Parse(cboStation.SelectedValue.ToString()), start, end, staff_timesheet_id, false);
+            }
+            // Set only after Add or Edit has returned. Cancel leaves it false.
+            saved = true;
+            Dispose();
+        }
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            _log.Debug(".btnCancel_Click(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
+            saved = false;
+            Dispose();
+        }
+    }
+}
