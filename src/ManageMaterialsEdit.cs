@@ -177,7 +177,7 @@ namespace PriroZa
             {
                 case 0: updateImage = (checksumOLD != COM.Globals.CheckSumImage(imgMaterial.Image)); break;
                 default:
-                    string SaveLocation = "C:/TELVIDOR/Materials/";
+                    string SaveLocation = COM.Globals.MaterialsFolder + "/";
                     if (!System.IO.Directory.Exists(SaveLocation))
                     {
                         System.IO.Directory.CreateDirectory(SaveLocation);

@@ -276,7 +276,7 @@ namespace PriroZa.COM {
             // Before initialization, the count wraps to zero at the threshold, so no refresh
             // happens.
             if (!initialized) {
-                if (_idlecount >= Settings.scanneridle) {
+                if (_idlecount >= PriroZa.Settings.scanneridle) {
                     _idlecount = 0;
                     return;
                 }
@@ -286,7 +286,7 @@ namespace PriroZa.COM {
             // The count is not reset here. Once it reaches Settings.scanneridle, RefreshButtons
             // runs on every one-second tick until ResetIdleTimer is called. Elapsed is raised on a
             // thread-pool thread.
-            if (_idlecount >= Settings.scanneridle) {
+            if (_idlecount >= PriroZa.Settings.scanneridle) {
                 parent.RefreshButtons();
             }
         }

@@ -60,6 +60,23 @@ namespace PriroZa.COM
         }
     }
 
+    /// <summary>
+    /// A station of a line. ToString shows the line name and the station number, so that is what
+    /// list controls display.
+    /// </summary>
+    internal class StationList
+    {
+        internal int id;
+        internal int station_no;
+        internal int line_no;
+        internal string line_name;
+
+        public override string ToString()
+        {
+            return string.Format("{0} - Station {1}", line_name, station_no);
+        }
+    }
+
     internal class LineList
     {
         public int id;

@@ -42,7 +42,7 @@ namespace PriroZa.DAL
             try
             {
                 DataTable tb = new DataTable("Result");
-                using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
                 {
                     using (SqlCommand cmd = new SqlCommand(sql))
                     {
@@ -66,6 +66,64 @@ namespace PriroZa.DAL
             } // try
         } // getDataTable	
 
+        /// <summary>
+        /// GetDataTable for SQL that takes its values as parameters.
+        /// </summary>
+        public static DataTable GetDataTable(string sql, params SqlParameter[] parameters)
+        {
+            try
+            {
+                DataTable tb = new DataTable("Result");
+                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
+                {
+                    cmd.Parameters.AddRange(parameters);
+                    conn.Open();
+                    using (SqlDataReader dr = cmd.ExecuteReader())
+                    {
+                        tb.Load(dr);
+                    }
+                }
+                return tb;
+            }
+            catch (Exception ex)
+            {
+                _log.Fatal(".GetDataTable(sql:" + sql + ")", ex);
+                UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Runs SQL that takes its values as parameters and returns the first column of the first
+        /// row, or null when there is none. On failure the error is logged and shown, and null is
+        /// returned.
+        /// </summary>
+        public static object ExecuteScalar(string sql, params SqlParameter[] parameters)
+        {
+            try
+            {
+                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
+                using (SqlCommand cmd = new SqlCommand(sql, conn))
+                {
+                    cmd.Parameters.AddRange(parameters);
+                    conn.Open();
+                    return cmd.ExecuteScalar();
+                }
+            }
+            catch (Exception ex)
+            {
+                _log.Fatal(".ExecuteScalar(sql:" + sql + ")", ex);
+                UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return null;
+            }
+        }
+
+        internal static SqlParameter Param(string name, SqlDbType type, object value)
+        {
+            return new SqlParameter(name, type) { Value = value ?? DBNull.Value };
+        }
+
         public static DataSet GetDataset(string sql)
         {
             try
@@ -74,7 +132,7 @@ namespace PriroZa.DAL
                 // A single table named "Result" is created up front, so the data is always at
                 // Tables[0].
                 ds.Tables.Add("Result");
-                using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
                 {
                     using (SqlCommand cmd = new SqlCommand(sql))
                     {
@@ -99,7 +157,7 @@ namespace PriroZa.DAL
 
         public static string ExecuteSQL(string sql)
         {
-            using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 try
                 {
@@ -124,7 +182,7 @@ namespace PriroZa.DAL
 
         public static string ExecuteScalarStr(string sql)
         {
-            using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 try
                 {
@@ -157,7 +215,7 @@ namespace PriroZa.DAL
 
         public static int ExecuteScalarInt(string sql)
         {
-            using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 try
                 {
@@ -186,7 +244,7 @@ namespace PriroZa.DAL
         /// </summary>
         public static int ExecuteScalarIntSafe(string sql)
         {
-            using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 try
                 {
@@ -213,7 +271,7 @@ namespace PriroZa.DAL
 
         public static bool ExecuteScalarBool(string sql)
         {
-            using (SqlConnection conn = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 try
                 {

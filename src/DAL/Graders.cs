@@ -333,14 +333,14 @@ namespace PriroZa.DAL
         {
             _log.Debug(".UpdateRFIDEnabledFlag(graderid:" + graderid.ToString() + ",rfidEnabled:" + rfidEnabled.ToString() + ")");
             string SQL = string.Format(
-                @"UPDATE g SET rfid = " + (rfidEnabled ? "1" : "0") + "FROM graders g WHERE g.grader_id = {0}", graderid, Main.session_id);
+                @"UPDATE g SET rfid = " + (rfidEnabled ? "1" : "0") + "FROM graders g INNER JOIN vwGraders v ON g.grader_id = v.grader_id WHERE g.network_id = {0} AND v.session_id = {1}", graderid, Main.session_id);
             Data.ExecuteSQL(SQL);
         }
 
         internal static bool isGraderRFIDEnabled(int graderid)
         {
             string SQL = string.Format(
-                @"SELECT top 1 cast(rfid as int)FROM graders g WHERE g.grader_id = {0}", graderid, Main.session_id);
+                @"SELECT top 1 cast(rfid as int)FROM vwGraders g WHERE g.network_id = {0} AND g.session_id = {1}", graderid, Main.session_id);
             int ret = Data.ExecuteScalarInt(SQL);
             // Only a stored value of 1 counts as enabled.
             if (ret == 1)
@@ -385,6 +385,35 @@ namespace PriroZa.DAL
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Stores one production record of a grader (an XST answer). It is kept only when the
+        /// grader belongs to the session, has had its stats cleared in it, and the same record
+        /// (grader and its time stamp) is not stored yet. The pack instruction's block comes from
+        /// the group set on the grader. Returns true when the record was stored.
+        /// </summary>
+        internal static bool AddProductionLog(int session_id, int network_id, DateTime recorded, int pack_library_id, int units, decimal weight, decimal waste, string tag)
+        {
+            _log.Debug(".AddProductionLog(network_id:" + network_id + ",recorded:" + recorded + ",pack_library_id:" + pack_library_id + ",units:" + units + ")");
+            object stored = Data.ExecuteScalar(
+@"INSERT INTO dbo.logs (session_id, network_id, station_no, pack_library_id, block_id, units, weight, waste, tag, recorded, log_datetime, cleared)
+  SELECT v.session_id, v.network_id, v.station_no, @pack_library_id,
+         (SELECT MAX(gi.block_id) FROM dbo.group_instructions gi WHERE gi.group_id = v.current_group_id AND gi.instruction_id = @pack_library_id),
+         @units, @weight, @waste, @tag, @recorded, GETDATE(), 0
+  FROM vwGraders v
+  WHERE v.session_id = @session_id AND v.network_id = @network_id AND v.clearedDateTime IS NOT NULL
+    AND NOT EXISTS (SELECT 1 FROM dbo.logs l WHERE l.session_id = @session_id AND l.network_id = @network_id AND l.recorded = @recorded);
+  SELECT COUNT(*) FROM dbo.logs WHERE session_id = @session_id AND network_id = @network_id AND recorded = @recorded",
+                Data.Param("@session_id", SqlDbType.Int, session_id),
+                Data.Param("@network_id", SqlDbType.SmallInt, network_id),
+                Data.Param("@pack_library_id", SqlDbType.Int, pack_library_id),
+                Data.Param("@units", SqlDbType.Int, units),
+                new SqlParameter("@weight", SqlDbType.Decimal) { Precision = 8, Scale = 3, Value = weight },
+                new SqlParameter("@waste", SqlDbType.Decimal) { Precision = 8, Scale = 3, Value = waste },
+                Data.Param("@tag", SqlDbType.VarChar, tag),
+                Data.Param("@recorded", SqlDbType.DateTime, recorded));
+            return stored != null && stored != DBNull.Value && Convert.ToInt32(stored) > 0;
         }
 
         internal static void UpdateGraderField(int network_id, string field, string value, FieldType type)

@@ -312,6 +312,19 @@ namespace PriroZa.DAL
 
             return checkSum;
         }
+        /// <summary>
+        /// Saves new low and high limits; the checksum is computed again from the stored row.
+        /// </summary>
+        internal static void UpdateLimits(int id, decimal lim_low, decimal lim_high)
+        {
+            _log.Debug(".UpdateLimits(id:" + id + ",lim_low:" + lim_low + ",lim_high:" + lim_high + ")");
+            Data.ExecuteScalar("UPDATE dbo.pack_library SET lim_low = @lim_low, lim_high = @lim_high, modified_datetime = GETDATE() WHERE pack_library_id = @id; " +
+                               "UPDATE dbo.pack_library SET checksum = dbo.fnPack_CalculateCheckSumByID(pack_library_id), checksumStamp = GETDATE() WHERE pack_library_id = @id",
+                               new SqlParameter("@lim_low", SqlDbType.Decimal) { Precision = 8, Scale = 3, Value = lim_low },
+                               new SqlParameter("@lim_high", SqlDbType.Decimal) { Precision = 8, Scale = 3, Value = lim_high },
+                               Data.Param("@id", SqlDbType.Int, id));
+        }
+
         internal static int InGroupCount(int id)
         {
             _log.Debug(".IsInGroup()");

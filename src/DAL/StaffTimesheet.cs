@@ -140,7 +140,7 @@ namespace PriroZa.DAL
             string sql = "INSERT INTO [dbo].[staff_timesheet] ([staff_id],[session_id],[station_no],[startDateTime],[endDateTime],[modified_datetime],[startSource]) "
                          + "VALUES(@staff_id, @session_id, @station_no, @start, @end, GETDATE(),@startIsSource)";
 
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -322,7 +322,7 @@ namespace PriroZa.DAL
         /// </summary>
         private static DataTable GetDataTableByMinutes(string sql, string startMinute, string endMinute)
         {
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -348,7 +348,7 @@ namespace PriroZa.DAL
 
             string sql = "SELECT [dbo].[fnStaffTimesheet_MoveConflict](@staffId, @currentStation, @moveStation, @moveDate) AS conflict";
 
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -382,7 +382,7 @@ namespace PriroZa.DAL
 
             string sql = "SELECT [dbo].[fnStaffTimesheet_Conflict](@staff_id, @staff_timesheet_id, @start, @end) AS conflict";
 
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -430,7 +430,7 @@ namespace PriroZa.DAL
                          + " ,endSource = " + (sourceIsSystem ? '1' : '0')
                          + " WHERE staff_timesheet_id = @staff_timesheet_id ";
 
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -466,7 +466,7 @@ namespace PriroZa.DAL
                          + " ,endSource = " + (sourceIsSystem ? '1' : '0')
                          + " WHERE staff_timesheet_id = @staff_timesheet_id ";
 
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {

@@ -223,6 +223,14 @@ namespace PriroZa.DAL
             Data.ExecuteSQL(string.Format("UPDATE dbo.servers SET ack_received = GETDATE() WHERE server_id = {0}", server));
         }
 
+        /// <summary>
+        /// The state the server is in, as its ribbon button shows it.
+        /// </summary>
+        public static void UpdateServerStatus(int server, string status)
+        {
+            UpdateServerText("UPDATE dbo.servers SET status = @value WHERE server_id = @server_id", server, status);
+        }
+
         public static void UpdateServerSerial(int server, string serial)
         {
             UpdateServerText("UPDATE dbo.servers SET serial = @value WHERE server_id = @server_id", server, serial);

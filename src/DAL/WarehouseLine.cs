@@ -38,7 +38,7 @@ namespace PriroZa.DAL
         {
             _log.Debug(".AddLine(session_id:" + session_id + ",server_id:" + server_id + ",name:" + name + ",linenum:" + linenum + ",stations:" + stations + ",units_per_station:" + units_per_station + ")");
             string sql = "INSERT INTO dbo.lines ([session_id], [server_id], [line_name],  [line_num], [stations], [units_per_station]) VALUES (@session_id, @server_id, @line_name, @line_num, @stations, @units_per_station)";
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -63,7 +63,7 @@ namespace PriroZa.DAL
         {
             _log.Debug(".EditLine(server_id:" + server_id + ",name:" + name + ",linenum:" + linenum + ",stations:" + stations + ",units:" + units + ",id:" + id + ")");
             string sql = "UPDATE dbo.lines SET line_name = @line_name, stations = @stations, units_per_station = @units, line_num = @line_num, server_id = @server_id WHERE line_id = @line_id";
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {
@@ -103,7 +103,7 @@ namespace PriroZa.DAL
                 sql += " AND line_id <> @exclude_id";
 
             int result = 0;
-            using (SqlConnection con = new SqlConnection(Settings.Default.connectionString))
+            using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
                 using (SqlCommand cmd = new SqlCommand(sql, con))
                 {

@@ -1,0 +1,62 @@
+using log4net;
+using System.Data;
+using System.Reflection;
+
+namespace PriroZa.DAL
+{
+    /// <summary>
+    /// The orders of a session: how many units of a pack instruction are to be packed.
+    /// </summary>
+    internal static class Orders
+    {
+        private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
+        internal static DataTable GetBySession(int session_id)
+        {
+            _log.Debug(".GetBySession(session_id:" + session_id + ")");
+            return Data.GetDataTable("SELECT o.order_id, o.pack_library_id, o.units, p.product_name, p.inventory, p.unit_weight, p.unitsperscan, p.unitsperpallet " +
+                                     "FROM dbo.orders o INNER JOIN dbo.pack_library p ON p.pack_library_id = o.pack_library_id " +
+                                     "WHERE o.session_id = @session_id",
+                                     Data.Param("@session_id", SqlDbType.Int, session_id));
+        }
+
+        internal static DataRow GetByIDRow(int order_id)
+        {
+            _log.Debug(".GetByIDRow(order_id:" + order_id + ")");
+            return Data.GetDataTable("SELECT * FROM dbo.orders WHERE order_id = @order_id", Data.Param("@order_id", SqlDbType.Int, order_id)).Rows[0];
+        }
+
+        /// <summary>
+        /// Adds an order to the current session.
+        /// </summary>
+        internal static void Add(int pack_library_id, int units)
+        {
+            _log.Debug(".Add(pack_library_id:" + pack_library_id + ",units:" + units + ")");
+            Data.ExecuteScalar("INSERT INTO dbo.orders (session_id, pack_library_id, units, modified_datetime) VALUES (@session_id, @pack_library_id, @units, GETDATE())",
+                               Data.Param("@session_id", SqlDbType.Int, Main.session_id),
+                               Data.Param("@pack_library_id", SqlDbType.Int, pack_library_id),
+                               Data.Param("@units", SqlDbType.Int, units));
+        }
+
+        internal static int GetNewest()
+        {
+            _log.Debug(".GetNewest()");
+            return Data.ExecuteScalarInt("SELECT MAX(order_id) FROM dbo.orders");
+        }
+
+        internal static void Edit(int order_id, int pack_library_id, int units)
+        {
+            _log.Debug(".Edit(order_id:" + order_id + ",pack_library_id:" + pack_library_id + ",units:" + units + ")");
+            Data.ExecuteScalar("UPDATE dbo.orders SET pack_library_id = @pack_library_id, units = @units, modified_datetime = GETDATE() WHERE order_id = @order_id",
+                               Data.Param("@pack_library_id", SqlDbType.Int, pack_library_id),
+                               Data.Param("@units", SqlDbType.Int, units),
+                               Data.Param("@order_id", SqlDbType.Int, order_id));
+        }
+
+        internal static void Delete(int order_id)
+        {
+            _log.Debug(".Delete(order_id:" + order_id + ")");
+            Data.ExecuteScalar("DELETE FROM dbo.orders WHERE order_id = @order_id", Data.Param("@order_id", SqlDbType.Int, order_id));
+        }
+    }
+}
