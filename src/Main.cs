@@ -250,9 +250,10 @@ namespace PriroZa
 
             using (DataTable ware = Warehouse.GetWarehouse(Main.session_id))
             {
-                // This reads only the first warehouse row of the session, so at least one row must
-                // exist. The column must hold "True" or "False" for bool.Parse.
-                Settings.BonusPerPackInstruction = bool.Parse(ware.Rows[0]["bonus_per_pack_instruction"].ToString());
+                // This reads only the first warehouse row of the session; a session whose warehouse
+                // is not set up yet has none. The column must hold "True" or "False" for bool.Parse.
+                if (ware.Rows.Count > 0)
+                    Settings.BonusPerPackInstruction = bool.Parse(ware.Rows[0]["bonus_per_pack_instruction"].ToString());
             }
 
             RefreshButtons();

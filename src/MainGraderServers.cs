@@ -191,7 +191,7 @@ namespace PriroZa
             cboCOM2.Items.Clear();
             cboCOM3.Items.Clear();
             cboCOM4.Items.Clear();
-            foreach (string s in System.IO.Ports.SerialPort.GetPortNames())
+            foreach (string s in RS232.PortNames())
             {
                 cboCOM1.Items.Add(s);
                 cboCOM2.Items.Add(s);

@@ -192,6 +192,10 @@ namespace PriroZa.COM {
                 if (OpenPort()) {
                     initialized = true;
                     ResetIdleTimer();
+                    // SerialPort raises no DataReceived event under Mono, so a thread hands what
+                    // arrives to the handler.
+                    if (Type.GetType("Mono.Runtime") != null)
+                        new Thread(PollPort) { IsBackground = true }.Start(sp);
                     return "Open";
                 }
                 else {
@@ -299,6 +303,21 @@ namespace PriroZa.COM {
             }
             _idlecount = 0;
             idleTimer.Enabled = true;
+        }
+
+        private void PollPort(object port) {
+            SerialPort polled = (SerialPort)port;
+            try {
+                while (polled.IsOpen) {
+                    if (polled.BytesToRead > 0)
+                        DataReceivedHandler(polled, null);
+                    else
+                        Thread.Sleep(50);
+                }
+            }
+            catch (Exception ex) {
+                _log.Debug(".PollPort()port:" + port + " " + ex.Message);
+            }
         }
 
         private void PinChanged(object sender, SerialPinChangedEventArgs e) {

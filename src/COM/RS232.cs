@@ -232,6 +232,20 @@ namespace PriroZa.COM {
             }
         }
 
+        /// <summary>
+        /// The COM ports of this PC. Mono names serial devices by their paths, and opens "COM5" as
+        /// the file COM5 in the working directory, so there the COM files found in it are listed.
+        /// </summary>
+        internal static string[] PortNames() {
+            if (Type.GetType("Mono.Runtime") == null)
+                return SerialPort.GetPortNames();
+            List<string> names = new List<string>();
+            foreach (string file in System.IO.Directory.GetFiles(Environment.CurrentDirectory, "COM*"))
+                names.Add(System.IO.Path.GetFileName(file));
+            names.Sort();
+            return names.ToArray();
+        }
+
         public String ClosePort() {
             _log.Debug(".ClosePort()port:" + port + " server:" + id);
             initialized = false;

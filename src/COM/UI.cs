@@ -13,7 +13,9 @@ namespace PriroZa.COM
     {
         /// <summary>
         /// Shows a message box owned by the main window. The DAL calls this from worker and serial
-        /// threads too, so the box is always shown on the main window's thread.
+        /// threads too, so the box is always shown on the main window's thread. A box with only OK
+        /// is queued there without waiting, since the main thread may itself be waiting on the
+        /// worker that reports the error.
         /// </summary>
         internal static DialogResult ShowMessageBox(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
@@ -21,6 +23,11 @@ namespace PriroZa.COM
             if (owner == null || owner.IsDisposed || !owner.IsHandleCreated)
             {
                 return MessageBox.Show(text, caption, buttons, icon);
+            }
+            if (owner.InvokeRequired && buttons == MessageBoxButtons.OK)
+            {
+                owner.BeginInvoke(new Action(() => MessageBox.Show(owner, text, caption, buttons, icon)));
+                return DialogResult.OK;
             }
             if (owner.InvokeRequired)
             {

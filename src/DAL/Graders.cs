@@ -416,6 +416,23 @@ namespace PriroZa.DAL
             return stored != null && stored != DBNull.Value && Convert.ToInt32(stored) > 0;
         }
 
+        /// <summary>
+        /// Per grader of the session, what it has packed since its stats were cleared: units, kg
+        /// packed and kg of waste, from the production records.
+        /// </summary>
+        internal static DataTable GetProductionBySession(int session_id)
+        {
+            return Data.GetDataTable(
+@"SELECT v.line_name, v.station_no, v.network_id, v.server_id, v.status, v.xstDateTime,
+         IFNULL(SUM(l.units), 0) AS units, IFNULL(SUM(l.weight), 0) AS weight, IFNULL(SUM(l.waste), 0) AS waste
+  FROM vwGraders v
+    LEFT OUTER JOIN dbo.logs l ON l.session_id = v.session_id AND l.network_id = v.network_id AND l.cleared = 0
+  WHERE v.session_id = @session_id AND v.enabled = 1
+  GROUP BY v.line_name, v.line_num, v.station_no, v.network_id, v.server_id, v.status, v.xstDateTime
+  ORDER BY v.line_num, v.station_no",
+                Data.Param("@session_id", SqlDbType.Int, session_id));
+        }
+
         internal static void UpdateGraderField(int network_id, string field, string value, FieldType type)
         {
             _log.Debug(".UpdateGraderField(network_id:" + network_id.ToString() + ",field:" + field + ",value:" + value + ")");

@@ -20,6 +20,24 @@ namespace PriroZa.DAL
                                      Data.Param("@session_id", SqlDbType.Int, session_id));
         }
 
+        /// <summary>
+        /// Per pack instruction ordered or packed in the session: the units ordered and the units
+        /// and kg packed (production records since the graders' stats were cleared).
+        /// </summary>
+        internal static DataTable GetPackOut(int session_id)
+        {
+            return Data.GetDataTable(
+                "SELECT p.pack_library_id, p.product_name, p.inventory, " +
+                "  (SELECT IFNULL(SUM(o.units), 0) FROM dbo.orders o WHERE o.session_id = @session_id AND o.pack_library_id = p.pack_library_id) AS ordered, " +
+                "  (SELECT IFNULL(SUM(l.units), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS packed, " +
+                "  (SELECT IFNULL(SUM(l.weight), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS weight " +
+                "FROM dbo.pack_library p " +
+                "WHERE EXISTS (SELECT 1 FROM dbo.orders o WHERE o.session_id = @session_id AND o.pack_library_id = p.pack_library_id) " +
+                "   OR EXISTS (SELECT 1 FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) " +
+                "ORDER BY p.product_name",
+                Data.Param("@session_id", SqlDbType.Int, session_id));
+        }
+
         internal static DataRow GetByIDRow(int order_id)
         {
             _log.Debug(".GetByIDRow(order_id:" + order_id + ")");

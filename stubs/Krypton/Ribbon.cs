@@ -1,5 +1,6 @@
 // Stand-in for the ComponentFactory Krypton Ribbon, which no package registry serves.
-// The ribbon is a tab strip: each tab shows its groups as captioned boxes holding large buttons.
+// The ribbon is a strip of tab buttons over the selected tab, which shows its groups as captioned boxes
+// holding large buttons.
 // Each button is a real Button kept in step with TextLine1/2, ImageLarge, Enabled and Visible, and a
 // click raises the ribbon button's Click.
 using System;
@@ -29,15 +30,16 @@ namespace ComponentFactory.Krypton.Ribbon
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28, WrapContents = false };
+        readonly Panel content = new Panel { Dock = DockStyle.Fill };
         KryptonRibbonTab selectedTab;
 
         public KryptonRibbon()
         {
             Dock = DockStyle.Top;
-            Height = 130;
-            Controls.Add(tabs);
-            tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedIndex >= 0) selectedTab = RibbonTabs[tabs.SelectedIndex]; };
+            Height = 160;
+            Controls.Add(content);
+            Controls.Add(strip);
         }
 
         public RibbonCollection<KryptonRibbonTab> RibbonTabs { get; } = new RibbonCollection<KryptonRibbonTab>();
@@ -52,16 +54,29 @@ namespace ComponentFactory.Krypton.Ribbon
         public KryptonRibbonTab SelectedTab
         {
             get { return selectedTab; }
-            set { selectedTab = value; if (value != null && value.Page.Parent == tabs) tabs.SelectedTab = value.Page; }
+            set
+            {
+                selectedTab = value;
+                if (strip.Controls.Count == 0 || value == null) return;
+                content.Controls.Clear();
+                content.Controls.Add(value.Page);
+                foreach (CheckBox tab in strip.Controls) tab.Checked = tab.Tag == value;
+            }
         }
 
         protected override void OnCreateControl()
         {
-            // The designer fills RibbonTabs after constructing the ribbon, so the tab pages are built here.
-            if (tabs.TabPages.Count == 0)
+            // The designer fills RibbonTabs after constructing the ribbon, so the tabs are built here.
+            if (strip.Controls.Count == 0)
             {
-                foreach (KryptonRibbonTab tab in RibbonTabs) tabs.TabPages.Add(tab.Page);
-                SelectedTab = selectedTab;
+                foreach (KryptonRibbonTab tab in RibbonTabs)
+                {
+                    KryptonRibbonTab target = tab;
+                    CheckBox button = new CheckBox { Appearance = Appearance.Button, AutoCheck = false, AutoSize = true, Text = tab.Text, Tag = tab };
+                    button.Click += (s, e) => SelectedTab = target;
+                    strip.Controls.Add(button);
+                }
+                SelectedTab = selectedTab ?? (RibbonTabs.Count > 0 ? RibbonTabs[0] : null);
             }
             base.OnCreateControl();
         }
@@ -69,21 +84,19 @@ namespace ComponentFactory.Krypton.Ribbon
 
     public class KryptonRibbonTab : Component
     {
-        TabPage page;
+        FlowLayoutPanel page;
         public RibbonCollection<KryptonRibbonGroup> Groups { get; } = new RibbonCollection<KryptonRibbonGroup>();
         public string Text { get; set; }
         public string KeyTip { get; set; }
 
-        internal TabPage Page
+        internal FlowLayoutPanel Page
         {
             get
             {
                 if (page == null)
                 {
-                    page = new TabPage(Text);
-                    FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
-                    foreach (KryptonRibbonGroup group in Groups) flow.Controls.Add(group.Box);
-                    page.Controls.Add(flow);
+                    page = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+                    foreach (KryptonRibbonGroup group in Groups) page.Controls.Add(group.Box);
                 }
                 return page;
             }
@@ -109,8 +122,8 @@ namespace ComponentFactory.Krypton.Ribbon
             {
                 if (box == null)
                 {
-                    box = new GroupBox { Text = TextLine1, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Visible = visible };
-                    FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    box = new GroupBox { Text = TextLine1, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Visible = visible, Height = 100 };
+                    FlowLayoutPanel flow = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
                     foreach (KryptonRibbonGroupContainer container in Items)
                         foreach (KryptonRibbonGroupItem item in container.Items)
                             if (item is KryptonRibbonGroupButton) flow.Controls.Add(((KryptonRibbonGroupButton)item).Button);

@@ -329,6 +329,7 @@ namespace SqlServerStandIn
             int k = 1;
             if (t[k].Is("INTO")) k++;
             var target = new List<Tok> { t[k++] };
+            while (t[k].Is(".")) { target.Add(t[k++]); target.Add(t[k++]); }
             if (t[k].Is("AS")) k++;
             Tok targetAlias = t[k].Is("USING") ? null : t[k++];
             if (!t[k].Is("USING")) return t;
