@@ -98,6 +98,30 @@ namespace PriroZa.Tests
             return true;
         }
 
+        /// <summary>
+        /// Clicks a ribbon button of the main window, as a user does, on the message-loop thread;
+        /// returns the screen it embedded, if any.
+        /// </summary>
+        internal static Form Click(string button)
+        {
+            Form opened = null;
+            Ui(() =>
+            {
+                var b = (ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton)typeof(Main).GetField(button, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Main);
+                b.PerformClick();
+                opened = Application.OpenForms.Count > 1 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
+            });
+            return opened;
+        }
+
+        /// <summary>A pack instruction of the library; returns its id.</summary>
+        internal static int AddPack(string name, decimal low, decimal high)
+        {
+            PackLibrary.Insert(30, 40, name + " desc", low, high, 0.100m, 0, 0, 0, name, 0.005m, 0.012m, 0.250m, 2, 48, 10,
+                               false, false, false, 0, 0, 0, 0, 0, 0, 0.100m, 4);
+            return PackLibrary.GetNewestID();
+        }
+
         /// <summary>A line for the grader-server stand-in's console (tag reads, scans).</summary>
         internal static void Console(string line)
         {
