@@ -2,7 +2,7 @@
 # Starts every stand-in of stubs/ for a program folder: installs what a new machine lacks (Mono, Xvfb,
 # gcc, MariaDB), the SQL Server stand-in with db/schema.sql (SqlServer/start.sh), the modem-line shim
 # for Mono's SerialPort, and the grader-server stand-in with server 1 on COM5 (graders 2-9) and a
-# scanner on COM7, linked in that folder and fed through the control pipe $PRIROZA_STATE/graders.in.
+# scanner on COM7, linked in that folder and fed with the lines appended to $PRIROZA_STATE/graders.in.
 #   stubs/start.sh <program folder>        stubs/start.sh stop
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
@@ -23,7 +23,6 @@ fi
 gcc -shared -fPIC -o "$state/ptyshim.so" "$here/GraderServer/ptyshim.c" -ldl
 [ -f "$state/graders.pid" ] && kill "$(cat "$state/graders.pid")" 2>/dev/null && sleep 0.5 || true
 dotnet build "$here/GraderServer/GraderServer.csproj" -o "$state/graderserver" -v q -nologo >/dev/null
-[ -p "$state/graders.in" ] || mkfifo "$state/graders.in"
 nohup dotnet "$state/graderserver/GraderServerStandIn.dll" --dir "$dir" --server 1:5:2-9 --scanner 7 \
   --control "$state/graders.in" < /dev/null > "$state/graders.log" 2>&1 &
 echo $! > "$state/graders.pid"

@@ -5,8 +5,8 @@
 // from it, after checking each frame's checksum. Packing records appear only while a grader simulates.
 //
 //   GraderServer --dir <folder> --server <id>:<com>:<first>-<last> [--server ...] [--scanner <com>]
-//                [--control <named pipe>]
-// Console (and lines written to the control pipe): "tag <grader> <code>" reads an RFID tag at a
+//                [--control <file>]
+// Console (and lines appended to the control file): "tag <grader> <code>" reads an RFID tag at a
 // grader; "scan <com> <text>" sends a scanned code from a scanner; "quit" ends.
 using System;
 using System.Collections.Generic;
@@ -316,8 +316,19 @@ namespace GraderServerStandIn
             };
             if (control != null)
             {
-                // Lines written to the control file (a named pipe) are read as console lines.
-                new Thread(() => { while (true) using (var r = new StreamReader(control)) { string l; while ((l = r.ReadLine()) != null) command(l); } }) { IsBackground = true }.Start();
+                // Lines appended to the control file are read as console lines.
+                File.WriteAllText(control, "");
+                new Thread(() =>
+                {
+                    using (var r = new StreamReader(new FileStream(control, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    {
+                        while (true)
+                        {
+                            string l = r.ReadLine();
+                            if (l == null) Thread.Sleep(100); else command(l);
+                        }
+                    }
+                }) { IsBackground = true }.Start();
             }
             string input;
             while ((input = Console.ReadLine()) != null) command(input);

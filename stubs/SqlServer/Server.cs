@@ -408,7 +408,7 @@ namespace SqlServerStandIn
                         else if (type == 0x68) p.Value = v[0] != 0;
                         else if (type == 0x6D) p.Value = len == 4 ? BitConverter.ToSingle(v, 0) : BitConverter.ToDouble(v, 0);
                         else if (type == 0x24) p.Value = new Guid(v).ToString();
-                        else p.Value = len == 8 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v, 0)).AddMilliseconds(BitConverter.ToUInt32(v, 4) * 10.0 / 3.0)
+                        else p.Value = len == 8 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(v, 4) * 10.0 / 3.0))
                                                 : new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(v, 0)).AddMinutes(BitConverter.ToUInt16(v, 2));
                         break;
                     }
