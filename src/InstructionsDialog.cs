@@ -31,7 +31,7 @@ namespace PriroZa
         protected KryptonHeaderGroup header;
         protected ButtonSpecHeaderGroup btnSend;
         protected ButtonSpecHeaderGroup btnCancel;
-        protected KryptonComboBox cboGrader;
+        internal KryptonComboBox cboGrader;
         protected FlowLayoutPanel pnlValues;
         protected KryptonDataGridView dgResults;
         protected ProgressBar prgProgress;
@@ -135,7 +135,7 @@ namespace PriroZa
         }
 
         /// <summary>The graders and what to send them; by default the chosen graders.</summary>
-        protected virtual List<Work> Targets()
+        protected internal virtual List<Work> Targets()
         {
             return ChosenGraders();
         }

@@ -21,7 +21,7 @@ namespace PriroZa
 
         public InstructionsImage() : base("Transfer Images", "Transfers the material images to the Graders that do not hold them.", false) { }
 
-        protected override List<Work> Targets()
+        protected internal override List<Work> Targets()
         {
             List<Work> list = new List<Work>();
             Materials.UpdateGraderImageLibrary();

@@ -118,7 +118,7 @@ namespace PriroZa
     {
         public InstructionsUpload() : base("Upload Instructions", "Updates the Graders with any new or modified Pack Instruction.", false) { }
 
-        protected override List<Work> Targets()
+        protected internal override List<Work> Targets()
         {
             List<Work> list = new List<Work>();
             foreach (DataRow pack in PackLibrary.GetAll("").Rows)
@@ -186,7 +186,7 @@ namespace PriroZa
             Shown += (s, e) => cboGroup.Enabled = fromGroup == 0;
         }
 
-        protected override List<Work> Targets()
+        protected internal override List<Work> Targets()
         {
             if (fromGroup == 0 && cboGroup.SelectedItem != null)
                 fromGroup = ((GroupList)cboGroup.SelectedItem).id;
@@ -267,7 +267,7 @@ namespace PriroZa
             };
         }
 
-        protected override List<Work> Targets()
+        protected internal override List<Work> Targets()
         {
             List<Work> list = new List<Work>();
             if (nmHigh.Value < nmLow.Value)

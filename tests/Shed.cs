@@ -47,7 +47,9 @@ namespace PriroZa.Tests
                 ready.WaitOne();
             }
             Exception error = null;
-            marshal.Invoke(new Action(() => { try { action(); } catch (Exception ex) { error = ex; } }));
+            IAsyncResult done = marshal.BeginInvoke(new Action(() => { try { action(); } catch (Exception ex) { error = ex; } }));
+            if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120)))
+                throw new TimeoutException("The program's message-loop thread is still busy, perhaps with a message box.");
             if (error != null)
                 throw new Exception(error.Message, error);
         }
