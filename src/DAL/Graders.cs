@@ -333,7 +333,7 @@ namespace PriroZa.DAL
         {
             _log.Debug(".UpdateRFIDEnabledFlag(graderid:" + graderid.ToString() + ",rfidEnabled:" + rfidEnabled.ToString() + ")");
             string SQL = string.Format(
-                @"UPDATE g SET g.rfid = " + (rfidEnabled ? "1" : "0") + "FROM graders g INNER JOIN vwGraders v ON g.grader_id = v.grader_id WHERE g.network_id = {0} AND v.session_id = {1}", graderid, Main.session_id);
+                @"UPDATE g SET rfid = " + (rfidEnabled ? "1" : "0") + "FROM graders g INNER JOIN vwGraders v ON g.grader_id = v.grader_id WHERE g.network_id = {0} AND v.session_id = {1}", graderid, Main.session_id);
             Data.ExecuteSQL(SQL);
         }
 

@@ -315,7 +315,21 @@ namespace SqlServerStandIn
             int end = where < 0 ? t.Count : where;
             var o = new List<Tok> { t[0] };
             o.AddRange(t.GetRange(from + 1, end - from - 1));
-            o.AddRange(t.GetRange(set, from - set));
+            // In T-SQL the columns set belong to the target, so they are named with it.
+            int depth = 0;
+            for (int i = set; i < from; i++)
+            {
+                var w = t[i];
+                if (w.Is("(")) depth++;
+                else if (w.Is(")")) depth--;
+                bool start = depth == 0 && (t[i - 1].Is("SET") || t[i - 1].Is(",")) && i > set;
+                if (start && (w.K == Kind.Word || w.K == Kind.Quoted) && i + 1 < from && t[i + 1].Is("="))
+                {
+                    o.Add(t[1]);
+                    o.Add(new Tok(Kind.Op, "."));
+                }
+                o.Add(w);
+            }
             if (where >= 0) o.AddRange(t.GetRange(where, t.Count - where));
             return o;
         }
