@@ -46,9 +46,9 @@ namespace PriroZa.Tests
             Assert.Equal("2.200", Shed.Scalar("SELECT weight FROM dbo.logs WHERE network_id = 8 AND pack_library_id = @p0", pack).ToString());
             Assert.Equal(1, Convert.ToInt32(Shed.Scalar("SELECT COUNT(*) FROM dbo.dblog WHERE source = 'SERVER' AND message = @p0", xst)) / 2);
 
-            // grader 9 has not been cleared in this session
-            Shed.Main.serial_1.DataReceived("XST,009,Packing," + stamp + "," + pack.ToString("000") + ",1,1.100,0.000,000000");
-            Assert.Equal(0, Convert.ToInt32(Shed.Scalar("SELECT COUNT(*) FROM dbo.logs WHERE network_id = 9 AND pack_library_id = @p0", pack)));
+            // grader 5 has not been cleared in this session
+            Shed.Main.serial_1.DataReceived("XST,005,Packing," + stamp + "," + pack.ToString("000") + ",1,1.100,0.000,000000");
+            Assert.Equal(0, Convert.ToInt32(Shed.Scalar("SELECT COUNT(*) FROM dbo.logs WHERE network_id = 5 AND pack_library_id = @p0", pack)));
             // over the maximum pack weight
             Shed.Main.serial_1.DataReceived("XST,008,Packing," + DateTime.Now.AddSeconds(1).ToString("yyMMddHHmmssfff") + "," + pack.ToString("000") + ",1,99.000,0.000,000000");
             Assert.Equal(1, Convert.ToInt32(Shed.Scalar("SELECT COUNT(*) FROM dbo.logs WHERE network_id = 8 AND pack_library_id = @p0", pack)));
@@ -63,7 +63,7 @@ namespace PriroZa.Tests
             Assert.Equal(3, labels.Rows.Count);
             string code = labels.Rows[1]["barcode"].ToString();
             Assert.Equal(string.Format("004{0:0000}{1:yyMMdd}00002", pack, DateTime.Now), code);
-            Staff.AddStaff(9004, "Scan", "Worker", "ID9004", 0, true, "", "");
+            Staff.AddStaff(Shed.NewStaffNo(), "Scan", "Worker", "ID9004", 0, true, "", "");
             int staff = Staff.GetNewest();
             StaffTimesheet.Add(staff, Main.session_id, 4, DateTime.Now.AddMinutes(-5), null, false);
 
@@ -79,7 +79,7 @@ namespace PriroZa.Tests
         public void RfidTagReadAtAGraderClocksTheStaffInAndOut()
         {
             string tag = Globals.getRFIDHex(DateTime.Now.Ticks / 10000);
-            Staff.AddStaff(9003, "Tag", "Reader", "ID9003", 0, true, tag, "");
+            Staff.AddStaff(Shed.NewStaffNo(), "Tag", "Reader", "ID9003", 0, true, tag, "");
             int staff = Staff.GetNewest();
             Shed.Console("tag 3 " + tag);
             Assert.True(Shed.Wait(() => Shed.Query("SELECT * FROM dbo.staff_timesheet WHERE staff_id = @p0 AND station_no = 2 AND endDateTime IS NULL", staff).Rows.Count == 1, 20));

@@ -150,7 +150,7 @@ namespace PriroZa.Tests
         [Fact]
         public void LogOutClocksEveryoneOutAtTheGrader()
         {
-            Staff.AddStaff(9006, "Out", "Going", "ID9006", 0, true, "", "");
+            Staff.AddStaff(Shed.NewStaffNo(), "Out", "Going", "ID9006", 0, true, "", "");
             int staff = Staff.GetNewest();
             StaffTimesheet.Add(staff, Main.session_id, 5, DateTime.Now.AddMinutes(-10), null, false);
             Shed.Ui(() =>

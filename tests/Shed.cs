@@ -46,6 +46,11 @@ namespace PriroZa.Tests
                 ui.Start();
                 ready.WaitOne();
             }
+            if (!marshal.InvokeRequired)
+            {
+                action();
+                return;
+            }
             Exception error = null;
             IAsyncResult done = marshal.BeginInvoke(new Action(() => { try { action(); } catch (Exception ex) { error = ex; } }));
             if (!done.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(120)))
@@ -114,6 +119,14 @@ namespace PriroZa.Tests
                 opened = Application.OpenForms.Count > 1 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
             });
             return opened;
+        }
+
+        private static long staffNo = DateTime.Now.Ticks / 10000000 % 1000000 * 100;
+
+        /// <summary>A staff number no earlier run has used.</summary>
+        internal static long NewStaffNo()
+        {
+            return ++staffNo;
         }
 
         /// <summary>A pack instruction of the library; returns its id.</summary>
