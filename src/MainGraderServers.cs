@@ -745,7 +745,11 @@ namespace PriroZa
 
             /* try to save COM port settings and check for conflicts if unsuccessful get out because a COM port conflict will cause problems */
             if (!TrySave())
+            {
+                // Start stays usable, so that the ports can be picked again.
+                btnStart.Enabled = true;
                 return;
+            }
 
             // The flags are cleared before launching so that a server now set to Off does not
             // count as open from an earlier run.

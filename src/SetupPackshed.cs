@@ -194,7 +194,9 @@ namespace PriroZa
 
             parent.RefreshButtons();
 
-            Hide();
+            // Closed rather than hidden: under Mono a hidden modal dialog leaves the main window
+            // disabled.
+            Close();
         }
 
         void btnLineAdd_Click(object sender, EventArgs e)

@@ -466,7 +466,9 @@ namespace ComponentFactory.Krypton.Toolkit
         {
             if (button == null) return;
             button.Image = image;
-            button.Text = text;
+            // Without a text of its own the button shows its tool tip title, since the images here
+            // are blank placeholders.
+            button.Text = text.Length > 0 ? text : toolTipTitle ?? "";
             button.Visible = visible;
             button.Enabled = enabled != ButtonEnabled.False;
             button.FlatStyle = isChecked == ButtonCheckState.Checked ? FlatStyle.Flat : FlatStyle.Standard;

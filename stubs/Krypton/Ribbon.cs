@@ -64,6 +64,12 @@ namespace ComponentFactory.Krypton.Ribbon
             }
         }
 
+        /// <summary>The ribbon keeps the height its buttons need, whatever size the designer gives it.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, width, Math.Max(height, 160), specified);
+        }
+
         protected override void OnCreateControl()
         {
             // The designer fills RibbonTabs after constructing the ribbon, so the tabs are built here.
