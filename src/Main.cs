@@ -299,6 +299,11 @@ namespace PriroZa
             // Exactly four servers, ids 1 to 4, are read. Each must have a row with numeric
             // comport and servertype, or int.Parse throws here. A comport of 0 marks the server as
             // unused, and its ribbon button is hidden.
+            // StartUp runs again until the session has stations, so servers started meanwhile
+            // are closed before their objects are made anew.
+            foreach (RS232 started in new[] { serial_1, serial_2, serial_3, serial_4 })
+                started?.Dispose();
+
             DataRow dr = DAL.Warehouse.GetServer(1);
             serial_1 = new RS232(1, this, int.Parse(dr["comport"].ToString()), int.Parse(dr["servertype"].ToString()));
 

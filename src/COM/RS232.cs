@@ -297,6 +297,12 @@ namespace PriroZa.COM {
                 catch (TimeoutException) {
                     continue;
                 }
+                catch (System.IO.IOException) {
+                    // Mono's read can report that no data was ready yet; the loop ends once the
+                    // port is closed.
+                    Thread.Sleep(10);
+                    continue;
+                }
                 catch (Exception ex) {
                     if (readPort.IsOpen)
                         _log.Fatal(".ReadLoop() server:" + id, ex);
