@@ -69,6 +69,9 @@ namespace PriroZa
         {
             _log.Debug(".SetFile()");
 
+            // With no finalized session there is nothing to name the file after.
+            if (cboSession.SelectedItem == null)
+                return;
             filename = folder + "telvidorStaffPay_" + ((System.Data.DataRowView)cboSession.SelectedItem)["display"].ToString() + ".csv";
             txtFile.Text = filename;
         }

@@ -62,22 +62,28 @@ namespace PriroZa.COM
         }
 
         /// <summary>
-        /// Places an inline edit panel in the middle of the main window's client area and brings it
-        /// to the front.
+        /// Places an inline edit panel in the middle of the screen that holds it (of the main window
+        /// while it has no place yet) and brings it to the front.
         /// </summary>
         internal static void centerHeader(KryptonHeaderGroup header, Form parent)
         {
-            header.Location = new Point(Math.Max(0, (parent.ClientSize.Width - header.Width) / 2), Math.Max(0, (parent.ClientSize.Height - header.Height) / 2));
+            Control area = header.Parent ?? parent;
+            if (area == null)
+                return;
+            header.Location = new Point(Math.Max(0, (area.ClientSize.Width - header.Width) / 2), Math.Max(0, (area.ClientSize.Height - header.Height) / 2));
             header.BringToFront();
         }
 
         /// <summary>
-        /// Places an inline edit panel at the top of the screen, centred across the main window, and
-        /// brings it to the front.
+        /// Places an inline edit panel at the top of the screen that holds it, centred across it,
+        /// and brings it to the front.
         /// </summary>
         internal static void topHeader(KryptonHeaderGroup header, Form parent)
         {
-            header.Location = new Point(Math.Max(0, (parent.ClientSize.Width - header.Width) / 2), 0);
+            Control area = header.Parent ?? parent;
+            if (area == null)
+                return;
+            header.Location = new Point(Math.Max(0, (area.ClientSize.Width - header.Width) / 2), 0);
             header.BringToFront();
         }
 

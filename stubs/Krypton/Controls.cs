@@ -188,6 +188,20 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonDataGridView : DataGridView
     {
         public KryptonDataGridView() { BackgroundColor = SystemColors.Window; }
+
+        /// <summary>
+        /// Mono's DataGridView makes no column for byte[] data; the grid shows such data as images,
+        /// so an image column is added for each.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            System.Data.DataTable table = DataSource as System.Data.DataTable ?? (DataSource as System.Data.DataView)?.Table;
+            if (table == null || !AutoGenerateColumns) return;
+            foreach (System.Data.DataColumn c in table.Columns)
+                if (c.DataType == typeof(byte[]) && !Columns.Contains(c.ColumnName))
+                    Columns.Insert(Math.Min(c.Ordinal, Columns.Count), new DataGridViewImageColumn { Name = c.ColumnName, DataPropertyName = c.ColumnName, HeaderText = c.ColumnName });
+        }
         public GridStyles GridStyles { get; } = new GridStyles();
         public bool HideOuterBorders { get; set; }
         public PaletteState StateCommon { get; } = new PaletteState();

@@ -1,0 +1,5 @@
+using Xunit;
+namespace PriroZa.Tests {
+public class DebugTests {
+  [Fact] public void PackScreen() { Shed.Start(); Shed.Ui(() => { Shed.Click("btnPackInstructions"); }); }
+}}
