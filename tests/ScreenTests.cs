@@ -172,6 +172,18 @@ namespace PriroZa.Tests
         }
 
         [Fact]
+        public void PackInstructionsScreenListsTheLibrary()
+        {
+            int pack = Shed.AddPack("LISTED", 1.0m, 1.2m);
+            Shed.Ui(() =>
+            {
+                var screen = Shed.Click("btnPackInstructions");
+                var grid = (DataGridView)screen.GetType().GetField("dgInstructions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+                Assert.Single(((DataTable)grid.DataSource).Select("pack_library_id = " + pack + " AND Name = 'LISTED'"));
+            });
+        }
+
+        [Fact]
         public void PlacementShowsWhoIsLoggedInAtEachStation()
         {
             long no = Shed.NewStaffNo();

@@ -97,7 +97,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public string Text { get { return getText(); } set { setText(value); } }
         public string Heading { get { return getText(); } set { setText(value); } }
-        public string Description { get { return description; } set { description = value; } }
+        public string Description { get { return description; } set { description = value; setText(getText()); } }
         public string ExtraText { get; set; }
         public Image Image { get { return image; } set { image = value; if (setImage != null) setImage(value); } }
     }
