@@ -62,6 +62,22 @@ namespace PriroZa
             pnlChoices.Controls.Add(control);
         }
 
+        /// <summary>Fills a session picker with every session.</summary>
+        protected static void BindSessions(KryptonComboBox sessions)
+        {
+            sessions.DataSource = DAL.Sessions.GetSessions();
+            sessions.DisplayMember = "display";
+            sessions.ValueMember = "value";
+        }
+
+        /// <summary>The session chosen in the picker, or 0 while it is still being filled.</summary>
+        protected static int ChosenSession(KryptonComboBox sessions)
+        {
+            if (sessions.SelectedValue == null || sessions.SelectedValue is DataRowView)
+                return 0;
+            return int.Parse(sessions.SelectedValue.ToString());
+        }
+
         /// <summary>
         /// Shows the table with only the named columns, in that order, each under its display name
         /// (pairs of column, heading).

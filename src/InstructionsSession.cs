@@ -282,10 +282,11 @@ namespace PriroZa
             }
             PackLibrary.UpdateLimits(pack_library_id, nmLow.Value, nmHigh.Value);
             int checksum = int.Parse(PackLibrary.GetByID(pack_library_id)["checksum"].ToString());
+            DataTable outdated = PackLibrary.GetGradersWithOutInstructions(Main.session_id, pack_library_id).Tables[0];
             foreach (DataRow dr in Group.GetGroupsGraders(fromGroup).Tables[0].Rows)
             {
                 int network_id = int.Parse(dr["network_id"].ToString());
-                foreach (DataRow g in PackLibrary.GetGradersWithOutInstructions(Main.session_id, pack_library_id).Tables[0].Rows)
+                foreach (DataRow g in outdated.Rows)
                 {
                     if (int.Parse(g["network_id"].ToString()) == network_id)
                         list.Add(new Work { grader = network_id, server = int.Parse(g["server_id"].ToString()), item = pack_name, data = new int[] { int.Parse(g["grader_pack_instructions_id"].ToString()), checksum } });

@@ -30,17 +30,15 @@ namespace PriroZa
         protected override void LoadData()
         {
             chkBarcode.Visible = Barcodes.HasScanners();
-            cboSession.DataSource = Sessions.GetSessions();
-            cboSession.DisplayMember = "display";
-            cboSession.ValueMember = "value";
+            BindSessions(cboSession);
             LoadBonus();
         }
 
         internal void LoadBonus()
         {
-            if (cboSession.SelectedValue == null || cboSession.SelectedValue is DataRowView)
+            int session = ChosenSession(cboSession);
+            if (session == 0)
                 return;
-            int session = int.Parse(cboSession.SelectedValue.ToString());
             DataTable ware = Warehouse.GetWarehouse(session);
             if (ware.Rows.Count > 0)
             {
@@ -71,17 +69,16 @@ namespace PriroZa
 
         protected override void LoadData()
         {
-            cboSession.DataSource = Sessions.GetSessions();
-            cboSession.DisplayMember = "display";
-            cboSession.ValueMember = "value";
+            BindSessions(cboSession);
             LoadPackOut();
         }
 
         internal void LoadPackOut()
         {
-            if (cboSession.SelectedValue == null || cboSession.SelectedValue is DataRowView)
+            int session = ChosenSession(cboSession);
+            if (session == 0)
                 return;
-            DataTable dt = Orders.GetPackOut(int.Parse(cboSession.SelectedValue.ToString()));
+            DataTable dt = Orders.GetPackOut(session);
             dt.Columns.Add("packout", typeof(decimal));
             foreach (DataRow dr in dt.Rows)
                 dr["packout"] = Percent(Convert.ToDecimal(dr["packed"]), Convert.ToDecimal(dr["ordered"]));

@@ -181,7 +181,7 @@ namespace PriroZa.COM {
                     return Constants.STR_Server_Closed;
                 }
 
-                string[] identity = Exchange(0, "SID,000," + PriroZa.Settings.SID, "SID", PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry);
+                string[] identity = Ask(0, "SID", "," + PriroZa.Settings.SID);
                 if (Cancelled(worker, e) || identity == null) {
                     ClosePort();
                     return identity == null ? "No answer from the Grader Server on " + port : Constants.STR_Server_Closed;
@@ -528,16 +528,21 @@ namespace PriroZa.COM {
         }
 
         public void ResetServer() {
-            if (Exchange(0, "RST,000", "RST", PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry) == null)
+            if (Ask(0, "RST", "") == null)
                 throw new Exception("Server " + id + " did not answer the reset.");
         }
 
         public bool SUIWithAck(int grader, bool enable, int delay) {
-            return Exchange(grader, "SUI," + Grader(grader) + "," + (enable ? "1" : "0") + "," + delay, "SUI", PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry) != null;
+            return Ack(grader, "SUI", "," + (enable ? "1" : "0") + "," + delay);
+        }
+
+        /// <summary>A command with the General timing; the answer's fields, or null.</summary>
+        private string[] Ask(int grader, string command, string fields) {
+            return Exchange(grader, command + "," + Grader(grader) + fields, command, PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry);
         }
 
         private bool Ack(int grader, string command, string fields) {
-            return Exchange(grader, command + "," + Grader(grader) + fields, command, PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry) != null;
+            return Ask(grader, command, fields) != null;
         }
 
         internal bool SendStaffList(int grader, string staffList) { return Ack(grader, "LOI", "," + staffList); }
@@ -558,8 +563,8 @@ namespace PriroZa.COM {
             return Ack(grader, "STD", sb.ToString());
         }
 
-        internal string[] GetSignalStrength(int grader) { return Exchange(grader, "RSI," + Grader(grader), "RSI", PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry); }
-        internal string[] GetSerialNumbers(int grader) { return Exchange(grader, "SER," + Grader(grader), "SER", PriroZa.Settings.generalDelay, PriroZa.Settings.generalTimeout, PriroZa.Settings.generalRetry); }
+        internal string[] GetSignalStrength(int grader) { return Ask(grader, "RSI", ""); }
+        internal string[] GetSerialNumbers(int grader) { return Ask(grader, "SER", ""); }
         internal string[] GetParameters(int grader) { return Exchange(grader, "PAR," + Grader(grader), "PAR", PriroZa.Settings.gapDelay, PriroZa.Settings.gapTimeout, PriroZa.Settings.gapRetry); }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace PriroZa.DAL
             }
         }
 
-        public static DataTable GetDataTable(string sql)
+        public static DataTable GetDataTable(string sql, params SqlParameter[] parameters)
         {
             try
             {
@@ -47,6 +47,7 @@ namespace PriroZa.DAL
                     using (SqlCommand cmd = new SqlCommand(sql))
                     {
                         cmd.Connection = conn;
+                        cmd.Parameters.AddRange(parameters);
                         conn.Open();
                         using (SqlDataReader dr = cmd.ExecuteReader())
                         {
@@ -65,34 +66,6 @@ namespace PriroZa.DAL
                 return null;
             } // try
         } // getDataTable	
-
-        /// <summary>
-        /// GetDataTable for SQL that takes its values as parameters.
-        /// </summary>
-        public static DataTable GetDataTable(string sql, params SqlParameter[] parameters)
-        {
-            try
-            {
-                DataTable tb = new DataTable("Result");
-                using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
-                using (SqlCommand cmd = new SqlCommand(sql, conn))
-                {
-                    cmd.Parameters.AddRange(parameters);
-                    conn.Open();
-                    using (SqlDataReader dr = cmd.ExecuteReader())
-                    {
-                        tb.Load(dr);
-                    }
-                }
-                return tb;
-            }
-            catch (Exception ex)
-            {
-                _log.Fatal(".GetDataTable(sql:" + sql + ")", ex);
-                UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return null;
-            }
-        }
 
         /// <summary>
         /// Runs SQL that takes its values as parameters and returns the first column of the first
