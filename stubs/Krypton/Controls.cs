@@ -360,7 +360,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         readonly Label label = new Label { AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ImageAlign = ContentAlignment.MiddleLeft };
         readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, FlowDirection = FlowDirection.RightToLeft };
-        string heading = "", description = "";
+        string heading = "";
         Image image;
 
         public HeaderStrip()
