@@ -462,7 +462,7 @@ namespace PriroZa.COM {
                 return;
             }
             DateTime recorded = DateTime.ParseExact(f[3], "yyMMddHHmmssfff", CultureInfo.InvariantCulture);
-            if (Graders.AddProductionLog(Main.session_id, grader, recorded, product, units, kg, wastekg, f[8])) {
+            if (Graders.AddProductionLog(Main.session_id, grader, recorded, product, units, kg, wastekg, f[8]) && !Main.session_started) {
                 Sessions.StartSession(Main.session_id);
                 Main.session_started = true;
             }
