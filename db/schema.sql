@@ -534,7 +534,7 @@ INSERT INTO dbo.settings (code, value_bool) VALUES
  ('ShowBarcodeWeightName', 1), ('ShowBarcodeBarcodeName', 1), ('ShowBarcodeStationNumber', 1);
 INSERT INTO dbo.settings (code, value_string) VALUES
  ('ReportServer', ''), ('BarcodePrinter', ''), ('MarqueeText', ''),
- ('prod_live_columns', ''), ('prod_live_chosen_columns', '');
+ ('prod_live_chosen_columns', '');
 SET IDENTITY_INSERT dbo.materials ON;
 INSERT INTO dbo.materials (material_id, material_code, material_description, stock_left, material_category_id, material_image, thumb, tare_weight, checksum, modified_datetime)
 VALUES (0, 'BLANK', 'No Material', 0, 0,

@@ -10,25 +10,18 @@ namespace PriroZa
 {
     /// <summary>
     /// What the screens that Main embeds share: a header group with a heading over a grid, a row of
-    /// choices above it, data loaded each time the screen is shown, and Main through
-    /// Application.OpenForms[0].
+    /// choices above it, and data loaded each time the screen is shown.
     /// </summary>
     internal class EmbeddedScreen : Form
     {
         protected static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        protected Main parent;
         protected KryptonHeaderGroup hgMain;
         protected FlowLayoutPanel pnlChoices;
         internal KryptonDataGridView dgMain;
 
-        protected EmbeddedScreen()
-        {
-        }
-
         protected EmbeddedScreen(string heading, Image image)
         {
-            parent = (Main)Application.OpenForms[0];
             hgMain = new KryptonHeaderGroup { Dock = DockStyle.Fill, HeaderVisibleSecondary = false };
             hgMain.ValuesPrimary.Heading = heading;
             hgMain.ValuesPrimary.Image = image;

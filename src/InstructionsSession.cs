@@ -188,7 +188,7 @@ namespace PriroZa
 
         protected internal override List<Work> Targets()
         {
-            if (fromGroup == 0 && cboGroup.SelectedItem != null)
+            if (cboGroup.Enabled && cboGroup.SelectedItem != null)
                 fromGroup = ((GroupList)cboGroup.SelectedItem).id;
             List<Work> list = new List<Work>();
             foreach (DataRow dr in Group.GetGroupsGraders(fromGroup).Tables[0].Rows)

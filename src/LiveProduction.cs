@@ -12,7 +12,7 @@ namespace PriroZa
     /// Per grader of the current session, what it has packed so far, refreshed every few seconds
     /// while shown. Waste % and Pack Out % (the share of the weighed kg that was packed) are
     /// coloured by the waste and pack-out thresholds. The columns shown are the user's choice,
-    /// kept in the settings prod_live_columns (every column) and prod_live_chosen_columns.
+    /// kept in the setting prod_live_chosen_columns.
     /// </summary>
     internal class LiveProduction : EmbeddedScreen
     {
@@ -53,7 +53,6 @@ namespace PriroZa
         {
             if (loadingColumns)
                 return;
-            DAL.Settings.UpdateStringValue(Constants.STR_SETTING_prod_live_columns, string.Join(",", Columns));
             DAL.Settings.UpdateStringValue(Constants.STR_SETTING_prod_live_chosen_columns, string.Join(",", lstColumns.CheckedItems.Cast<string>()));
             ShowChosen();
         }

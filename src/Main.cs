@@ -352,6 +352,7 @@ namespace PriroZa
                     // Clearing isLoading from here on makes a closed port show "Offline" instead
                     // of "Starting", and it enables the session buttons.
                     isLoading = false;
+                    tmrServerStatus.Start();
 
                     Globals.exportMaterials();
                     // The UUID worker and the four poll threads are foreground threads that loop

@@ -143,10 +143,10 @@ namespace PriroZa
                     DAL.Materials.EditMaterial(material_id, txtCode.Text, txtDescription.Text, int.Parse(nmStock.Value.ToString()), updateImage ? COM.Globals.GetImage(imgMaterial.Image, 150) : null, updateImage ? COM.Globals.GetImage(imgMaterial.Image, 75) : null, nm_tare.Value, !parent.ServersStartedGet, updateImage, (tareOLD != nm_tare.Value));
                     break;
             }
-            // saved is set before Dispose so the caller can read the outcome after the dialog
+            // saved is set before Close so the caller can read the outcome after the dialog
             // closes.
             saved = true;
-            Dispose();
+            Close();
         }
 
         private void fileSelect_FileOk(object sender, CancelEventArgs e)
@@ -218,7 +218,7 @@ namespace PriroZa
         {
             _log.Debug(".btnCancel_Click(sender:" + sender + ",e:" + e + ")");
             saved = false;
-            Dispose();
+            Close();
         }
 
         private void btnClear_Click(object sender, EventArgs e)

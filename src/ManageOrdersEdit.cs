@@ -44,8 +44,10 @@ namespace PriroZa
             {
                 OrderHeader.ValuesPrimary.Heading = "Edit Order";
                 DataRow dr = DAL.Orders.GetByIDRow(Order_id);
+                // Selecting the order's instruction fills txtUnitsPerPallet; the box holds pallets.
+                cboPackInstruction.SelectedValue = dr["pack_library_id"];
 
-                numUnits.Value = (decimal)int.Parse(dr["units"].ToString());
+                numUnits.Value = (decimal)(int.Parse(dr["units"].ToString()) / int.Parse(txtUnitsPerPallet.Text));
             }
         }
 
@@ -87,7 +89,7 @@ namespace PriroZa
 
                 // The caller reads saved and Order_id after the dialog closes.
                 saved = true;
-                this.Dispose();
+                this.Close();
             }
         }
 
@@ -95,7 +97,7 @@ namespace PriroZa
         {
             _log.Debug($".btnCancel_Click(sender:{sender?.ToString()},e:{e?.ToString()})");
             saved = false;
-            this.Dispose();
+            this.Close();
         }
 
         #endregion

@@ -500,14 +500,14 @@ namespace PriroZa
                 }
             }
 
-            // saved and addedID are fields, so callers can still read them after disposal.
-            this.Dispose();
+            // saved and addedID are fields, so callers can still read them after the dialog closes.
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
             _log.Debug(".btnCancel_Click(sender:" + sender + ",e:" + e + ")");
-            this.Dispose();
+            this.Close();
         }
 
         #endregion

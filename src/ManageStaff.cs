@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using PriroZa.COM;
@@ -32,7 +33,7 @@ namespace PriroZa
             btnShowDisabled.Checked = ButtonCheckState.Unchecked;
             btnDisableInactive = Button(Properties.Resources.staff, "Disable Inactive Staff", "Click here to disable every Staff member who has not worked in this Session.", btnDisableInactive_Click);
             btnRotate = Button(Properties.Resources.staffrotate, "Rotate Lines", "Click here to move every Staff group on to the next Line.", btnRotate_Click);
-            btnImport = Button(Properties.Resources.imageexport, "Import Staff", "Click here to import Staff from a CSV file: staff number, first name, last name, ID number" + (Settings.rfidEnabled ? ", tag code, tag number." : "."), btnImport_Click);
+            btnImport = Button(Properties.Resources.imageexport, "Import Staff", "Click here to import Staff from a CSV file: staff number, first name, last name, ID number" + (Settings.rfidEnabled ? ", tag number." : "."), btnImport_Click);
             hgMain.ButtonSpecs.AddRange(new ButtonSpecHeaderGroup[] { btnAdd, btnEdit, btnDisable, btnShowDisabled, btnDisableInactive, btnRotate, btnImport });
 
             hgTimesheet = new KryptonHeaderGroup { Dock = DockStyle.Bottom, Height = 220, HeaderVisibleSecondary = false };
@@ -68,15 +69,12 @@ namespace PriroZa
         internal void LoadStaff()
         {
             DataTable dt = Staff.GetAll(btnShowDisabled.Checked == ButtonCheckState.Checked);
-            ShowColumns(dgMain, dt, "staff_id", "Staff ID", "staff_no", "Staff No", "first_name", "First Name", "last_name", "Last Name", "idno", "ID Number",
-                 "startStation", "Start Station", "CurrentStation", "Current Station", "enabled", "Enabled");
+            string[] columns = { "staff_id", "Staff ID", "staff_no", "Staff No", "first_name", "First Name", "last_name", "Last Name", "idno", "ID Number",
+                 "startStation", "Start Station", "CurrentStation", "Current Station", "enabled", "Enabled", "rftag", "Tag" };
+            // The tag column is shown only with Clock In / Clock Out on.
+            ShowColumns(dgMain, dt, Settings.rfidEnabled ? columns : columns.Take(columns.Length - 2).ToArray());
             dgMain.Columns["Staff ID"].Visible = false;
             dgMain.Columns["Enabled"].Visible = btnShowDisabled.Checked == ButtonCheckState.Checked;
-            if (Settings.rfidEnabled)
-            {
-                dt.Columns["rftag"].ColumnName = "Tag";
-                dgMain.Columns["Tag"].Visible = true;
-            }
             UI.SelectGridRowIndexByIDColumn(dgMain, staff_id, "Staff ID");
             LoadTimesheets();
         }

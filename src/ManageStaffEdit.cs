@@ -245,7 +245,7 @@ namespace PriroZa
                 Staff.EditStaff(int.Parse(this.txtNo.Text), this.txtName.Text.Trim(), this.txtSurname.Text.Trim(), this.txtId.Text.Trim(), input_end_station, this.chkEnabled.Checked, this.staff_id, x3, this.txtTagNumber.Text.Trim());
             }
             this.saved = true;
-			Dispose();
+			Close();
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e)
@@ -253,7 +253,7 @@ namespace PriroZa
             _log.Debug(".btnCancel_Click(sender:" + sender?.ToString() + ",e:" + e?.ToString() + ")");
 
             this.saved = false;
-			Dispose();
+			Close();
 		}
 
         #endregion

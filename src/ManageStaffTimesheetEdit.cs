@@ -157,13 +157,13 @@ namespace PriroZa
             }
             // Set only after Add or Edit has returned. Cancel leaves it false.
             saved = true;
-            Dispose();
+            Close();
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
             _log.Debug(".btnCancel_Click(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
             saved = false;
-            Dispose();
+            Close();
         }
     }
 }

@@ -67,7 +67,6 @@ namespace PriroZa.Tests
             AppDomain.CurrentDomain.UnhandledException += (s, e) => File.AppendAllText("/tmp/priroza/unhandled.log", e.ExceptionObject + "\n");
             Settings.LoadSettings();
             Warehouse.SaveServer(1, 5);
-            Data.ExecuteScalar("DELETE FROM dbo.barcode_scanners; INSERT INTO dbo.barcode_scanners (barcode_scanner_id, comport, barcode_scanner_type_id, description) VALUES (1, 7, 1, 'Test')");
             SessionId = Sessions.Add(string.Format("Session ({0:dd-MM-yyyy}) - Tests", DateTime.Now));
             Warehouse.AddWarehouse(SessionId, "Shed", 1.5m);
             WarehouseLine.AddLine(SessionId, 1, "Line A", 1, 4, 2);

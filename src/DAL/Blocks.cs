@@ -86,7 +86,7 @@ namespace PriroZa.DAL
         {
             return Data.GetDataTable(
                 "SELECT b.block_info_id, b.block_no, b.variety, b.plant_year, b.area, " +
-                "  IFNULL(SUM(l.units), 0) AS units, IFNULL(SUM(l.weight), 0) AS weight, IFNULL(SUM(l.waste), 0) AS waste " +
+                "  ISNULL(SUM(l.units), 0) AS units, ISNULL(SUM(l.weight), 0) AS weight, ISNULL(SUM(l.waste), 0) AS waste " +
                 "FROM dbo.block_info b LEFT OUTER JOIN dbo.logs l ON l.block_id = b.block_info_id AND l.cleared = 0 " +
                 "WHERE b.year = @year AND b.deleted_datetime IS NULL " +
                 "GROUP BY b.block_info_id, b.block_no, b.variety, b.plant_year, b.area ORDER BY b.block_no",

@@ -424,7 +424,7 @@ namespace PriroZa.DAL
         {
             return Data.GetDataTable(
 @"SELECT v.line_name, v.station_no, v.network_id, v.server_id, v.status, v.xstDateTime,
-         IFNULL(SUM(l.units), 0) AS units, IFNULL(SUM(l.weight), 0) AS weight, IFNULL(SUM(l.waste), 0) AS waste
+         ISNULL(SUM(l.units), 0) AS units, ISNULL(SUM(l.weight), 0) AS weight, ISNULL(SUM(l.waste), 0) AS waste
   FROM vwGraders v
     LEFT OUTER JOIN dbo.logs l ON l.session_id = v.session_id AND l.network_id = v.network_id AND l.cleared = 0
   WHERE v.session_id = @session_id AND v.enabled = 1

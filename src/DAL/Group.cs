@@ -51,12 +51,12 @@ namespace PriroZa.DAL
         internal static DataSet GetPackInstructions(int group_id)
         {
             return ToDataSet(Data.GetDataTable(
-                "SELECT p.*, gi.group_instructions_id, gi.order_id, b.block_no, IFNULL(need.needsUpload, 0) AS needsUpload, " +
+                "SELECT p.*, gi.group_instructions_id, gi.order_id, b.block_no, ISNULL(need.needsUpload, 0) AS needsUpload, " +
                 "  (SELECT COUNT(*) FROM dbo.grader_group gg " +
                 "     INNER JOIN dbo.groups grp ON grp.group_id = gg.group_id " +
                 "     INNER JOIN vwGraders g ON g.network_id = gg.network_id AND g.session_id = grp.session_id AND g.enabled = 1 " +
                 "   WHERE gg.group_id = gi.group_id " +
-                "     AND (IFNULL(g.current_group_id, 0) <> gi.group_id OR NOT EXISTS (SELECT 1 FROM dbo.grader_pack_instructions gpi " +
+                "     AND (ISNULL(g.current_group_id, 0) <> gi.group_id OR NOT EXISTS (SELECT 1 FROM dbo.grader_pack_instructions gpi " +
                 "          WHERE gpi.network_id = gg.network_id AND gpi.pack_library_id = gi.instruction_id AND gpi.status = 'Success' AND gpi.num = gi.order_id))) AS needsSet " +
                 "FROM dbo.group_instructions gi " +
                 "  INNER JOIN vwPack p ON p.pack_library_id = gi.instruction_id " +

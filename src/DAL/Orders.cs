@@ -28,9 +28,9 @@ namespace PriroZa.DAL
         {
             return Data.GetDataTable(
                 "SELECT p.pack_library_id, p.product_name, p.inventory, " +
-                "  (SELECT IFNULL(SUM(o.units), 0) FROM dbo.orders o WHERE o.session_id = @session_id AND o.pack_library_id = p.pack_library_id) AS ordered, " +
-                "  (SELECT IFNULL(SUM(l.units), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS packed, " +
-                "  (SELECT IFNULL(SUM(l.weight), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS weight " +
+                "  (SELECT ISNULL(SUM(o.units), 0) FROM dbo.orders o WHERE o.session_id = @session_id AND o.pack_library_id = p.pack_library_id) AS ordered, " +
+                "  (SELECT ISNULL(SUM(l.units), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS packed, " +
+                "  (SELECT ISNULL(SUM(l.weight), 0) FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) AS weight " +
                 "FROM dbo.pack_library p " +
                 "WHERE EXISTS (SELECT 1 FROM dbo.orders o WHERE o.session_id = @session_id AND o.pack_library_id = p.pack_library_id) " +
                 "   OR EXISTS (SELECT 1 FROM dbo.logs l WHERE l.session_id = @session_id AND l.pack_library_id = p.pack_library_id AND l.cleared = 0) " +

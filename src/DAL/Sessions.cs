@@ -13,10 +13,10 @@ namespace PriroZa.DAL
         public static DataTable GetSessions()
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}()");
-            // The display text drops the first 22 characters of description, assuming every
-            // description carries a fixed 22-character prefix. A description shorter than 22
+            // The display text drops the first 23 characters of description, assuming every
+            // description carries a fixed 23-character prefix. A description shorter than 23
             // characters gives a negative length and SUBSTRING raises an error.
-            string query = "SELECT CAST(created_date AS varchar(10)) + ' - ' + SUBSTRING(description, 23, LEN(description) - 22) as display ,[session_id] as value FROM sessions ORDER BY created_date DESC";
+            string query = "SELECT CAST(created_date AS varchar(10)) + ' - ' + SUBSTRING(description, 24, LEN(description) - 23) as display ,[session_id] as value FROM sessions ORDER BY created_date DESC";
             return Data.GetDataTable(query);
         }
 
@@ -24,7 +24,7 @@ namespace PriroZa.DAL
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}()");
             // Same display format as GetSessions, limited to sessions that have an end time.
-            string query = "SELECT CAST(created_date AS varchar(10)) + ' - ' + SUBSTRING(description, 23, LEN(description) - 22) as display ,[session_id] as value FROM sessions WHERE session_end IS NOT NULL ORDER BY created_date DESC";
+            string query = "SELECT CAST(created_date AS varchar(10)) + ' - ' + SUBSTRING(description, 24, LEN(description) - 23) as display ,[session_id] as value FROM sessions WHERE session_end IS NOT NULL ORDER BY created_date DESC";
             return Data.GetDataTable(query);
         }
 

@@ -148,18 +148,27 @@ namespace GraderServerStandIn
             if (parts.Length == 3) Handle(parts[2].Split(','));
         }
 
+        /// <summary>Acts on a message; one that cannot be acted on (a field missing, not a number or out of range) gets NAK.</summary>
         void Handle(string[] m)
         {
             string cmd = m[0];
-            int to = int.Parse(m[1]);
-            if (to == 0)
+            try
             {
-                if (cmd == "SID") { IdleSeconds = int.Parse(m[2]); Send($"ACK,000,SID,GS{id:0000},2.1,SRV-{id},RF-24"); }
-                else if (cmd == "RST") Send("ACK,000,RST");
-                return;
+                int to = int.Parse(m[1]);
+                if (to == 0)
+                {
+                    if (cmd == "SID") { IdleSeconds = int.Parse(m[2]); Send($"ACK,000,SID,GS{id:0000},2.1,SRV-{id},RF-24"); }
+                    else if (cmd == "RST") Send("ACK,000,RST");
+                    return;
+                }
+                if (to == 255) { foreach (var g in Graders.Values) Answer(g, cmd, m); return; }
+                if (Graders.TryGetValue(to, out var grader)) { string reply = Answer(grader, cmd, m); if (reply != null) Send(reply); }
             }
-            if (to == 255) { foreach (var g in Graders.Values) Answer(g, cmd, m); return; }
-            if (Graders.TryGetValue(to, out var grader)) { string reply = Answer(grader, cmd, m); if (reply != null) Send(reply); }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is IndexOutOfRangeException)
+            {
+                Console.WriteLine($"server {id}: cannot act on {string.Join(",", m)}: {ex.Message}");
+                Send($"NAK,{(m.Length > 1 ? m[1] : "000")},{cmd}");
+            }
         }
 
         /// <summary>Acts on a command to one grader; the answer, or null when it gives none.</summary>
@@ -180,8 +189,12 @@ namespace GraderServerStandIn
                             return $"XST,{n},{state},{r.Stamp},{r.Product:000},{r.Units},{Kg(r.Kg)},{Kg(r.Waste)},{r.Tag}";
                         }
                     case "SIM":
-                        g.SimCycles = Math.Max(6, int.Parse(m[2])); g.SimButton = int.Parse(m[3]); g.Simulating = m[4] == "1"; g.SimTick = 0;
-                        return ack;
+                        {
+                            int button = int.Parse(m[3]);
+                            if (button < 0 || button > 6) return $"NAK,{n},SIM";
+                            g.SimCycles = Math.Max(6, int.Parse(m[2])); g.SimButton = button; g.Simulating = m[4] == "1"; g.SimTick = 0;
+                            return ack;
+                        }
                     case "SUI": g.Rfid = m[2] == "1"; g.RfidDelay = int.Parse(m[3]); return ack;
                     case "LOI": g.StaffList = string.Join("|", m.Skip(2)); return ack;
                     case "CLR": g.Records.Clear(); return ack;

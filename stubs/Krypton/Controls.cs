@@ -153,11 +153,23 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState StateCommon { get; } = new PaletteState();
     }
 
+    /// <summary>A list that shows each KryptonListItem as its ShortText over its LongText.</summary>
     public class KryptonListBox : ListBox
     {
+        public KryptonListBox() { DrawMode = DrawMode.OwnerDrawFixed; ItemHeight = 2 * Font.Height + 4; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index < 0 || e.Index >= Items.Count) return;
+            var item = Items[e.Index] as KryptonListItem;
+            string text = item == null ? Items[e.Index].ToString() : item.ShortText + "\n" + item.LongText;
+            TextRenderer.DrawText(e.Graphics, text, e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left);
+            e.DrawFocusRectangle();
+        }
     }
 
-    /// <summary>An item of a KryptonListBox; the list shows its ShortText.</summary>
+    /// <summary>An item of a KryptonListBox, shown as its ShortText over its LongText.</summary>
     public class KryptonListItem : Component
     {
         public string ShortText { get; set; }
@@ -174,6 +186,8 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonNumericUpDown : NumericUpDown
     {
         public PaletteState StateCommon { get; } = new PaletteState();
+        // Mono draws right-aligned text under the spin buttons, so the alignment is kept, not passed on.
+        public new HorizontalAlignment TextAlign { get; set; }
     }
 
     public class KryptonDateTimePicker : DateTimePicker

@@ -390,6 +390,7 @@ namespace SqlServerStandIn
                 var w = t[i];
                 bool max = i + 3 < t.Count && t[i + 1].Is("(") && t[i + 2].Is("max") && t[i + 3].Is(")");
                 if (w.Is("bit")) { o.Add(new Tok(Kind.Word, "TINYINT(1)")); continue; }
+                if (w.Is("tinyint")) { o.Add(new Tok(Kind.Word, "TINYINT UNSIGNED")); continue; }
                 if (w.Is("datetime") || w.Is("datetime2") || w.Is("smalldatetime"))
                 {
                     o.Add(new Tok(Kind.Word, "DATETIME(3)"));
