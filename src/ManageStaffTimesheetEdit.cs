@@ -39,9 +39,11 @@ namespace PriroZa
             _log.Debug(".ManageStaffTimesheetEdit_Load(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
             lblStaff.Text = staff_fullname;
             // The date can only be today or one of the previous seven days.
-            datDate.MaxDate = DateTime.Now;
-            datDate.MinDate = DateTime.Now.AddDays(-7);
-            datDate.Value = DateTime.Now;
+            // The clock is read once: a later reading would fall past MaxDate.
+            DateTime now = DateTime.Now;
+            datDate.MaxDate = now;
+            datDate.MinDate = now.AddDays(-7);
+            datDate.Value = now;
             // The designer caps these pickers at fixed dates. Raising MaxDate first keeps the
             // Value assignments below within range.
             datStart.MaxDate = DateTime.Now.AddYears(1);

@@ -23,7 +23,7 @@ fi
 "$here/SqlServer/start.sh"
 # The scanner on COM7 is registered as scanner 1, as an installer would, while no scanner is.
 mariadb --socket="$state/mysql.sock" dbo -e "INSERT INTO barcode_scanners (barcode_scanner_id, comport, barcode_scanner_type_id, description)
-  SELECT 1, 7, 1, 'Scanner COM7' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM barcode_scanners)"
+  SELECT 1, 7, 1, 'Barcode scanner' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM barcode_scanners)"
 gcc -shared -fPIC -o "$state/ptyshim.so" "$here/GraderServer/ptyshim.c" -ldl
 [ -f "$state/graders.pid" ] && kill "$(cat "$state/graders.pid")" 2>/dev/null && sleep 0.5 || true
 dotnet build "$here/GraderServer/GraderServer.csproj" -o "$state/graderserver" -v q -nologo >/dev/null

@@ -17,9 +17,8 @@ namespace PriroZa.Tests
             int id = Sessions.Add("Session (01-02-2026) - Dal test");
             Assert.Equal(id, int.Parse(Sessions.GetNewest().Rows[0]["session_id"].ToString()));
             DataRow listed = Sessions.GetSessions().Select("value = " + id)[0];
-            // string + between CAST, a literal and SUBSTRING concatenates
-            Assert.StartsWith(DateTime.Now.ToString("yyyy-MM-dd") + " - ", listed["display"].ToString());
-            Assert.EndsWith("Dal test", listed["display"].ToString());
+            // string + between CAST, a literal and SUBSTRING concatenates; the name follows the prefix
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + " - Dal test", listed["display"].ToString());
             Data.ExecuteScalar("DELETE FROM dbo.sessions WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, id));
         }
 

@@ -115,12 +115,12 @@ namespace PriroZa.Tests
         {
             Shed.Ui(() =>
             {
-                using (var dlg = new InstructionsSendFilter()) { dlg.nmValue.Value = 4; Assert.Equal(InstructionsDialog.STR_Success, Send(dlg, "5")[0].result); }
+                using (var dlg = new InstructionsSendFilter()) { dlg.nmValue.Value = 200; Assert.Equal(InstructionsDialog.STR_Success, Send(dlg, "5")[0].result); }
                 using (var dlg = new InstructionsSendStatsDisplayMode()) { dlg.nmValue.Value = 3; Assert.Equal(InstructionsDialog.STR_Success, Send(dlg, "5")[0].result); }
                 using (var dlg = new InstructionsSendStyle()) { dlg.nmValue.Value = 2; Assert.Equal(InstructionsDialog.STR_Success, Send(dlg, "5")[0].result); }
                 using (var dlg = new InstructionsGraderParameters()) Assert.Equal(InstructionsDialog.STR_Success, Send(dlg, "5")[0].result);
             });
-            Assert.Equal("4", Column(5, "filter"));
+            Assert.Equal("200", Column(5, "filter"));
             Assert.Equal("3", Column(5, "statsdisplaymode"));
             Assert.Equal("2", Column(5, "style"));
         }

@@ -32,9 +32,11 @@ namespace PriroZa.Tests
             StaffTimesheet.Add(id, Main.session_id, 3, DateTime.Now.AddHours(-1), null, false);
             string csv = Path.GetTempFileName();
             File.WriteAllText(csv, "staff_no,first_name,last_name,idno\n" + Shed.NewStaffNo() + ",Imported,One,ID9101\n" + no + ",Listed,Renamed,ID9100\n");
+            Settings.rfidEnabled = true;
             Shed.Ui(() =>
             {
                 var screen = (ManageStaff)Shed.Click("btnStaffSetup");
+                Assert.True(screen.dgMain.Columns["Tag"].Visible);
                 DataRow row = ((DataView)screen.dgMain.DataSource).Table.Select("[Staff ID] = " + id)[0];
                 Assert.Equal("3", row["Current Station"].ToString());
                 UI.SelectGridRowIndexByIDColumn(screen.dgMain, id, "Staff ID");
@@ -45,7 +47,34 @@ namespace PriroZa.Tests
                 Assert.Equal(1, added);
                 Assert.Equal(1, edited);
             });
+            Settings.rfidEnabled = false;
             Assert.Equal("Renamed", Staff.GetByID(id)["last_name"]);
+        }
+
+        /// <summary>Opens an edit dialog as Show does and presses its Save.</summary>
+        static void Save(Form dialog)
+        {
+            dialog.Show();
+            dialog.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EditDialogsSavedUnchangedKeepTheTimesheetAndTheOrder()
+        {
+            Staff.AddStaff(Shed.NewStaffNo(), "Timed", "Person", "ID9102", 0, true, "", "");
+            int timesheet = StaffTimesheet.Add(Staff.GetNewest(), Main.session_id, 3, DateTime.Today.AddHours(7), null, false);
+            int pack = Shed.AddPack("ZZORDER", 1.0m, 1.1m);
+            Orders.Add(pack, 96);
+            int order = Orders.GetNewest();
+            Shed.Ui(() =>
+            {
+                using (var dlg = new ManageStaffTimesheetEdit(timesheet, Staff.GetNewest(), "Timed Person", "3")) Save(dlg);
+                using (var dlg = new ManageOrdersEdit(order)) Save(dlg);
+            });
+            Assert.Equal(DateTime.Today.AddHours(7), DateTime.Parse(StaffTimesheet.GetByID(timesheet)["startDateTime"].ToString()));
+            DataRow saved = Orders.GetByIDRow(order);
+            Assert.Equal(pack.ToString(), saved["pack_library_id"].ToString());
+            Assert.Equal("96", saved["units"].ToString());
         }
 
         [Fact]

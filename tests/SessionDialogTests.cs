@@ -91,6 +91,32 @@ namespace PriroZa.Tests
         }
 
         [Fact]
+        public void SetOpenedWithoutAGroupSendsTheGroupPickedLast()
+        {
+            int pack = UploadedPack("PICK", 1.0m, 1.1m);
+            int[] groups = new int[2];
+            for (int i = 0; i < 2; i++)
+            {
+                Group.AddGroup("Pick " + pack + i, Main.session_id);
+                groups[i] = Group.GetNewest();
+                Group.AddGroupInstruction(groups[i], pack, 0);
+                Group.AddGroupGrader(groups[i], 4 + i);
+            }
+            Shed.Ui(() =>
+            {
+                using (var dlg = new InstructionsSet())
+                {
+                    foreach (int group in groups)
+                    {
+                        foreach (GroupList item in dlg.cboGroup.Items)
+                            if (item.id == group) dlg.cboGroup.SelectedItem = item;
+                        Assert.Equal("Group " + group, dlg.Targets()[0].item);
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void UpdateLimitsSavesThemAndSendsThemToTheGroupsGraders()
         {
             int pack = UploadedPack("LIM1", 1.0m, 1.1m);

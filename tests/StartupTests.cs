@@ -16,5 +16,20 @@ namespace PriroZa.Tests
             Assert.Contains(main.serial_1._grader_server_state, new[] { "Online", "Idle", "Logging" });
             Assert.False(main.serial_2.initialized);
         }
+
+        [Fact]
+        public void AServerWhosePortClosesTurnsOfflineOnTheRibbon()
+        {
+            Main main = Shed.Start();
+            try
+            {
+                main.serial_1.sp.Close();
+                Assert.True(Shed.Wait(() => main.serial_1._grader_server_state == "Offline", 10));
+            }
+            finally
+            {
+                Assert.Equal("Open", main.serial_1.SetupRS232(5));
+            }
+        }
     }
 }

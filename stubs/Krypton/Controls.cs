@@ -188,6 +188,15 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState StateCommon { get; } = new PaletteState();
         // Mono draws right-aligned text under the spin buttons, so the alignment is kept, not passed on.
         public new HorizontalAlignment TextAlign { get; set; }
+
+        // Mono marks the text as its own while it sets it and clears the mark on the next text change;
+        // when a value leaves the text as it was, the user's first keystroke would be taken for Mono's.
+        protected override void UpdateEditText()
+        {
+            string before = Text;
+            base.UpdateEditText();
+            if (Text == before) ChangingText = false;
+        }
     }
 
     public class KryptonDateTimePicker : DateTimePicker
@@ -197,6 +206,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public DateTime CalendarTodayDate { get; set; }
         public string CustomNullText { get; set; }
         public PaletteState StateCommon { get; } = new PaletteState();
+
+        /// <summary>Setting a value ticks the check box, as the WinForms picker does on Windows (Mono's does not).</summary>
+        public new DateTime Value { get { return base.Value; } set { base.Value = value; Checked = true; } }
     }
 
     public class KryptonDataGridView : DataGridView
