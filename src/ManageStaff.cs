@@ -70,9 +70,11 @@ namespace PriroZa
         {
             DataTable dt = Staff.GetAll(btnShowDisabled.Checked == ButtonCheckState.Checked);
             string[] columns = { "staff_id", "Staff ID", "staff_no", "Staff No", "first_name", "First Name", "last_name", "Last Name", "idno", "ID Number",
-                 "startStation", "Start Station", "CurrentStation", "Current Station", "enabled", "Enabled", "rftag", "Tag" };
+                 "startStation", "Start Station", "CurrentStation", "Current Station", "enabled", "Enabled" };
             // The tag column is shown only with Clock In / Clock Out on.
-            ShowColumns(dgMain, dt, Settings.rfidEnabled ? columns : columns.Take(columns.Length - 2).ToArray());
+            if (Settings.rfidEnabled)
+                columns = columns.Concat(new[] { "rftag", "Tag" }).ToArray();
+            ShowColumns(dgMain, dt, columns);
             dgMain.Columns["Staff ID"].Visible = false;
             dgMain.Columns["Enabled"].Visible = btnShowDisabled.Checked == ButtonCheckState.Checked;
             UI.SelectGridRowIndexByIDColumn(dgMain, staff_id, "Staff ID");
