@@ -119,7 +119,8 @@ namespace PriroZa
         {
             // The server id is put before the message with '|' as separator, and the worker in
             // StartUp splits it off again.
-            uuidMessages.Add(server_id.ToString() + "|" + message);
+            // Several server threads add while the worker removes, so the list is locked.
+            lock (uuidMessages) uuidMessages.Add(server_id.ToString() + "|" + message);
         }
 
         internal bool ServersIdleGet
@@ -373,7 +374,8 @@ namespace PriroZa
                                     // addUUIDMessage(2, "ABC") stores "2|ABC", giving graderid 2
                                     // and value "ABC". Only the text up to a second '|' reaches
                                     // the grader.
-                                    String uuidMessage = uuidMessages[0];
+                                    String uuidMessage;
+                                    lock (uuidMessages) uuidMessage = uuidMessages[0];
                                     String[] bits = uuidMessage.Split('|');
                                     int graderid = int.Parse(bits[0]);
                                     String value = bits[1];
@@ -387,7 +389,7 @@ namespace PriroZa
                                     // The entry is removed only after it has been sent, so the
                                     // head of the list stays in place while it is being processed.
                                     // Entries are handled first in, first out.
-                                    uuidMessages.RemoveAt(0);
+                                    lock (uuidMessages) uuidMessages.RemoveAt(0);
                                 }
                             }
                             readingUUID = false;
@@ -664,9 +666,9 @@ namespace PriroZa
 
             // This looks for every present device of the given class on each arrival, not just the
             // new one. Every matching server is therefore reset and set up again.
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\"");
-
-            foreach (ManagementObject queryObj in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_PnPEntity WHERE ClassGuid=\"{4d36e978-e325-11ce-bfc1-08002be10318}\""))
+            using (ManagementObjectCollection devices = searcher.Get())
+            foreach (ManagementObject queryObj in devices)
             {
                 comportnum = queryObj["Name"].ToString();
                 start = comportnum.IndexOf("(COM");
@@ -833,8 +835,8 @@ namespace PriroZa
                 DialogResult dialogResult = PriroZa.COM.UI.ShowMessageBox(STR_NewSessionCreatedDataWillOnlyBeAcceptedFromGrade, STR_NewSessionCreatedClearStats, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
-                    InstructionsClearStats frm = new InstructionsClearStats();
-                    frm.ShowDialog();
+                    using (InstructionsClearStats frm = new InstructionsClearStats())
+                        frm.ShowDialog();
                 }
             }
             else
@@ -1209,8 +1211,8 @@ namespace PriroZa
 
             closeAllForms();
 
-            InstructionsClearStats frm = new InstructionsClearStats();
-            frm.ShowDialog();
+            using (InstructionsClearStats frm = new InstructionsClearStats())
+                frm.ShowDialog();
 
             
         }

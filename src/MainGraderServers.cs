@@ -746,8 +746,10 @@ namespace PriroZa
             /* try to save COM port settings and check for conflicts if unsuccessful get out because a COM port conflict will cause problems */
             if (!TrySave())
             {
-                // Start stays usable, so that the ports can be picked again.
+                // Start and Continue stay usable, so that the ports can be picked again.
                 btnStart.Enabled = true;
+                btnCancel.Visible = false;
+                btnContinue.Visible = true;
                 return;
             }
 

@@ -411,6 +411,9 @@ namespace PriroZa
 
                         foreach (DataRowView d in multiStation.CheckedItems)
                         {
+                            // The "Select All" entry is not a station, as in ValidateForm.
+                            if (d.Row.ItemArray[1].ToString() == "Select All")
+                                continue;
                             j++;
                             // A separator pair is added before each station after the first, so it
                             // goes between station blocks and never before the first block.
@@ -436,7 +439,9 @@ namespace PriroZa
 
             string selectedPack = cboPackInstruction.GetItemText(cboPackInstruction.SelectedItem).ToString();
             // The timestamp uses the invariant culture so the name does not change with locale.
-            // The pack instruction's display text becomes part of the file name.
+            // The pack instruction's display text becomes part of the file name, with the
+            // characters a file name cannot hold replaced by '_'.
+            selectedPack = string.Join("_", selectedPack.Split(Path.GetInvalidFileNameChars().Concat(new[] { '\\', ':', '*', '?', '"', '<', '>', '|' }).ToArray()));
             string fileName = Application.StartupPath + @"\Barcodes\" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + "-" + selectedPack + ".PRN";
 
             // This has no effect if the folder already exists.
@@ -448,6 +453,7 @@ namespace PriroZa
             // Amount is left at 0, so ValidateForm rejects the next save until a new amount is
             // entered.
             numAmount.Value = 0;
+            colColour.SelectedColor = Color.White;
             colColour.OverrideDefault.Back.Color1 = Color.White;
             colColour.OverrideDefault.Back.Color2 = Color.White;
 
@@ -480,8 +486,9 @@ namespace PriroZa
         private void btnTest_Click(object sender, EventArgs e)
         {
             // Scanner combo positions are used as indexes into Main.listBarcode, so both lists
-            // must be in the same order. With no selection the index is -1 and this throws.
-            Main.listBarcode[cboScanner.SelectedIndex].Command_BeepGoodReadTone();
+            // must be in the same order. With no scanner selected there is none to test.
+            if (cboScanner.SelectedIndex >= 0)
+                Main.listBarcode[cboScanner.SelectedIndex].Command_BeepGoodReadTone();
         }
 
         private void dgBarcodeBatch_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)

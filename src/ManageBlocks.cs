@@ -93,9 +93,11 @@ namespace PriroZa
             _log.Debug(".LoadYears()");
 
             DataTable savedYears = PriroZa.DAL.Blocks.GetYears();
-            // Existing year buttons are dropped first so every Reload rebuilds the list without
-            // duplicates.
-            mnuLeftPanel.Panel.Controls.Clear();
+            // Existing year buttons are dropped, and disposed, first so every Reload rebuilds the
+            // list without duplicates.
+            csetMenu.CheckButtons.Clear();
+            while (mnuLeftPanel.Panel.Controls.Count > 0)
+                mnuLeftPanel.Panel.Controls[0].Dispose();
             // Rows are added last to first because controls docked to the top stack with the most
             // recently added one at the top. This keeps the buttons in the same order as the rows
             // GetYears returns.
@@ -373,7 +375,8 @@ namespace PriroZa
         private void dgBlockInfo_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             _log.Debug(".dgBlockInfo_CellDoubleClick(sender:" + sender?.ToString() + ",e:" + e?.ToString() + ")");
-            if (dgBlockInfo.SelectedRows.Count == 0)
+            // Only today's year may be changed, as the Edit button allows.
+            if (dgBlockInfo.SelectedRows.Count == 0 || current_year != DateTime.Now.Year)
                 return;
             Edit();
             return;

@@ -398,6 +398,7 @@ namespace PriroZa
             {
                 scrn.ShowDialog();
             }
+            this.LoadGraders();
         }
 
         private void btnMessage_Click(object sender, EventArgs e)

@@ -49,7 +49,9 @@ namespace PriroZa
 
             DataTable dtMaterialCategory = DAL.MaterialCategory.GetAll("category_name");
 
-            mnuLeftPanel.Panel.Controls.Clear();
+            csetMenu.CheckButtons.Clear();
+            while (mnuLeftPanel.Panel.Controls.Count > 0)
+                mnuLeftPanel.Panel.Controls[0].Dispose();
 
             // Rows come sorted by category_name, and with DockStyle.Top the button added last sits
             // at the top, so walking the rows backwards keeps the list in name order. For rows A,

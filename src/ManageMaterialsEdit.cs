@@ -157,10 +157,11 @@ namespace PriroZa
             Image newImage;
             try
             {
-                newImage = Image.FromFile(fileSelect.FileName);
-                // The picked file is reduced to 150 and re-encoded as JPEG before it is shown.
-                newImage = COM.Globals.ResizeImage(newImage,150);
-                newImage = COM.Globals.getImageJpeg(newImage);
+                // The picked file is reduced to 150 and re-encoded as JPEG before it is shown; the
+                // file and the images between are released.
+                using (Image picked = Image.FromFile(fileSelect.FileName))
+                using (Image resized = COM.Globals.ResizeImage(picked,150))
+                    newImage = COM.Globals.getImageJpeg(resized);
                 imgMaterial.Image = newImage;
             }
             catch

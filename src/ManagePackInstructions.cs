@@ -784,6 +784,7 @@ namespace PriroZa
             dlg.group_id = currentGroup;
             dlg.packid = packid;
             dlg.ShowDialog();
+            dlg.Dispose();
             LoadPackagingForGroup();
         }
 
@@ -816,6 +817,7 @@ namespace PriroZa
 
             ManagePackInstructionsEdit dlg = new ManagePackInstructionsEdit(newID);
             dlg.ShowDialog();
+            dlg.Dispose();
 
             DAL.Graders.UpdateGraderInstructionLibrary();
 
@@ -877,14 +879,17 @@ namespace PriroZa
             {
                 case "Image 1":
                     imageHeader.Visible = true;
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = COM.Globals.byteArrayToImage((byte[])dgInstructions.Rows[e.RowIndex].Cells["image1"].Value);
                     break;
                 case "Image 2":
                     imageHeader.Visible = true;
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = COM.Globals.byteArrayToImage((byte[])dgInstructions.Rows[e.RowIndex].Cells["image2"].Value);
                     break;
                 case "Image 3":
                     imageHeader.Visible = true;
+                    pictureBox1.Image?.Dispose();
                     pictureBox1.Image = COM.Globals.byteArrayToImage((byte[])dgInstructions.Rows[e.RowIndex].Cells["image3"].Value);
                     break;
             }

@@ -195,20 +195,20 @@ namespace PriroZa {
                         lstStations.Items.Remove(sl);
                         // Removing a station from the list does not uncheck it, so its graders are
                         // removed explicitly here.
-                        this.AddRemoveStation(sl.station_no, false);
+                        this.AddRemoveStation(sl.line_no, sl.station_no, false);
                     }
                 }
             }
         }
 
         /// <summary>
-        /// Shows or hides graders by station number alone.
+        /// Shows or hides the graders of one station, by its line and station number.
         /// </summary>
-        private void AddRemoveStation(Int32 station, bool add) {
+        private void AddRemoveStation(int line, Int32 station, bool add) {
             if (add) {
                 for (int i = 0; i < _graderList.Count; i++) {
                     COM.GraderList g = _graderList[i];
-                    if (g.station == station) {
+                    if (g.line == line && g.station == station) {
                         lstGraders.Items.Add(g);
                     }
                 }
@@ -217,7 +217,7 @@ namespace PriroZa {
                 // Walks backwards for the same reason as the station removal loop.
                 for (int i = lstGraders.Items.Count - 1; i >= 0; i--) {
                     COM.GraderList g = (COM.GraderList)lstGraders.Items[i];
-                    if (g.station == station) {
+                    if (g.line == line && g.station == station) {
                         lstGraders.Items.Remove(g);
                     }
                 }
@@ -233,7 +233,7 @@ namespace PriroZa {
 
         private void lstStations_ItemCheck(object sender, ItemCheckEventArgs e) {
             _log.Debug(".lstStations_ItemCheck(sender:" + (sender == null ? null : sender.ToString()) + ",e:" + (e == null ? null : e.ToString()) + ")");
-            this.AddRemoveStation(((COM.StationList)lstStations.Items[e.Index]).station_no, e.NewValue == CheckState.Checked);
+            this.AddRemoveStation(((COM.StationList)lstStations.Items[e.Index]).line_no, ((COM.StationList)lstStations.Items[e.Index]).station_no, e.NewValue == CheckState.Checked);
         }
 
         private void btnCancel_Click(object sender, EventArgs e) {

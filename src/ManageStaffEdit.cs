@@ -173,10 +173,9 @@ namespace PriroZa
                     if (!string.IsNullOrEmpty(txtTagNumber.Text.Trim())
                     && !txtTagNumber.Text.Trim().Equals(originalTagNumber))
                     {
-                        int transponderNo;
-                        // Tags of 8 to 10 digits above 2147483647, such as "3000000000", fail this
-                        // int parse and are rejected even though the length check allowed them.
-                        bool successfulParse = int.TryParse(txtTagNumber.Text.Trim(), out transponderNo);
+                        long transponderNo;
+                        // Any number of up to 10 digits, such as "3000000000", parses as a long.
+                        bool successfulParse = long.TryParse(txtTagNumber.Text.Trim(), out transponderNo);
                         if (!successfulParse)
                         {
                             UI.ShowMessageBox("Please enter a 7 digit long tag number", "Invalid Tag Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -184,7 +183,7 @@ namespace PriroZa
                             return false;
                         }
 
-                        // The int parse above succeeded, so this long.Parse of the same trimmed
+                        // The parse above succeeded, so this long.Parse of the same trimmed
                         // text cannot fail. Uniqueness is checked on the derived tag code, not on
                         // the typed number.
                         DataTable dtStaff = Staff.GetByRFTag(Globals.getRFIDHex(long.Parse(txtTagNumber.Text.Trim())));
@@ -196,9 +195,9 @@ namespace PriroZa
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    UI.ShowMessageBox("This tag number is already in use", "Invalid Tag Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    UI.ShowMessageBox(ex.Message, "Invalid Tag Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtTagNumber.Focus();
                     return false;
                 }

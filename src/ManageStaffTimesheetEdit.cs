@@ -80,6 +80,9 @@ namespace PriroZa
                 else
                 {
                     datStart.Value = DateTime.Parse(dr["startDateTime"].ToString());
+                    // The entry keeps its own day, when it lies in the days the picker offers.
+                    if (datStart.Value >= datDate.MinDate)
+                        datDate.Value = datStart.Value;
                 }
                 if (string.IsNullOrEmpty(dr["endDateTime"].ToString()))
                 {
@@ -101,6 +104,12 @@ namespace PriroZa
         /// </summary>
         private bool ValidateForm()
         {
+            if (cboStation.SelectedIndex < 0)
+            {
+                COM.UI.ShowMessageBox("Please select a Station.", "Station required", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cboStation.Focus();
+                return false;
+            }
             DateTime date = datDate.Value;
             if (datStart.Checked == true)
             {

@@ -44,6 +44,7 @@ namespace PriroZa
             else
             {
                 this.chkBarcode.Visible = false;
+                this.chkBarcode.Checked = false;
             }
 
             prgProgress.Value = 0;
@@ -101,29 +102,46 @@ namespace PriroZa
 
             Application.DoEvents();
 
-            SaveCSV();
+            try
+            {
+                if (!SaveCSV())
+                    return;
+            }
+            catch (Exception ex)
+            {
+                // A file that cannot be written, such as one open in another program.
+                _log.Fatal(".btnSave_Click()", ex);
+                MessageBox.Show(ex.Message, "Error");
+                btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                return;
+            }
 
             DialogResult = DialogResult.OK;
         }
 
-        private void SaveCSV()
+        /// <summary>
+        /// Writes the file and returns true; with no pay rows it writes nothing and returns false.
+        /// </summary>
+        private bool SaveCSV()
         {
+            DataTable dt_export = DAL.StaffTimesheet.GetPayExportBySessionID(
+                Int32.Parse(((System.Data.DataRowView)cboSession.SelectedItem)["value"].ToString()), this.chkBarcode.Checked);
+
+            if(dt_export.Rows.Count == 0)
+            {
+                MessageBox.Show("No Records to Export!", "Error");
+
+                btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                return false;
+            }
+
             using (var writer = File.CreateText(filename))
             {
                 using (var csv = new CsvHelper.CsvWriter(writer))
                 {
                     csv.Configuration.Delimiter = ",";
-
-                    DataTable dt_export = DAL.StaffTimesheet.GetPayExportBySessionID(
-                        Int32.Parse(((System.Data.DataRowView)cboSession.SelectedItem)["value"].ToString()), this.chkBarcode.Checked);
-
-                    if(dt_export.Rows.Count == 0)
-                    {
-                        MessageBox.Show("No Records to Export!", "Error");
-
-                        btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                        btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                    }
 
                     prgProgress.Maximum = 10 + dt_export.Rows.Count;
                     this.prgProgress.Value = 10;
@@ -222,6 +240,7 @@ namespace PriroZa
 
             btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
             btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+            return true;
         }
 
         private void btnSelectFolder_Click(object sender, EventArgs e)

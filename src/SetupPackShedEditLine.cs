@@ -96,7 +96,7 @@ namespace PriroZa
 				WarehouseLine.EditLine(int.Parse(cmbServer.Text.Replace("Server ", "")), txtname.Text.Trim(), decimal.ToInt32(nmNumber.Value), decimal.ToInt32(nmStations.Value), decimal.ToInt32(nmUnits.Value), line_id);
 			} else
 			{
-				WarehouseLine.AddLine(Main.session_id, int.Parse(cmbServer.Text.Replace("Server ", string.Empty)), txtname.Text, decimal.ToInt32(nmNumber.Value), decimal.ToInt32(nmStations.Value), decimal.ToInt32(nmUnits.Value));
+				WarehouseLine.AddLine(Main.session_id, int.Parse(cmbServer.Text.Replace("Server ", string.Empty)), txtname.Text.Trim(), decimal.ToInt32(nmNumber.Value), decimal.ToInt32(nmStations.Value), decimal.ToInt32(nmUnits.Value));
 			}
 			Close();
 		}
@@ -124,9 +124,9 @@ namespace PriroZa
 			}
 			if (edit)
 			{
-				// Assumes server ids run 1, 2, 3… in list order, so server 3 selects index 2; a
-				// value below 1 or above the item count throws.
-				cmbServer.SelectedIndex = server - 1;
+				// The line's server is picked by its id, whatever place it has in the list.
+				foreach (Servers c in cmbServer.Items)
+					if (c.id == server) cmbServer.SelectedItem = c;
 				// The spin boxes accept only 1 to 253, so each stored value must lie in that range
 				// or setting Value throws.
 				nmStations.Value = station;

@@ -161,6 +161,7 @@ namespace PriroZa
             }
             else       
             {
+                hasData = false;
                 btnCreateGradersStations.Visible = true;
                 btnDeleteStationsGraders.Visible = false;
                 btnLineEdit.Enabled = true;

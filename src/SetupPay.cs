@@ -102,6 +102,8 @@ namespace PriroZa
                 }
 
             }
+            else
+                hasData = false;
         }
 
         #endregion Methods

@@ -322,7 +322,7 @@ namespace PriroZa
                 chkBarcodeShowStation.Checked = Settings.barcodeShowStationNumber;
                 txtMarquee.Text = Settings.marqueeText;
             }
-            catch { numPackSevere.Value = numPackSevere.Maximum; badvalue = true; }
+            catch { badvalue = true; }
 
             // RFID
             try { chkRFID.Checked = Settings.rfidEnabled; }

@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using PriroZa.COM;
 using PriroZa.DAL;
 using Xunit;
@@ -108,6 +111,89 @@ namespace PriroZa.Tests
             Assert.Equal("0", dt.Rows[0]["order_id"].ToString());
             Assert.True(Group.HasPackInstruction(group, b));
             Assert.False(Group.ValidateIsUnique(0, "Group " + a));
+        }
+
+        [Fact]
+        public void ScalarReadsRunTheirStatementOnceAndANullConversionStoresDBNull()
+        {
+            string read = "SELECT value_int FROM dbo.settings WHERE code = 'ScannerIdle'";
+            string bump = "UPDATE dbo.settings SET value_int = value_int + 1 WHERE code = 'ScannerIdle'; " + read;
+            int before = Convert.ToInt32(Shed.Scalar(read));
+            try
+            {
+                Assert.Equal(before + 1, Data.ExecuteScalarIntSafe(bump));
+                Assert.Equal((before + 2).ToString(), Data.ExecuteScalarStr(bump));
+                Assert.Equal(before + 2, Convert.ToInt32(Shed.Scalar(read)));
+            }
+            finally { DAL.Settings.UpdateIntValue("ScannerIdle", before); }
+            DataTable dt = new DataTable();
+            dt.Columns.Add("v", typeof(string));
+            dt.Rows.Add("x");
+            dt.Columns[0].Convert<string>(v => null);
+            Assert.Equal(DBNull.Value, dt.Rows[0][0]);
+        }
+
+        [Fact]
+        public void ABooleanGraderFieldIsStored()
+        {
+            string read = "SELECT g.rfid FROM dbo.graders g INNER JOIN vwGraders v ON g.grader_id = v.grader_id WHERE v.session_id = @p0 AND g.network_id = 9";
+            Graders.UpdateGraderField(9, "rfid", "True", Graders.FieldType.Boolean);
+            try { Assert.True(Convert.ToBoolean(Shed.Scalar(read, Main.session_id))); }
+            finally { Graders.UpdateGraderField(9, "rfid", "False", Graders.FieldType.Boolean); }
+            Assert.False(Convert.ToBoolean(Shed.Scalar(read, Main.session_id)));
+        }
+
+        [Fact]
+        public void AMaterialsNewImageGetsTheChecksumOfThatImage()
+        {
+            Func<Color, byte[]> image = c =>
+            {
+                using (var bmp = new Bitmap(30, 30))
+                using (var g = Graphics.FromImage(bmp))
+                using (var ms = new MemoryStream())
+                {
+                    g.Clear(c);
+                    bmp.Save(ms, ImageFormat.Jpeg);
+                    return ms.ToArray();
+                }
+            };
+            string code = "M" + DateTime.Now.Ticks % 1000000;
+            Materials.AddMaterial(code, "Punnet", 10, 0, image(Color.Red), image(Color.Red), 0.010m);
+            int id = int.Parse(Materials.GetAll("", false).Select("material_code = '" + code + "'")[0]["material_id"].ToString());
+            Materials.EditMaterial(id, code, "Punnet", 10, image(Color.Blue), image(Color.Blue), 0.010m, false, true, false);
+            Globals.exportMaterials();
+            Assert.Equal(Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(id)).ToCharArray()), Convert.ToInt32(Materials.GetByIDRow(id)["checksum"]));
+        }
+
+        [Fact]
+        public void StaffSearchedBySeveralFiltersListsOnlyEnabledStaff()
+        {
+            long no = Shed.NewStaffNo();
+            int away = Staff.AddStaff(no, "Filtered", "Away", "ID9400", 0, false, "", "");
+            int here = Staff.AddStaff(Shed.NewStaffNo(), "Filtered", "Here", "ID9401", 0, true, "", "");
+            DataTable found = Staff.GetAll("Filtered", no.ToString(), "", "", "");
+            Assert.Empty(found.Select("staff_id = " + away));
+            Assert.NotEmpty(found.Select("staff_id = " + here));
+        }
+
+        [Fact]
+        public void ClockingInAndOutActsOnTheOpenRecord()
+        {
+            // AddOrUpdate at a station updates the open record there, not a newer one elsewhere
+            int staff = Staff.AddStaff(Shed.NewStaffNo(), "Shift", "Worker", "ID9500", 0, true, "", "");
+            int open = StaffTimesheet.Add(staff, Main.session_id, 3, DateTime.Now.AddHours(-2), null, false);
+            int other = StaffTimesheet.Add(staff, Main.session_id, 4, DateTime.Now.AddHours(-1), DateTime.Now.AddMinutes(-30), false);
+            Assert.Equal(1, StaffTimesheet.AddOrUpdate(staff, Main.session_id, 3, null, DateTime.Now.AddMinutes(-10), false));
+            Assert.NotEqual("", StaffTimesheet.GetByID(open)["endDateTime"].ToString());
+            Assert.Equal("4", StaffTimesheet.GetByID(other)["station_no"].ToString());
+            // AddOrEnd ends the open record, not the newer closed one
+            staff = Staff.AddStaff(Shed.NewStaffNo(), "Shift", "Scanner", "ID9501", 0, true, "", "");
+            open = StaffTimesheet.Add(staff, Main.session_id, 3, DateTime.Now.AddHours(-2), null, false);
+            other = StaffTimesheet.Add(staff, Main.session_id, 4, DateTime.Now.AddHours(-1), DateTime.Now.AddMinutes(-30), false);
+            string otherEnd = StaffTimesheet.GetByID(other)["endDateTime"].ToString();
+            Assert.Equal(1, StaffTimesheet.AddOrEnd(staff, Main.session_id, 3, DateTime.Now, false));
+            Assert.NotEqual("", StaffTimesheet.GetByID(open)["endDateTime"].ToString());
+            Assert.Equal(otherEnd, StaffTimesheet.GetByID(other)["endDateTime"].ToString());
         }
 
         [Fact]

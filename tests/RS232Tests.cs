@@ -67,8 +67,12 @@ namespace PriroZa.Tests
             int staff = Staff.GetNewest();
             StaffTimesheet.Add(staff, Main.session_id, 4, DateTime.Now.AddMinutes(-5), null, false);
 
+            // a scanner idle for long has its idle count start again on a scan
+            var idle = typeof(Barcode).GetField("_idlecount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            idle.SetValue(Main.listBarcode[0], 1000);
             Shed.Console("scan 7 " + code);
             Assert.True(Shed.Wait(() => Shed.Scalar("SELECT scannedDateTime FROM dbo.barcodes WHERE barcode = @p0", code) is DateTime, 20));
+            Assert.True((int)idle.GetValue(Main.listBarcode[0]) < 1000);
             Assert.Equal(staff.ToString(), Shed.Scalar("SELECT staff_id FROM dbo.barcodes WHERE barcode = @p0", code).ToString());
             Assert.Equal("1", Shed.Scalar("SELECT barcode_scanner_id FROM dbo.barcodes WHERE barcode = @p0", code).ToString());
             Assert.Equal(2, Barcodes.ScanBarcode(code + "\r", 1));

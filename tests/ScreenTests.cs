@@ -27,8 +27,7 @@ namespace PriroZa.Tests
         public void StaffScreenListsAddsAndImportsStaff()
         {
             long no = Shed.NewStaffNo();
-            Staff.AddStaff(no, "Listed", "Person", "ID9100", 0, true, "", "");
-            int id = Staff.GetNewest();
+            int id = Staff.AddStaff(no, "Listed", "Person", "ID9100", 0, true, "A1B2C3", "10597059");
             StaffTimesheet.Add(id, Main.session_id, 3, DateTime.Now.AddHours(-1), null, false);
             string csv = Path.GetTempFileName();
             File.WriteAllText(csv, "staff_no,first_name,last_name,idno\n" + Shed.NewStaffNo() + ",Imported,One,ID9101\n" + no + ",Listed,Renamed,ID9100\n");
@@ -49,6 +48,29 @@ namespace PriroZa.Tests
             });
             Settings.rfidEnabled = false;
             Assert.Equal("Renamed", Staff.GetByID(id)["last_name"]);
+            // an import without a tag keeps the stored one
+            Assert.Equal("A1B2C3", Staff.GetByID(id)["rftag"]);
+        }
+
+        [Fact]
+        public void StaffDialogsTakeATenDigitTagAndAskForAStation()
+        {
+            int staff = Staff.AddStaff(Shed.NewStaffNo(), "Long", "Tag", "ID9600", 0, true, "", "");
+            Shed.Ui(() =>
+            {
+                using (var dlg = new ManageStaffEdit(staff))
+                {
+                    dlg.Show();
+                    Shed.Field<TextBox>(dlg, "txtTagNumber").Text = "3000000000";
+                    Assert.Empty(Shed.Answering(() => Assert.True((bool)Shed.Call(dlg, "ValidateForm"))));
+                }
+                using (var dlg = new ManageStaffTimesheetEdit(0, staff, "Long Tag", ""))
+                {
+                    dlg.Show();
+                    Assert.Equal(new[] { "Station required" }, Shed.Answering(() => Shed.Call(dlg, "btnSave_Click", null, EventArgs.Empty)));
+                    Assert.False(dlg.saved);
+                }
+            });
         }
 
         /// <summary>Opens an edit dialog as Show does and presses its Save.</summary>
@@ -63,15 +85,18 @@ namespace PriroZa.Tests
         {
             Staff.AddStaff(Shed.NewStaffNo(), "Timed", "Person", "ID9102", 0, true, "", "");
             int timesheet = StaffTimesheet.Add(Staff.GetNewest(), Main.session_id, 3, DateTime.Today.AddHours(7), null, false);
+            int yesterday = StaffTimesheet.Add(Staff.GetNewest(), Main.session_id, 3, DateTime.Today.AddDays(-1).AddHours(6), DateTime.Today.AddDays(-1).AddHours(6.5), false);
             int pack = Shed.AddPack("ZZORDER", 1.0m, 1.1m);
             Orders.Add(pack, 96);
             int order = Orders.GetNewest();
             Shed.Ui(() =>
             {
                 using (var dlg = new ManageStaffTimesheetEdit(timesheet, Staff.GetNewest(), "Timed Person", "3")) Save(dlg);
+                using (var dlg = new ManageStaffTimesheetEdit(yesterday, Staff.GetNewest(), "Timed Person", "3")) Save(dlg);
                 using (var dlg = new ManageOrdersEdit(order)) Save(dlg);
             });
             Assert.Equal(DateTime.Today.AddHours(7), DateTime.Parse(StaffTimesheet.GetByID(timesheet)["startDateTime"].ToString()));
+            Assert.Equal(DateTime.Today.AddDays(-1).AddHours(6), DateTime.Parse(StaffTimesheet.GetByID(yesterday)["startDateTime"].ToString()));
             DataRow saved = Orders.GetByIDRow(order);
             Assert.Equal(pack.ToString(), saved["pack_library_id"].ToString());
             Assert.Equal("96", saved["units"].ToString());
@@ -185,6 +210,71 @@ namespace PriroZa.Tests
                 DataRow row = ((DataView)screen.dgMain.DataSource).Table.Select("block_info_id = " + block)[0];
                 Assert.Equal(5, Convert.ToInt32(row["Units Packed"]));
             });
+        }
+
+        [Fact]
+        public void APastYearsBlockDoesNotOpenForEditing()
+        {
+            int year = DateTime.Now.Year - 3;
+            int block = Blocks.Add(year, "Y" + DateTime.Now.Ticks % 1000, "2015", "Old", "Own", 3m, 1m, 100, 0.5m, "Drip", "None");
+            Shed.Ui(() =>
+            {
+                var screen = Shed.Click("btnBlockInformation");
+                Shed.Call(screen, "LeftMenuItem_Click", new ComponentFactory.Krypton.Toolkit.KryptonCheckButton { Tag = year.ToString() }, EventArgs.Empty);
+                var grid = Shed.Field<DataGridView>(screen, "dgBlockInfo");
+                UI.SelectGridRowIndexByIDColumn(grid, block, "block_info_id");
+                Assert.Equal(block.ToString(), grid.SelectedRows[0].Cells["block_info_id"].Value.ToString());
+                Shed.Call(screen, "dgBlockInfo_CellDoubleClick", null, null);
+                Assert.False(Shed.Field<Control>(screen, "blockHeader").Visible);
+            });
+        }
+
+        [Fact]
+        public void BarcodesTestWithNoScannerPickedDoesNothing()
+        {
+            Shed.Ui(() =>
+            {
+                var screen = Shed.Click("btnBarcode");
+                Shed.Field<ComboBox>(screen, "cboScanner").SelectedIndex = -1;
+                Shed.Call(screen, "btnTest_Click", null, EventArgs.Empty);
+            });
+        }
+
+        [Fact]
+        public void PayExportOfASessionWithoutPayWritesNoFile()
+        {
+            int session = Sessions.Add("Session (01-01-2026) - No pay");
+            Data.ExecuteScalar("UPDATE dbo.sessions SET session_end = GETDATE() WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session));
+            try
+            {
+                Shed.Ui(() =>
+                {
+                    var screen = (ReportStaffPayExport)Shed.Click("btnReportExportStaffPayCSV");
+                    var sessions = Shed.Field<ComboBox>(screen, "cboSession");
+                    sessions.SelectedIndex = ((DataTable)sessions.DataSource).Rows.IndexOf(((DataTable)sessions.DataSource).Select("value = " + session)[0]);
+                    Assert.Equal(new[] { "Error" }, Shed.Answering(() => Shed.Call(screen, "btnSave_Click", null, EventArgs.Empty)));
+                    Assert.False(File.Exists(screen.filename));
+                });
+            }
+            finally { Data.ExecuteScalar("DELETE FROM dbo.sessions WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session)); }
+        }
+
+        [Fact]
+        public void ALineEditedPicksItsServerById()
+        {
+            Warehouse.SaveServer(3, 9);
+            try
+            {
+                Shed.Ui(() =>
+                {
+                    using (var dlg = new SetupPackShedEditLine { edit = true, server = 3, station = 4, units = 2, linenum = 1, linename = "Line C" })
+                    {
+                        dlg.Show();
+                        Assert.Equal("Server 3", Shed.Field<ComboBox>(dlg, "cmbServer").Text);
+                    }
+                });
+            }
+            finally { Warehouse.SaveServer(3, 0); }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using PriroZa;
@@ -118,6 +119,51 @@ namespace PriroZa.Tests
                 opened = Application.OpenForms.Count > 1 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
             });
             return opened;
+        }
+
+        /// <summary>
+        /// Runs the action on the message-loop thread, pressing the default button of each message
+        /// box it shows, as a user does; returns their captions.
+        /// </summary>
+        internal static System.Collections.Generic.List<string> Answering(Action action)
+        {
+            var captions = new System.Collections.Generic.List<string>();
+            Ui(() =>
+            {
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                        {
+                            captions.Add(box.Text);
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    action();
+                }
+            });
+            return captions;
+        }
+
+        /// <summary>A private field of the program's object, as its own code reads it.</summary>
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Calls a private method of the program's object, as its own event handlers do.</summary>
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(owner, args);
+            }
+            catch (System.Reflection.TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
         }
 
         private static long staffNo = DateTime.Now.Ticks / 10000000 % 1000000 * 100;

@@ -288,8 +288,8 @@ namespace PriroZa.COM {
             }
 
             // The count is not reset here. Once it reaches Settings.scanneridle, RefreshButtons
-            // runs on every one-second tick until ResetIdleTimer is called. Elapsed is raised on a
-            // thread-pool thread.
+            // runs on every one-second tick until the next scan or ResetIdleTimer zeroes it.
+            // Elapsed is raised on a thread-pool thread.
             if (_idlecount >= PriroZa.Settings.scanneridle) {
                 parent.RefreshButtons();
             }
@@ -411,6 +411,8 @@ namespace PriroZa.COM {
 
         public void DataReceived(string data_string) {
             _log.Debug(".DataReceived(data_string:" + data_string + ")port:" + port + " server:" + scanner);
+            // A scan is activity, so the idle count starts again.
+            _idlecount = 0;
             try {
                 _log.Warn(scanner + STR_REX + data_string);
                 try {

@@ -41,12 +41,11 @@ namespace PriroZa.COM
 
         public override bool Equals(object obj)
         {
-            // The cast throws InvalidCastException for any other type, and obj2.id throws on null.
-            // GetHashCode is not overridden, so hash-based collections will not treat equal ids as
-            // the same key.
-            GraderList obj2 = (GraderList)obj;
+            // Null or any other type is not equal. GetHashCode is not overridden, so hash-based
+            // collections will not treat equal ids as the same key.
+            GraderList obj2 = obj as GraderList;
             
-            return id.Equals(obj2.id);
+            return obj2 != null && id.Equals(obj2.id);
         }
     }
 

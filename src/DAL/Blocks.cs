@@ -116,7 +116,7 @@ namespace PriroZa.DAL
                                    "  ,[between_row],[in_row],[total_stocks],[area],[watering] " +
                                    "  ,[shade],[modified_datetime]) " +
                                    "VALUES" +
-                                   "(@year, @block_no, @plant_year, @variety, @root_stock, @between_row, @in_row, @total_stocks, @area, @watering, @shade, GETDATE())";
+                                   "(@year, @block_no, @plant_year, @variety, @root_stock, @between_row, @in_row, @total_stocks, @area, @watering, @shade, GETDATE()); SELECT SCOPE_IDENTITY()";
 
             using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             using (SqlCommand comm = new SqlCommand(sql, conn))
@@ -150,11 +150,9 @@ namespace PriroZa.DAL
                 // Prepare needs every variable-length parameter to have an explicit size and type,
                 // which the lines above provide.
                 comm.Prepare();
-                comm.ExecuteNonQuery();
+                // SCOPE_IDENTITY gives the id this insert made, whatever other clients insert.
+                return Convert.ToInt32(comm.ExecuteScalar());
             }
-
-            // The new id is fetched on another connection, after this one is disposed.
-            return GetNewest();
 
         }
 

@@ -21,9 +21,9 @@ namespace PriroZa.DAL
         {
             foreach (DataRow row in column.Table.Rows)
             {
-                // The conversion also receives DBNull for empty cells. An empty printed result
-                // stores DBNull instead of the converted value.
-                string value = conversion(row[column]).ToString();
+                // The conversion also receives DBNull for empty cells. A null or empty printed
+                // result stores DBNull instead of the converted value.
+                string value = conversion(row[column])?.ToString();
                 if (string.IsNullOrEmpty(value))
                 {
                     row[column] = DBNull.Value;
@@ -168,7 +168,7 @@ namespace PriroZa.DAL
                         // ends up returning "".
                         if (x != null)
                         {
-                            string result = cmd.ExecuteScalar().ToString();
+                            string result = x.ToString();
                             return result;
                         }
                         else
@@ -228,7 +228,7 @@ namespace PriroZa.DAL
 
                         if (x != null)
                         {
-                            string result = cmd.ExecuteScalar().ToString();
+                            string result = x.ToString();
                             return int.Parse(result);
                         }
                     }

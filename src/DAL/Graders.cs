@@ -481,6 +481,9 @@ namespace PriroZa.DAL
                         case FieldType.Varchar10:
                             cmd.Parameters.Add("@value", SqlDbType.VarChar, 10).Value = value;
                             break;
+                        case FieldType.Boolean:
+                            cmd.Parameters.Add("@value", SqlDbType.Bit).Value = bool.Parse(value);
+                            break;
                         default:
                             break;
                     }

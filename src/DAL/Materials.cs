@@ -242,13 +242,8 @@ namespace PriroZa.DAL
                         {
                             imgchksum = Globals.CheckSumImage(Globals.byteArrayToImage(material_image));
                         }
-                        else if (imgchksumtype == 1)
-                        {
-                            // Type 1 reads the image already stored under this id. This runs
-                            // before the UPDATE executes, so the checksum reflects the old image,
-                            // not material_image.
-                            imgchksum = Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(id)).ToCharArray());
-                        }
+                        // Type 1 checksums the JPEG exported from the stored image, so it is
+                        // taken after the UPDATE below, once the new image is stored.
 
 
 
@@ -266,6 +261,11 @@ namespace PriroZa.DAL
 
             if (updateImage)
             {
+                if (int.Parse(Warehouse.GetServer(1)["imgChksumType"].ToString()) == 1)
+                {
+                    Globals.exportMaterials();
+                    UpdateChecksum(id, Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(id)).ToCharArray()));
+                }
                 // The pack checksum refresh runs only after the material row is committed, so it
                 // sees the new image. If the UPDATE throws, the refresh is skipped.
                 PackLibrary.UpdateCheckSumImage(id);
@@ -407,6 +407,7 @@ namespace PriroZa.DAL
                     // Any type other than 0 takes the grader hex path here. In AddMaterial and
                     // EditMaterial, unknown types yield 0 instead.
                     if (graderChksumType == 0) checksum = PriroZa.COM.Globals.CheckSumImage(img); else checksum = PriroZa.COM.Globals.calculateImageChecksum(PriroZa.COM.Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
+                    img.Dispose();
                     
 
                     UpdateChecksum(material_id, checksum);
@@ -442,6 +443,7 @@ namespace PriroZa.DAL
                     int graderChksumType = int.Parse(serverRow["imgChksumType"].ToString());
                     int checksum = 0;
                     if (graderChksumType == 0) checksum = PriroZa.COM.Globals.CheckSumImage(img); else checksum = PriroZa.COM.Globals.calculateImageChecksum(PriroZa.COM.Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
+                    img.Dispose();
                     
 
                     UpdateChecksum(material_id, checksum);

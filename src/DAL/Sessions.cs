@@ -55,7 +55,7 @@ namespace PriroZa.DAL
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}()");
 
-            // Highest session_id. Add relies on this to report the row it just inserted.
+            // Highest session_id.
             string sql = "SELECT TOP 1 session_id FROM sessions ORDER BY session_id DESC ";
             return Data.ExecuteScalarInt(sql);
         }
@@ -73,7 +73,7 @@ namespace PriroZa.DAL
             // New sessions begin in state 'Created' with no start or end time. StartSession and
             // FinaliseSession fill those in later.
             string sql = "INSERT INTO " +
-                         "[dbo].[sessions] ([session_state], [created_date], [description]) VALUES ('Created', GETDATE(), @description)";
+                         "[dbo].[sessions] ([session_state], [created_date], [description]) VALUES ('Created', GETDATE(), @description); SELECT SCOPE_IDENTITY()";
 
             using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             using (SqlCommand comm = new SqlCommand(sql, conn))
@@ -82,12 +82,9 @@ namespace PriroZa.DAL
 
                 conn.Open();
                 comm.Prepare();
-                comm.ExecuteNonQuery();
+                // SCOPE_IDENTITY gives the id this insert made, whatever other clients insert.
+                return System.Convert.ToInt32(comm.ExecuteScalar());
             }
-
-            // The id is read back in a separate query, so an insert from another client in between
-            // would be returned instead.
-            return GetNewestID();
         }
     }
 }

@@ -68,7 +68,7 @@ namespace PriroZa.DAL
                         "      ,@startStation" +
                         "      ,@enabled" +
                         "      ,GETDATE(),@rftag,@rfnumber" +
-                        "      )";
+                        "      ); SELECT SCOPE_IDENTITY()";
 
             using (SqlConnection conn = new SqlConnection(Properties.Settings.Default.connectionString))
             using (SqlCommand comm = new SqlCommand(sql, conn))
@@ -95,10 +95,9 @@ namespace PriroZa.DAL
 
                 conn.Open();
                 comm.Prepare();
-                comm.ExecuteNonQuery();
+                // SCOPE_IDENTITY gives the id this insert made, whatever other clients insert.
+                return Convert.ToInt32(comm.ExecuteScalar());
             }
-
-            return GetNewest();
         }
 
         internal static DataTable GetAll(bool showDisabled)
@@ -153,10 +152,8 @@ namespace PriroZa.DAL
         }
 
         /// <summary>
-        /// Filters after the first are joined with OR, and nothing groups them. Because AND binds
-        /// tighter than OR, "enabled = 1 and staff_id &gt;= 0" only applies to the first filter.
-        /// For example, name and ref given gives A AND B AND name OR ref, so ref matches include
-        /// disabled staff.
+        /// Filters after the first are joined with OR, and the filters are grouped in brackets,
+        /// so "enabled = 1 and staff_id &gt;= 0" applies to every match.
         /// </summary>
         internal static DataTable GetAll(string nameFilter, string refFilter, string rftagFilter, string rfnumberFilter, string idNumberFilter)
         {
@@ -175,7 +172,7 @@ namespace PriroZa.DAL
                 {
                     // The SQL built so far ends in "0" with no trailing space, so the text reads
                     // "0and (". SQL Server accepts this.
-                    sql += "and ( LTRIM(RTRIM(first_name)) like '%' + @nameFilter + '%' ";
+                    sql += "and ( ( LTRIM(RTRIM(first_name)) like '%' + @nameFilter + '%' ";
                     sql += "or LTRIM(RTRIM(last_name)) like '%' + @nameFilter + '%'  ) ";
                     // The name is a contains match. Ref, rftag, rfnumber and idno below are
                     // starts-with matches.
@@ -184,29 +181,31 @@ namespace PriroZa.DAL
                 }
                 if (refFilter != null && refFilter.Length > 0)
                 {
-                    sql += (!catFilterAdded ? " and " : " or ") + " staff_no like @refFilter + '%' ";
+                    sql += (!catFilterAdded ? " and ( " : " or ") + " staff_no like @refFilter + '%' ";
                     comm.Parameters.AddWithValue("@refFilter", refFilter.Trim());
                     catFilterAdded = true;
                 }
                 if (rftagFilter != null && rftagFilter.Length > 0)
                 {
-                    sql += (!catFilterAdded ? " and " : " or ") + " rftag like @rftagFilter + '%' ";
+                    sql += (!catFilterAdded ? " and ( " : " or ") + " rftag like @rftagFilter + '%' ";
                     comm.Parameters.AddWithValue("@rftagFilter", rftagFilter.Trim());
                     catFilterAdded = true;
                 }
                 if (rfnumberFilter != null && rfnumberFilter.Length > 0)
                 {
-                    sql += (!catFilterAdded ? " and " : " or ") + " rfid_number like @rfnumberFilter + '%' ";
+                    sql += (!catFilterAdded ? " and ( " : " or ") + " rfid_number like @rfnumberFilter + '%' ";
                     comm.Parameters.AddWithValue("@rfnumberFilter", rfnumberFilter.Trim());
                     catFilterAdded = true;
                 }
                 if (idNumberFilter != null && idNumberFilter.Length > 0)
                 {
-                    sql += (!catFilterAdded ? " and " : " or ") + " idno like @idNumberFilter + '%' ";
+                    sql += (!catFilterAdded ? " and ( " : " or ") + " idno like @idNumberFilter + '%' ";
                     comm.Parameters.AddWithValue("@idNumberFilter", idNumberFilter.Trim());
                     catFilterAdded = true;
                 }
 
+                if (catFilterAdded)
+                    sql += ") ";
                 comm.CommandText = sql;
                 return FillDataTable(comm);
             }
@@ -283,8 +282,9 @@ namespace PriroZa.DAL
             }
             else
             {
-                //if exists then edit with existing ID number
-                EditStaff(staff_no, first_name, last_name, idno, -1, true, existing_staff_id, "", "");
+                //if exists then edit with existing ID number, keeping its stored tag
+                DataRow existing = GetByID(existing_staff_id);
+                EditStaff(staff_no, first_name, last_name, idno, -1, true, existing_staff_id, existing["rftag"].ToString(), existing["rfid_number"].ToString());
                 edit = true;
             }
         }
@@ -370,7 +370,8 @@ namespace PriroZa.DAL
 
             if (Data.ExecuteScalarInt(sql) > 0)
             {
-                staff_id = Data.ExecuteScalarInt($"SELECT TOP 1 staff_id FROM staff WHERE staff_no = {staff_no}");
+                // The same filter, excluded id included, picks the id returned.
+                staff_id = Data.ExecuteScalarInt(sql.Replace("COUNT(*)", "TOP 1 staff_id"));
                 return true;
             }
             else

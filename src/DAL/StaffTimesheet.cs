@@ -78,9 +78,11 @@ namespace PriroZa.DAL
                         + " FROM staff_timesheet (nolock) "
                         + "where session_id = " + session_id
                         + "  and staff_id = " + staff_id
+                        + "  and station_no = " + station_no
+                        + "  and endDateTime is null "
                         + "  order by staff_timesheet_id desc ";
-            // This pick is by session and staff only, newest id first. It does not filter on
-            // station or on open status.
+            // This picks the open record at this station that the count above found, newest id
+            // first.
             int staff_timesheet_id = Data.ExecuteScalarInt(sql);
             // Edit moves the record to station_no and writes only the dates that are not null. It
             // also stamps endSource from sourceIsSystem.
@@ -118,12 +120,13 @@ namespace PriroZa.DAL
                         + " FROM staff_timesheet (nolock) "
                         + "where session_id = " + session_id
                         + "  and staff_id = " + staff_id
+                        + "  and endDateTime is null "
                         + "  order by staff_timesheet_id desc ";
             
             
             
-            // The newest record for this staff in the session is the one ended. The scanned time
-            // is written as its end.
+            // The newest open record for this staff in the session is the one ended. The scanned
+            // time is written as its end.
             int staff_timesheet_id = Data.ExecuteScalarInt(sql);
             End(staff_id, start, staff_timesheet_id, sourceIsSystem);
             return 1;
@@ -138,7 +141,7 @@ namespace PriroZa.DAL
         {
             _log.Debug(".Add(staff_id:" + staff_id + ",session_id:" + session_id + ",station_no:" + station_no + ",start:" + start + ",end:" + end + ")");
             string sql = "INSERT INTO [dbo].[staff_timesheet] ([staff_id],[session_id],[station_no],[startDateTime],[endDateTime],[modified_datetime],[startSource]) "
-                         + "VALUES(@staff_id, @session_id, @station_no, @start, @end, GETDATE(),@startIsSource)";
+                         + "VALUES(@staff_id, @session_id, @station_no, @start, @end, GETDATE(),@startIsSource); SELECT SCOPE_IDENTITY()";
 
             using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {
@@ -167,12 +170,10 @@ namespace PriroZa.DAL
                     // where it is true.
                     cmd.Parameters.Add("@startIsSource", SqlDbType.Bit).Value = sourceIsSystem;
                     con.Open();
-                    cmd.ExecuteNonQuery();
+                    // SCOPE_IDENTITY gives the id this insert made, whatever other clients insert.
+                    return Convert.ToInt32(cmd.ExecuteScalar());
                 }
             }
-            // The id returned is the table's highest id, read after the insert on a separate
-            // connection.
-            return GetNewest();
         }
 
         #endregion

@@ -14,9 +14,7 @@ namespace PriroZa.DAL
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}(session_id:{session_id})");
 
-            // The session_id argument is ignored and Main.session_id is used instead. The same
-            // applies to Exists.
-            string sql = "SELECT * FROM vwStations WHERE session_id = " + Main.session_id + " ORDER BY station_no ASC ";
+            string sql = "SELECT * FROM vwStations WHERE session_id = " + session_id + " ORDER BY station_no ASC ";
 
             DataTable dt = Data.GetDataTable(sql);
 
@@ -38,10 +36,10 @@ namespace PriroZa.DAL
 
             // The display shows the station number plus one, while the value stays as station_no.
             // GetStationsWithNull shows the raw number.
-            sql += "SELECT s.station_no as value, CAST(s.station_no + 1 AS varchar(3)) as display" +
+            sql += "SELECT DISTINCT s.station_no as value, CAST(s.station_no + 1 AS varchar(3)) as display" +
                         " FROM vwStations s " +
                         "   INNER JOIN vwGraders g ON s.station_id = g.station_id AND g.enabled = 1" +
-                        " WHERE s.session_id = " + Main.session_id + 
+                        " WHERE s.session_id = " + session_id + 
                         " ORDER BY value ASC; ";
 
             DataTable dt = Data.GetDataTable(sql);
@@ -60,12 +58,12 @@ namespace PriroZa.DAL
                 sql += "SELECT 0 as value, 'None' as display UNION ";
             }
 
-            // UNION also removes duplicates, so a station joined to several enabled graders is
-            // listed once.
-            sql += "SELECT s.station_no as value, CAST(s.station_no AS varchar(3)) as display" +
+            // DISTINCT lists a station joined to several enabled graders once, with or without
+            // the UNION.
+            sql += "SELECT DISTINCT s.station_no as value, CAST(s.station_no AS varchar(3)) as display" +
                         " FROM vwStations s " +
                         "   INNER JOIN vwGraders g ON s.station_id = g.station_id AND g.enabled = 1" +
-                        " WHERE s.session_id = " + Main.session_id +
+                        " WHERE s.session_id = " + session_id +
                         " ORDER BY value ASC; ";
 
             DataTable dt = Data.GetDataTable(sql);
@@ -116,8 +114,7 @@ namespace PriroZa.DAL
 
 
             
-            // The per-person target comes from Main.session_id, not from the session_id argument.
-            int target_person = Warehouse.TargetPerPerson(Main.session_id);
+            int target_person = Warehouse.TargetPerPerson(session_id);
 
             foreach (DataRow r in dt.Rows)
             {

@@ -161,6 +161,7 @@ namespace SqlServerStandIn
                     if (t.Is("GETDATE") && i + 2 < toks.Count && toks[i + 2].Is(")")) { o.Add(new Tok(Kind.Word, "NOW")); o.Add(new Tok(Kind.Op, "(")); o.Add(new Tok(Kind.Number, "3")); o.Add(new Tok(Kind.Op, ")")); i += 2; continue; }
                     if (t.Is("ISNULL")) { o.Add(new Tok(Kind.Word, "IFNULL")); continue; }
                     if (t.Is("LEN")) { o.Add(new Tok(Kind.Word, "CHAR_LENGTH")); continue; }
+                    if (t.Is("SCOPE_IDENTITY")) { o.Add(new Tok(Kind.Word, "LAST_INSERT_ID")); continue; }
                 }
                 // 'True' / 'False' against a bit
                 if (t.K == Kind.Str && (t.T.Equals("'True'", StringComparison.OrdinalIgnoreCase) || t.T.Equals("'False'", StringComparison.OrdinalIgnoreCase)))
