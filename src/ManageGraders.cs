@@ -398,7 +398,6 @@ namespace PriroZa
             {
                 scrn.ShowDialog();
             }
-            this.LoadGraders();
         }
 
         private void btnMessage_Click(object sender, EventArgs e)

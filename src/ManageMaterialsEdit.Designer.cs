@@ -106,8 +106,8 @@ namespace PriroZa
             // fileSelect
             // 
             this.fileSelect.DefaultExt = "*.jpg";
-            this.fileSelect.Filter = "Image files|*.bmp;*.gif;*.jpg;*.jpeg;*.jpe;*.jfif;*.png;*.tif|All Fil" +
-    "es|*.*";
+            this.fileSelect.Filter = "Image files | *.bmp, *.gif, *.jpg, *.jpeg, *.jpe, *.jfif, *.png, *.tif | All Fil" +
+    "es | *.*";
             this.fileSelect.FileOk += new System.ComponentModel.CancelEventHandler(this.fileSelect_FileOk);
             // 
             // materialHeader
