@@ -243,7 +243,7 @@ namespace PriroZa.Tests
         [Fact]
         public void PayExportOfASessionWithoutPayWritesNoFile()
         {
-            int session = Sessions.Add("Session (01-01-2026) - No pay");
+            int session = Sessions.Add("Session (01-01-2026) - No pay " + DateTime.Now.Ticks);
             Data.ExecuteScalar("UPDATE dbo.sessions SET session_end = GETDATE() WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session));
             try
             {
