@@ -245,18 +245,25 @@ namespace PriroZa.Tests
         {
             int session = Sessions.Add("Session (01-01-2026) - No pay " + DateTime.Now.Ticks);
             Data.ExecuteScalar("UPDATE dbo.sessions SET session_end = GETDATE() WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session));
+            // a shed without scanners exports without barcode data
+            Data.ExecuteScalar("DELETE FROM dbo.barcode_scanners");
             try
             {
                 Shed.Ui(() =>
                 {
                     var screen = (ReportStaffPayExport)Shed.Click("btnReportExportStaffPayCSV");
+                    Assert.False(Shed.Field<CheckBox>(screen, "chkBarcode").Checked);
                     var sessions = Shed.Field<ComboBox>(screen, "cboSession");
                     sessions.SelectedIndex = ((DataTable)sessions.DataSource).Rows.IndexOf(((DataTable)sessions.DataSource).Select("value = " + session)[0]);
                     Assert.Equal(new[] { "Error" }, Shed.Answering(() => Shed.Call(screen, "btnSave_Click", null, EventArgs.Empty)));
                     Assert.False(File.Exists(screen.filename));
                 });
             }
-            finally { Data.ExecuteScalar("DELETE FROM dbo.sessions WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session)); }
+            finally
+            {
+                Data.ExecuteScalar("DELETE FROM dbo.sessions WHERE session_id = @id", Data.Param("@id", SqlDbType.Int, session));
+                Data.ExecuteScalar("INSERT INTO dbo.barcode_scanners (barcode_scanner_id, comport, barcode_scanner_type_id, description) VALUES (1, 7, 1, 'Barcode scanner')");
+            }
         }
 
         [Fact]
