@@ -77,22 +77,22 @@ namespace PriroZa.Tests
         static void Save(Form dialog)
         {
             dialog.Show();
-            dialog.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            Shed.Call(dialog, "btnSave_Click", null, EventArgs.Empty);
         }
 
         [Fact]
         public void EditDialogsSavedUnchangedKeepTheTimesheetAndTheOrder()
         {
-            Staff.AddStaff(Shed.NewStaffNo(), "Timed", "Person", "ID9102", 0, true, "", "");
-            int timesheet = StaffTimesheet.Add(Staff.GetNewest(), Main.session_id, 3, DateTime.Today.AddHours(7), null, false);
-            int yesterday = StaffTimesheet.Add(Staff.GetNewest(), Main.session_id, 3, DateTime.Today.AddDays(-1).AddHours(6), DateTime.Today.AddDays(-1).AddHours(6.5), false);
+            int staff = Staff.AddStaff(Shed.NewStaffNo(), "Timed", "Person", "ID9102", 0, true, "", "");
+            int timesheet = StaffTimesheet.Add(staff, Main.session_id, 3, DateTime.Today.AddHours(7), null, false);
+            int yesterday = StaffTimesheet.Add(staff, Main.session_id, 3, DateTime.Today.AddDays(-1).AddHours(6), DateTime.Today.AddDays(-1).AddHours(6.5), false);
             int pack = Shed.AddPack("ZZORDER", 1.0m, 1.1m);
             Orders.Add(pack, 96);
             int order = Orders.GetNewest();
             Shed.Ui(() =>
             {
-                using (var dlg = new ManageStaffTimesheetEdit(timesheet, Staff.GetNewest(), "Timed Person", "3")) Save(dlg);
-                using (var dlg = new ManageStaffTimesheetEdit(yesterday, Staff.GetNewest(), "Timed Person", "3")) Save(dlg);
+                using (var dlg = new ManageStaffTimesheetEdit(timesheet, staff, "Timed Person", "3")) Save(dlg);
+                using (var dlg = new ManageStaffTimesheetEdit(yesterday, staff, "Timed Person", "3")) Save(dlg);
                 using (var dlg = new ManageOrdersEdit(order)) Save(dlg);
             });
             Assert.Equal(DateTime.Today.AddHours(7), DateTime.Parse(StaffTimesheet.GetByID(timesheet)["startDateTime"].ToString()));
@@ -304,7 +304,7 @@ namespace PriroZa.Tests
             Shed.Ui(() =>
             {
                 var screen = Shed.Click("btnPackInstructions");
-                var grid = (DataGridView)screen.GetType().GetField("dgInstructions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+                var grid = Shed.Field<DataGridView>(screen, "dgInstructions");
                 Assert.Single(((DataTable)grid.DataSource).Select("pack_library_id = " + pack + " AND Name = 'LISTED'"));
             });
         }

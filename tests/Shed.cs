@@ -114,7 +114,7 @@ namespace PriroZa.Tests
             Form opened = null;
             Ui(() =>
             {
-                var b = (ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton)typeof(Main).GetField(button, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Main);
+                var b = Field<ComponentFactory.Krypton.Ribbon.KryptonRibbonGroupButton>(Main, button);
                 b.PerformClick();
                 opened = Application.OpenForms.Count > 1 ? Application.OpenForms[Application.OpenForms.Count - 1] : null;
             });
