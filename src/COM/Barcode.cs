@@ -57,8 +57,8 @@ namespace PriroZa.COM {
                 startOfMessageCharacters.Add((char)2);
                 endOfMessageCharacters.Add((char)4);
             } else {
-                endOfMessageCharacters.Add((char)10);
-                endOfMessageCharacters.Add((char)13);
+                endOfMessageCharacters.Add(STR_NewLine);
+                endOfMessageCharacters.Add(STR_CarriageReturn);
                 endOfMessageCharacters.Add((char)35);
             }
 
@@ -94,10 +94,7 @@ namespace PriroZa.COM {
         private void ErrorReceivedHandler(object sender,
                                   SerialErrorReceivedEventArgs e) {
             _log.Debug(".ErrorReceivedHandler(sender:" + sender + ",e:" + e.ToString() + ")port:" + port + " server:" + scanner);
-            SerialError err = new SerialError();
-
-            err = e.EventType;
-            switch (err) {
+            switch (e.EventType) {
                 case SerialError.Frame:
                     _log.Fatal(".ErrorReceivedHandler(sender:" + sender + ",e:" + e.ToString() + ")port:" + port + " server:" + scanner + " Framing error.");
                     break;
@@ -203,7 +200,7 @@ namespace PriroZa.COM {
                 }
             }
             catch (Exception ex) {
-                _log.Fatal(".SetupRS232(_com:" + _com + ")", ex);
+                _log.Fatal(".Setup(_com:" + _com + ")", ex);
                 return (ex.Message);
             }
         }
@@ -336,17 +333,17 @@ namespace PriroZa.COM {
             // than 1, 2, 4 and 5 leave the received data unread.
             if (scannerType == 4) {
                 char[] buf = new char[20];
-                int whc = 0;
+                int read = 0;
                 // Each event consumes exactly 20 characters. With the default infinite
                 // ReadTimeout, this loop blocks the event thread until all 20 arrive, so a shorter
                 // code waits for the next scan's characters.
-                while (whc < buf.Length) {
-                    whc += sp.Read(buf, whc, buf.Length - whc);
+                while (read < buf.Length) {
+                    read += sp.Read(buf, read, buf.Length - read);
                 }
                 var msg = new string(buf);
                 // STX is removed wherever it appears, then surrounding whitespace is trimmed. No
                 // other framing character is stripped here.
-                msg = msg.Replace("\x002", "").ToString().Trim();
+                msg = msg.Replace("\x002", "").Trim();
                 DataReceived(msg);
             }
             else if (scannerType == 5) {
@@ -354,7 +351,7 @@ namespace PriroZa.COM {
                 // CR, LF and STX are dropped, and '#' is kept as the last character of the code.
                 // For example, "AB12#\r\n" hands on "AB12#".
                 foreach (var ch in data_string.ToCharArray()) {
-                    if (ch == 10 || ch == 13 || ch == 2)
+                    if (ch == STR_NewLine || ch == STR_CarriageReturn || ch == 2)
                         continue;
 
                     if (ch != 65535) {
@@ -381,7 +378,7 @@ namespace PriroZa.COM {
                         bufferText += ch.ToString();
                     }
 
-                    if (ch == 10 || ch == 13 || ch == 4) {
+                    if (ch == STR_NewLine || ch == STR_CarriageReturn || ch == 4) {
                         _log.Debug("rx2c:" + bufferText);
                         DataReceived(bufferText);
                         bufferText="";
@@ -399,7 +396,7 @@ namespace PriroZa.COM {
 
                     bufferText += ch.ToString();
 
-                    if (ch == 10 || ch == 13) {
+                    if (ch == STR_NewLine || ch == STR_CarriageReturn) {
                         _log.Debug("rx1c:" + bufferText);
                         DataReceived(bufferText);
                         bufferText = "";
@@ -418,13 +415,13 @@ namespace PriroZa.COM {
                 try {
                     // A database failure is only logged, and the code is still handed to
                     // ScanBarcode.
-                    DBLog.AddScannerLog(data_string.ToString(), data_string.ToString(), com, true);
+                    DBLog.AddScannerLog(data_string, data_string, com, true);
                 }
                 catch(Exception ex) {
                     _log.Fatal("Unable to save db scanner log", ex);
                 }
 
-                byte result = Barcodes.ScanBarcode(data_string.ToString(), scanner);
+                Barcodes.ScanBarcode(data_string, scanner);
                 return;
 
             }

@@ -30,8 +30,7 @@ namespace PriroZa.COM
             {
                 // Pads the name to at least three characters, so "7" shows as "Grader ID: 007". A
                 // null name throws here and falls through to the "not set" text.
-                string strtmp = "Grader ID: " + name.PadLeft(3, '0');
-                return strtmp;
+                return "Grader ID: " + name.PadLeft(3, '0');
             }
             catch (NullReferenceException)
             {
@@ -43,9 +42,9 @@ namespace PriroZa.COM
         {
             // Null or any other type is not equal. GetHashCode is not overridden, so hash-based
             // collections will not treat equal ids as the same key.
-            GraderList obj2 = obj as GraderList;
+            GraderList other = obj as GraderList;
             
-            return obj2 != null && id.Equals(obj2.id);
+            return other != null && id.Equals(other.id);
         }
     }
 
@@ -134,16 +133,16 @@ namespace PriroZa.COM
         /// The defaults of four and three zeros are the values used when a slot is unset. Each slot
         /// keeps its string width.
         /// </summary>
-        internal string check0 = "0000";
-        internal string check1 = "0000";
-        internal string check2 = "0000";
-        internal string check3 = "0000";
-        internal string check4 = "0000";
-        internal string prod0 = "000";
-        internal string prod1 = "000";
-        internal string prod2 = "000";
-        internal string prod3 = "000";
-        internal string prod4 = "000";
+        internal string check0 = STR_0000;
+        internal string check1 = STR_0000;
+        internal string check2 = STR_0000;
+        internal string check3 = STR_0000;
+        internal string check4 = STR_0000;
+        internal string prod0 = STR_000;
+        internal string prod1 = STR_000;
+        internal string prod2 = STR_000;
+        internal string prod3 = STR_000;
+        internal string prod4 = STR_000;
         internal int group_id;
         private const string STR_0000 = "0000";
         private const string STR_000 = "000";
