@@ -231,7 +231,7 @@ namespace PriroZa
             for (int i = 0; i < prods.Length; i++)
             {
                 if (int.Parse(prods[i]) != 0)
-                    Graders.UpdateGraderInstructionStatus2(w.grader, "Success", i, int.Parse(prods[i]));
+                    Graders.UpdateGraderInstructionStatusNum(w.grader, "Success", i, int.Parse(prods[i]));
             }
             Graders.UpdateCurrentGroup(w.grader, set.group_id);
             return true;

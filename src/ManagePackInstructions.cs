@@ -88,7 +88,7 @@ namespace PriroZa
             // DisplayMember is set before DataSource so the list shows block_no from the moment it
             // is bound.
             cmbBlocks.DisplayMember = "block_no";
-            cmbBlocks.DataSource = DAL.Blocks.GetLastestBlocks();
+            cmbBlocks.DataSource = DAL.Blocks.GetLatestBlocks();
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace PriroZa
 
         private void ManagePackInstructionsAssignBlock_Load(object sender, EventArgs e)
         {
-            cboBlock.DataSource = DAL.Blocks.GetLastestBlocks();
+            cboBlock.DataSource = DAL.Blocks.GetLatestBlocks();
             cboBlock.DisplayMember = "block_no";
             cboBlock.ValueMember = "block_info_id";
         }

@@ -144,7 +144,7 @@ namespace PriroZa
             {
                 int station = int.Parse(st["station_no"].ToString());
                 string names = "";
-                foreach (DataRow s in Staff.GetAllForGraderCurrennt(false, station + 1).Rows)
+                foreach (DataRow s in Staff.GetAllForGraderCurrent(false, station + 1).Rows)
                     names += (names.Length > 0 ? ", " : "") + s["staff_no"] + " " + s["first_name"] + " " + s["last_name"];
                 dt.Rows.Add(st["line_name"], station, station + 1, names);
             }

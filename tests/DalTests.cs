@@ -81,7 +81,7 @@ namespace PriroZa.Tests
             Assert.Equal(id, Blocks.GetNewest());
             Assert.NotEmpty(Blocks.GetByYear(DateTime.Now.Year).Select("block_info_id = " + id));
             // TOP inside the subquery picks the newest year only
-            foreach (DataRow dr in Blocks.GetLastestBlocks().Rows)
+            foreach (DataRow dr in Blocks.GetLatestBlocks().Rows)
                 Assert.Equal(DateTime.Now.Year.ToString(), dr["year"].ToString());
         }
 
@@ -100,7 +100,7 @@ namespace PriroZa.Tests
             int a = Shed.AddPack("GRPA", 1.0m, 1.1m), b = Shed.AddPack("GRPB", 2.0m, 2.1m);
             Group.AddGroup("Group " + a, Main.session_id);
             int group = Group.GetNewest();
-            int block = int.Parse(Blocks.GetLastestBlocks().Rows[0]["block_info_id"].ToString());
+            int block = int.Parse(Blocks.GetLatestBlocks().Rows[0]["block_info_id"].ToString());
             Group.AddGroupInstruction(group, a, block);
             Group.AddGroupInstruction(group, b, block);
             Group.DeleteGroupInstruction(int.Parse(Group.GetPackInstructions(group).Tables[0].Rows[0]["group_instructions_id"].ToString()));

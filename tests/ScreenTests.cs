@@ -192,7 +192,7 @@ namespace PriroZa.Tests
             {
                 using (var dlg = new ManagePackInstructionsAssignBlock { group_id = group, packid = pack.ToString() })
                 {
-                    dlg.cboBlock.DataSource = Blocks.GetLastestBlocks();
+                    dlg.cboBlock.DataSource = Blocks.GetLatestBlocks();
                     dlg.cboBlock.DisplayMember = "block_no";
                     dlg.cboBlock.ValueMember = "block_info_id";
                     dlg.cboBlock.SelectedValue = block;

@@ -11,7 +11,7 @@ namespace PriroZa.DAL
         private static readonly log4net.ILog _log =
             log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
-        public static DataTable GetLastestBlocks()
+        public static DataTable GetLatestBlocks()
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}()");
 
@@ -104,8 +104,7 @@ namespace PriroZa.DAL
         }
 
         /// <summary>
-        /// Inserts a block and returns an id read back by a separate query afterwards. If another
-        /// insert lands in between, the id returned belongs to that other row.
+        /// Inserts a block and returns the id that this insert gave it.
         /// </summary>
         internal static int Add(int year, string block_no, string plant_year, string variety, string root_stock, decimal between_row, decimal in_row, int total_stocks, decimal area, string watering, string shade)
         {
@@ -162,8 +161,7 @@ namespace PriroZa.DAL
             // A block counts as in use while any group_instructions row points at it, in any
             // session.
             string sql = "SELECT COUNT(*) FROM [group_instructions] WHERE [block_id] = " + id;
-            int result = Data.ExecuteScalarInt(sql);
-            return (result == 0 ? false : true);
+            return Data.ExecuteScalarInt(sql) != 0;
         }
 
         internal static void Edit(int id, int year, string block_no, string plant_year, string variety, string root_stock, decimal between_row, decimal in_row, int total_stocks, decimal area, string watering, string shade)

@@ -65,7 +65,7 @@ namespace PriroZa.DAL
                 // Callers must check for null; the user has already seen the error.
                 return null;
             } // try
-        } // getDataTable	
+        } // GetDataTable	
 
         /// <summary>
         /// Runs SQL that takes its values as parameters and returns the first column of the first
@@ -168,8 +168,7 @@ namespace PriroZa.DAL
                         // ends up returning "".
                         if (x != null)
                         {
-                            string result = x.ToString();
-                            return result;
+                            return x.ToString();
                         }
                         else
                         {
@@ -198,8 +197,7 @@ namespace PriroZa.DAL
                         // No row gives a null result, and a DB NULL gives an empty string that
                         // int.Parse rejects. Both land in the catch, so a returned 0 cannot be
                         // told apart from a stored zero.
-                        string result = cmd.ExecuteScalar().ToString();
-                        return int.Parse(result);
+                        return int.Parse(cmd.ExecuteScalar().ToString());
                     }
                 }
                 catch (Exception ex)
@@ -228,8 +226,7 @@ namespace PriroZa.DAL
 
                         if (x != null)
                         {
-                            string result = x.ToString();
-                            return int.Parse(result);
+                            return int.Parse(x.ToString());
                         }
                     }
                 }
@@ -254,13 +251,12 @@ namespace PriroZa.DAL
                         // Only the text True or False parses, in any letter case. A bit column
                         // prints that way, but an int 1 prints "1", fails to parse, and the call
                         // returns false after showing the error.
-                        string result = cmd.ExecuteScalar().ToString();
-                        return bool.Parse(result);
+                        return bool.Parse(cmd.ExecuteScalar().ToString());
                     }
                 }
                 catch (Exception ex)
                 {
-                    _log.Fatal(".ExecuteScalarInt(sql:" + sql + ")", ex);
+                    _log.Fatal(".ExecuteScalarBool(sql:" + sql + ")", ex);
                     UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return false;
                 } // try

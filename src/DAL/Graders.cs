@@ -70,7 +70,7 @@ namespace PriroZa.DAL
         {
             // Returns the server assignment, enabled flag and last clear time for every grader of
             // the session, including disabled ones.
-            _log.Debug(".GetGradersForGroup(session:" + @session.ToString() + ")");
+            _log.Debug(".GetGraders_BySession(session:" + session.ToString() + ")");
             string SQL =
             string.Format(
             @"SELECT [grader_id], [session_id], [network_id]
@@ -98,7 +98,7 @@ namespace PriroZa.DAL
 
         public static string GetGraderServer(int session, string grader)
         {
-            _log.Debug(".GetGraderServer(session:" + @session.ToString() + ",grader:" + grader + ")");
+            _log.Debug(".GetGraderServer(session:" + session.ToString() + ",grader:" + grader + ")");
             string SQL = "select server_id from dbo.vwGraders where session_id = @session_id and network_id = @network_id";
             using (var conn = new SqlConnection(Properties.Settings.Default.connectionString))
             {
@@ -194,9 +194,9 @@ namespace PriroZa.DAL
         /// holding that num is set to NULL, so a num value stays on one pack instruction per
         /// grader. Swapping the two steps would clear the row just written.
         /// </summary>
-        public static void UpdateGraderInstructionStatus2(int id, string status, int num,int pack)
+        public static void UpdateGraderInstructionStatusNum(int id, string status, int num,int pack)
         {
-            _log.Debug(".UpdateGraderInstructionStatus2(id:" + id.ToString() + ",status:" + status + ",num:" + num.ToString() + ",pack:" + pack.ToString() + ")");
+            _log.Debug(".UpdateGraderInstructionStatusNum(id:" + id.ToString() + ",status:" + status + ",num:" + num.ToString() + ",pack:" + pack.ToString() + ")");
             UpdateGraderInstructionNum(id, num);
             string SQL = "update dbo.grader_pack_instructions set status = @status, num = @num" +
                   " where  network_id = @network_id and pack_library_id = @pack_library_id";
@@ -220,7 +220,7 @@ namespace PriroZa.DAL
         /// </summary>
         public static void UpdateGraderPackInstructionStatusSave(int id, string status, int checksum)
         {
-            _log.Debug(".UpdateGraderPackinInstructionStatus(id:" + id.ToString() + ",status:" + status + ",checksum:" + checksum.ToString() + ")");
+            _log.Debug(".UpdateGraderPackInstructionStatusSave(id:" + id.ToString() + ",status:" + status + ",checksum:" + checksum.ToString() + ")");
             string SQL = "update dbo.grader_pack_instructions set status = @status, checksum = @checksum, " +
                   " checksumStamp = GETDATE() where grader_pack_instructions_id = @id";
             using (var conn = new SqlConnection(Properties.Settings.Default.connectionString))
@@ -341,12 +341,8 @@ namespace PriroZa.DAL
         {
             string SQL = string.Format(
                 @"SELECT top 1 cast(rfid as int)FROM vwGraders g WHERE g.network_id = {0} AND g.session_id = {1}", graderid, Main.session_id);
-            int ret = Data.ExecuteScalarInt(SQL);
             // Only a stored value of 1 counts as enabled.
-            if (ret == 1)
-                return true;
-            else
-                return false;
+            return Data.ExecuteScalarInt(SQL) == 1;
         }
         
         /// <summary>

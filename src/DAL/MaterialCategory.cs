@@ -40,11 +40,10 @@ namespace PriroZa.DAL
         public static DataRow GetByID(int id)
         {
             _log.Debug(".GetByID(id:" + id + ")");
-            string sql = @"SELECT * FROM material_categories WHERE material_category_id = " + id + @"";
+            string sql = @"SELECT * FROM material_categories WHERE material_category_id = " + id;
             // Rows[0] throws when the id does not exist, and deleted categories are still
             // returned.
-            DataRow dr = Data.GetDataTable(sql).Rows[0];
-            return dr;
+            return Data.GetDataTable(sql).Rows[0];
         }
 
         public static void AddCategory(string category)
@@ -93,7 +92,7 @@ namespace PriroZa.DAL
             // The materials in this category are not touched, so callers should check IsEmpty
             // first.
             string sql = @"UPDATE dbo.material_categories SET deleted_datetime = GETDATE() " +
-                          "WHERE material_category_id = " + id + "";
+                          "WHERE material_category_id = " + id;
             _log.Debug(".Delete()sql:" + sql);
             Data.ExecuteSQL(sql);
         }
@@ -108,12 +107,12 @@ namespace PriroZa.DAL
             // category. Soft-deleted materials do not count.
             string sql = "SELECT CASE WHEN COUNT(*) > 0 THEN 'false' ELSE 'true' END AS isEmpty " +
                             "FROM dbo.materials WHERE deleted_datetime IS NULL " +
-                            "  AND material_category_id = " + id + "";
+                            "  AND material_category_id = " + id;
             return Data.ExecuteScalarBool(sql);
         }
 
         /// <summary>
-        /// Returns the id of the newest material ccategory.  
+        /// Returns the id of the newest material category.  
         /// </summary>
         internal static int GetNewest()
         {

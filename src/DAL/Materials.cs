@@ -62,8 +62,7 @@ namespace PriroZa.DAL
                             "  AND deleted_datetime IS NULL  and material_id >= 0" +
                             "ORDER BY material_code ASC ";
 
-            DataTable dt = Data.GetDataTable(sql);
-            return dt;
+            return Data.GetDataTable(sql);
         }
 
 
@@ -76,17 +75,15 @@ namespace PriroZa.DAL
             _log.Debug(".GetByID(id:" + id + ")");
             // Deleted rows are not filtered out, so a soft-deleted material can still be read by
             // id.
-            string sql = @"SELECT * FROM materials WHERE material_id = " + id + @"";
-            DataTable dt = Data.GetDataTable(sql);
-            return dt;
+            string sql = @"SELECT * FROM materials WHERE material_id = " + id;
+            return Data.GetDataTable(sql);
         }
 
         public static DataRow GetByIDRow(int id)
         {
-            _log.Debug(".GetMaterial(id:" + id + ")");
+            _log.Debug(".GetByIDRow(id:" + id + ")");
             // Rows[0] throws IndexOutOfRangeException when no material has this id.
-            DataRow dr = GetByID(id).Rows[0];
-            return dr;
+            return GetByID(id).Rows[0];
         }
 
         /// <summary>
@@ -284,11 +281,11 @@ namespace PriroZa.DAL
         /// </summary>
         public static void Delete(int id)
         {
-            _log.Debug(".Delete(pack_id:" + id + ")");
+            _log.Debug(".Delete(id:" + id + ")");
             // This is a soft delete. The row stays, and grader_images rows for it are not removed
             // by UpdateGraderImageLibrary, which deletes only ids missing from materials.
             string sql = @"UPDATE dbo.materials SET deleted_datetime = GETDATE() " +
-                          "WHERE material_id = " + id + "";
+                          "WHERE material_id = " + id;
             _log.Debug(".Delete()sql:" + sql);
             Data.ExecuteSQL(sql);
         }
@@ -401,12 +398,12 @@ namespace PriroZa.DAL
                     Image img = Globals.byteArrayToImage(b);
 
                     // The server row is read again for every material rather than once per call.
-                    System.Data.DataRow serverRow = Warehouse.GetServer(1);
+                    DataRow serverRow = Warehouse.GetServer(1);
                     int graderChksumType = int.Parse(serverRow["imgChksumType"].ToString());
                     int checksum = 0;
                     // Any type other than 0 takes the grader hex path here. In AddMaterial and
                     // EditMaterial, unknown types yield 0 instead.
-                    if (graderChksumType == 0) checksum = PriroZa.COM.Globals.CheckSumImage(img); else checksum = PriroZa.COM.Globals.calculateImageChecksum(PriroZa.COM.Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
+                    if (graderChksumType == 0) checksum = Globals.CheckSumImage(img); else checksum = Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
                     img.Dispose();
                     
 
@@ -422,9 +419,8 @@ namespace PriroZa.DAL
         /// </summary>
         public static void UpdateAllChecksumsForce()
         {
-            // The body matches UpdateAllChecksums line for line, and the log text reuses that
-            // method's name.
-            _log.Debug(".UpdateAllChecksums()");
+            // The body matches UpdateAllChecksums line for line.
+            _log.Debug(".UpdateAllChecksumsForce()");
             using (DataTable dt = GetAll("", true))
             {
                 foreach (DataRow dr in dt.Rows)
@@ -439,10 +435,10 @@ namespace PriroZa.DAL
                     byte[] b = (byte[])dr["material_image"];
                     Image img = Globals.byteArrayToImage(b);
 
-                    System.Data.DataRow serverRow = Warehouse.GetServer(1);
+                    DataRow serverRow = Warehouse.GetServer(1);
                     int graderChksumType = int.Parse(serverRow["imgChksumType"].ToString());
                     int checksum = 0;
-                    if (graderChksumType == 0) checksum = PriroZa.COM.Globals.CheckSumImage(img); else checksum = PriroZa.COM.Globals.calculateImageChecksum(PriroZa.COM.Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
+                    if (graderChksumType == 0) checksum = Globals.CheckSumImage(img); else checksum = Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
                     img.Dispose();
                     
 

@@ -42,7 +42,7 @@ namespace PriroZa.DAL
 
         public static DataTable GetAll(string order)
         {
-            _log.Debug(".GetInstructions()");
+            _log.Debug(".GetAll()");
 
             // Retired rows (those with deleted_datetime set) and negative ids are left out.
             // needsUpload comes from a left join, so it is NULL for instructions that have no row
@@ -62,12 +62,11 @@ namespace PriroZa.DAL
                sql += " ORDER BY " + order + " ";
             }
 
-            DataTable result = PriroZa.DAL.Data.GetDataTable(sql);
-            return result;
+            return Data.GetDataTable(sql);
         }
         public static DataRow GetByID(int id)
         {
-            _log.Debug(".GetInstruction(id:" + id + ")");
+            _log.Debug(".GetByID(id:" + id + ")");
 
             // The id is an int, so formatting it straight into the SQL can only produce a number.
             string sql = "SELECT * FROM vwPack WHERE pack_library_id = {0}";
@@ -77,8 +76,7 @@ namespace PriroZa.DAL
 
             // Reading Rows[0] throws IndexOutOfRangeException when no row matches the id, for
             // example an unknown id.
-            DataRow result = PriroZa.DAL.Data.GetDataset(sql).Tables[0].Rows[0];
-            return result;
+            return Data.GetDataset(sql).Tables[0].Rows[0];
         }
         internal static object GetDropDown(bool includeNull)
         {
@@ -100,9 +98,7 @@ namespace PriroZa.DAL
                     " and pack_library_id >= 0 "+
                     " ORDER BY display ASC ";
 
-            DataTable result = PriroZa.DAL.Data.GetDataTable(sql);
-
-            return result;
+            return Data.GetDataTable(sql);
         }
         public static int Insert(int berry_size_min, int berry_size_max, string inventory, decimal lim_low, decimal lim_high,
                                 decimal tare, int image1_id, int image2_id, int image3_id, string product_name, decimal lockout_range, decimal berry_weight, 
@@ -110,7 +106,7 @@ namespace PriroZa.DAL
                                 bool material2_include_tare, bool material3_include_tare, int material1_count_per_instruction, int material2_count_per_instruction, int material3_count_per_instruction,
                                 int material1_weighs, int material2_weighs, int material3_weighs, decimal totalTare, int unitsperscan)
         {
-            _log.Debug(".Update(berry_size_min:" + berry_size_min + ",berry_size_max:" + berry_size_max + ",inventory:" + inventory + ",lim_low:" + lim_low + ",lim_high:" + lim_high +
+            _log.Debug(".Insert(berry_size_min:" + berry_size_min + ",berry_size_max:" + berry_size_max + ",inventory:" + inventory + ",lim_low:" + lim_low + ",lim_high:" + lim_high +
                         ",tare:" + tare + ",image1_id:" + image1_id + ",image2_id:" + image2_id + ",image3_id:" + image3_id + ",product_name:" + product_name + ",lockout_range:" + lockout_range + ",berry_weight:" + berry_weight + ",unit_weight:" + unit_weight +
                         ",lockout_delay:" + lockout_delay + ",unitsperpallet:" + unitsperpallet + ",bonus_cents_per_instruction:" + bonus_cents_per_instruction + ",material1_include_tare:" + material1_include_tare + ",material2_include_tare:" + material2_include_tare +
                         ",material3_include_tare:" + material3_include_tare + ",material1_count_per_instruction:" + material1_count_per_instruction + ",material2_count_per_instruction:" + material2_count_per_instruction + ",material3_count_per_instruction:" + material3_count_per_instruction +
@@ -327,7 +323,7 @@ namespace PriroZa.DAL
 
         internal static int InGroupCount(int id)
         {
-            _log.Debug(".IsInGroup()");
+            _log.Debug(".InGroupCount(id:" + id + ")");
 
             // Counts only the groups that belong to the current Main.session_id, so the same
             // instruction used in another session's groups is not counted here.
@@ -335,9 +331,9 @@ namespace PriroZa.DAL
                          " FROM group_instructions gi "+ 
                          "   INNER JOIN groups g ON g.group_id = gi.group_id "+
                          " WHERE gi.instruction_id = "+ id +" "+
-                         "   AND g.session_id  = "+Main.session_id+"";
+                         "   AND g.session_id  = "+Main.session_id;
 
-            return PriroZa.DAL.Data.ExecuteScalarInt(sql);
+            return Data.ExecuteScalarInt(sql);
         }
         public static void Delete(int pack_id)
         {
@@ -346,11 +342,11 @@ namespace PriroZa.DAL
             // Delete is a soft delete: it stamps deleted_datetime, and GetAll and GetDropDown then
             // leave the row out. The row itself, and any station rows that reference it, stay in
             // place.
-            string sql = "UPDATE dbo.pack_library SET deleted_datetime = GETDATE() WHERE pack_library_id = " + pack_id + "";
+            string sql = "UPDATE dbo.pack_library SET deleted_datetime = GETDATE() WHERE pack_library_id = " + pack_id;
 
             _log.Debug(".Delete()sql:" + sql);
 
-            PriroZa.DAL.Data.ExecuteSQL(sql);
+            Data.ExecuteSQL(sql);
         }
         public static int GetNewestID()
         {
@@ -360,7 +356,7 @@ namespace PriroZa.DAL
             // concurrent inserts it may belong to a different insert than the caller's own.
             string sql = "SELECT TOP 1 pack_library_id FROM dbo.pack_library ORDER BY pack_library_id DESC";
 
-            return PriroZa.DAL.Data.ExecuteScalarInt(sql);
+            return Data.ExecuteScalarInt(sql);
         }
         public static void ResetInstruction(int pack_id)
         { 
@@ -372,11 +368,11 @@ namespace PriroZa.DAL
 
             // Sets every station's copy back to 'New' with checksum 0, which makes
             // GetGradersWithOutInstructions select all of them again for upload.
-            string sql = "UPDATE dbo.grader_pack_instructions SET status = 'New', checksum = 0, num = NULL, checksumStamp = NULL WHERE pack_library_id = " + pack_id + "";
+            string sql = "UPDATE dbo.grader_pack_instructions SET status = 'New', checksum = 0, num = NULL, checksumStamp = NULL WHERE pack_library_id = " + pack_id;
 
             _log.Debug(".ResetInstruction(pack_id:" + pack_id + ")sql:" + sql);
             
-            PriroZa.DAL.Data.ExecuteSQL(sql);
+            Data.ExecuteSQL(sql);
         }
         public static void CloneInstruction(int pack_library_id)
         {
@@ -386,9 +382,9 @@ namespace PriroZa.DAL
             // because the checksum is built only from copied columns. unitsperscan and weighed are
             // not listed, so they take the table defaults. If the id does not match any row,
             // nothing is inserted.
-            string sql = "INSERT INTO dbo.pack_library (spec, berry_size_min, berry_size_max, pack, mark, target, hc, inventory, lim_low, lim_high, tare, image1_id, image2_id, image3_id, product_name, lockout_range, lockout_delay, berry_weight, unit_weight, unitsperpallet, bonus_cents_per_instruction, material1_include_tare, material2_include_tare, material3_include_tare, material1_count, material2_count, material3_count, material1_weighs, material2_weighs, material3_weighs, checksumStamp, deleted_datetime, modified_datetime, checksum) select spec, berry_size_min, berry_size_max, pack, mark, target, hc, inventory, lim_low, lim_high, tare, image1_id, image2_id, image3_id, product_name, lockout_range, lockout_delay, berry_weight, unit_weight, unitsperpallet, bonus_cents_per_instruction, material1_include_tare, material2_include_tare, material3_include_tare, material1_count, material2_count, material3_count, material1_weighs, material2_weighs, material3_weighs, GETDATE(), NULL, GETDATE(), checksum from dbo.pack_library WHERE pack_library_id = " + pack_library_id + "";
+            string sql = "INSERT INTO dbo.pack_library (spec, berry_size_min, berry_size_max, pack, mark, target, hc, inventory, lim_low, lim_high, tare, image1_id, image2_id, image3_id, product_name, lockout_range, lockout_delay, berry_weight, unit_weight, unitsperpallet, bonus_cents_per_instruction, material1_include_tare, material2_include_tare, material3_include_tare, material1_count, material2_count, material3_count, material1_weighs, material2_weighs, material3_weighs, checksumStamp, deleted_datetime, modified_datetime, checksum) select spec, berry_size_min, berry_size_max, pack, mark, target, hc, inventory, lim_low, lim_high, tare, image1_id, image2_id, image3_id, product_name, lockout_range, lockout_delay, berry_weight, unit_weight, unitsperpallet, bonus_cents_per_instruction, material1_include_tare, material2_include_tare, material3_include_tare, material1_count, material2_count, material3_count, material1_weighs, material2_weighs, material3_weighs, GETDATE(), NULL, GETDATE(), checksum from dbo.pack_library WHERE pack_library_id = " + pack_library_id;
 
-            PriroZa.DAL.Data.ExecuteSQL(sql);
+            Data.ExecuteSQL(sql);
         }
         public static DataSet GetGradersWithOutInstructions(int session, int pack_instruction)
         {
@@ -402,7 +398,7 @@ namespace PriroZa.DAL
                                      + "  AND g.enabled = 1  "
                                      + "  AND (gpi.status = 'New' OR gpi.status = 'Fail' OR gpi.checksum <> p.checksum)", session, pack_instruction);
 
-            return PriroZa.DAL.Data.GetDataset(sql);
+            return Data.GetDataset(sql);
         }
         public static DataSet Verify(int session, string status, string pack_library_id)
         {
@@ -418,7 +414,7 @@ namespace PriroZa.DAL
                                        "	join pack_library b on b.pack_library_id = c.pack_library_id " +
                                        "where '{1}' like c.status and b.pack_library_id = '{2}' ",session,safeStatus,safePackLibraryId); 
 
-            return PriroZa.DAL.Data.GetDataset(sql);
+            return Data.GetDataset(sql);
         }
         internal static void UpdateCheckSumImage(int material_id)
         {
@@ -426,11 +422,11 @@ namespace PriroZa.DAL
 
             // Only checksumStampImage changes; the checksum itself is left alone, since image ids
             // are inputs to the checksum but image content is not.
-            string sql = "UPDATE dbo.pack_library SET checksumStampImage = GETDATE() WHERE image1_id = "+ material_id+ "   OR image2_id = " + material_id + "  OR image3_id = " + material_id+ "";
+            string sql = "UPDATE dbo.pack_library SET checksumStampImage = GETDATE() WHERE image1_id = "+ material_id+ "   OR image2_id = " + material_id + "  OR image3_id = " + material_id;
 
             _log.Debug(".UpdateCheckSumImage(material_id:" + material_id + ")sql:"+ sql);
 
-            PriroZa.DAL.Data.ExecuteSQL(sql);
+            Data.ExecuteSQL(sql);
         }
         internal static void UpdateCheckSumByIncludedMaterialID(int material_id)
         {
@@ -440,11 +436,11 @@ namespace PriroZa.DAL
             // material in any of its three image slots. Retired rows are updated too.
             string sql = "UPDATE dbo.pack_library SET checksumStamp = GETDATE() "+
                          "   , checksum = dbo.fnPack_CalculateCheckSumByID(pack_library_id) "+
-                         "WHERE image1_id = " + material_id + "   OR image2_id = " + material_id + "  OR image3_id = " + material_id + "";
+                         "WHERE image1_id = " + material_id + "   OR image2_id = " + material_id + "  OR image3_id = " + material_id;
 
-            PriroZa.DAL.Data.ExecuteSQL(sql);
+            Data.ExecuteSQL(sql);
         }
 
-        #endregion public method
+        #endregion public methods
     }
 }

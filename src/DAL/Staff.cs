@@ -50,8 +50,8 @@ namespace PriroZa.DAL
         }
 
         /// <summary>
-        /// A startStation of 0 means no station and is stored as NULL. The id returned is the
-        /// highest non-negative staff_id, read after the insert.
+        /// A startStation of 0 means no station and is stored as NULL. The id returned is the one
+        /// that this insert gave the row.
         /// </summary>
         internal static int AddStaff(long staff_no, string first_name, string last_name, string idno, int startStation, bool enabled, string rftag, string rfNumber)
         {
@@ -131,7 +131,7 @@ namespace PriroZa.DAL
             return Data.GetDataTable(sql);
         }
 
-        internal static DataTable GetAllForGraderCurrennt(bool showDisabled, int startStation)
+        internal static DataTable GetAllForGraderCurrent(bool showDisabled, int startStation)
         {
             // Staff are matched by current station equal to startStation - 1, so the caller's
             // station number is one higher than what the function returns. DISTINCT keeps one row
@@ -268,7 +268,7 @@ namespace PriroZa.DAL
 
         internal static void ImportStaff(long staff_no, string first_name, string last_name, string idno, out bool edit)
         {
-            _log.Debug($".AddStaff(staff_no:{staff_no},first_name:{first_name},last_name:{last_name},idno:{idno})");
+            _log.Debug($".ImportStaff(staff_no:{staff_no},first_name:{first_name},last_name:{last_name},idno:{idno})");
 
             int existing_staff_id;
 
@@ -291,7 +291,7 @@ namespace PriroZa.DAL
 
         internal static void ImportStaff(long staff_no, string first_name, string last_name, string idno, string rfid, string rfNumber, out bool edit)
         {
-            _log.Debug($".AddStaff(staff_no:{staff_no},first_name:{first_name},last_name:{last_name},idno:{idno}, rfid:{rfid}, rfnumber: {rfNumber})");
+            _log.Debug($".ImportStaff(staff_no:{staff_no},first_name:{first_name},last_name:{last_name},idno:{idno}, rfid:{rfid}, rfnumber: {rfNumber})");
 
             int existing_staff_id;
 
@@ -313,7 +313,7 @@ namespace PriroZa.DAL
 
         internal static void DisableAllCurrentInactiveStaff()
         {
-            _log.Debug(".DisableAllStaff()");
+            _log.Debug(".DisableAllCurrentInactiveStaff()");
             // Disables every non-negative staff member who has no timesheet row in
             // Main.session_id. Staff who are already disabled get a new modified_datetime.
             string sql = "UPDATE staff " +
@@ -329,7 +329,7 @@ namespace PriroZa.DAL
         }
 
         internal static void updateCurrentStation(int staff_id, int network_id) {
-            _log.Debug(".DisableAllStaff()");
+            _log.Debug(".updateCurrentStation(staff_id:" + staff_id + ",network_id:" + network_id + ")");
             // Despite the method name, this sets StartStation, not the computed CurrentStation.
             string sql = "UPDATE staff " +
                          " SET StartStation = " + network_id +
@@ -354,8 +354,7 @@ namespace PriroZa.DAL
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}(staff_id:{staff_id})");
             string sql = $"SELECT COUNT(*) FROM staff_timesheet WHERE session_id = {Main.session_id} AND staff_id = {staff_id} ";
-            if (Data.ExecuteScalarInt(sql) > 0) return true;
-            else return false;
+            return Data.ExecuteScalarInt(sql) > 0;
         }
 
         internal static bool ExistsByStaffNo(long staff_no, int? exclude_id, out int staff_id)

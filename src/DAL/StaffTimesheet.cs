@@ -250,7 +250,7 @@ namespace PriroZa.DAL
             // table, so callers must check for null.
             if (startMinute.Equals("0001 01 01 00:00:00") || endMinute.Equals("0001 01 01 00:00:00"))
             {
-                _log.Debug("SKIP - .GetLoggingOutThisMinute(staff_id:" + network_id + ", " + startMinute + ", " + endMinute + ")");
+                _log.Debug("SKIP - .GetLoggingOutThisMinute(network_id:" + network_id + ", " + startMinute + ", " + endMinute + ")");
                 return null;
             }
             // The minute bounds are sent as varchar and SQL Server converts them against the
@@ -264,7 +264,7 @@ namespace PriroZa.DAL
         {
             if (startMinute.Equals("0001 01 01 00:00:00") || endMinute.Equals("0001 01 01 00:00:00"))
             {
-                _log.Debug("SKIP - .GetLoggingOutThisMinute(staff_id:" + network_id + ", " + startMinute + ", " + endMinute + ")");
+                _log.Debug("SKIP - .GetLoggingInThisMinute(network_id:" + network_id + ", " + startMinute + ", " + endMinute + ")");
                 return null;
             }
 
@@ -290,7 +290,7 @@ namespace PriroZa.DAL
         {
             if (startMinute.Equals("0001 01 01 00:00:00") || endMinute.Equals("0001 01 01 00:00:00"))
             {
-                _log.Debug("SKIP - .GetLoggingOutThisMinute(staff_id:" + startMinute + ", " + startMinute + ", " + endMinute + ")");
+                _log.Debug("SKIP - .GetLoggingOutThisMinute(startMinute:" + startMinute + ", " + endMinute + ")");
                 return null;
             }
             // The format string has no placeholder, so Main.session_id has no effect here.
@@ -302,7 +302,7 @@ namespace PriroZa.DAL
         {
             if (startMinute.Equals("0001 01 01 00:00:00") || endMinute.Equals("0001 01 01 00:00:00"))
             {
-                _log.Debug("SKIP - .GetLoggingOutThisMinute(startMinute:" + startMinute + ", " + endMinute + ")");
+                _log.Debug("SKIP - .GetLoggingInThisMinute(startMinute:" + startMinute + ", " + endMinute + ")");
                 return null;
             }
 
@@ -345,7 +345,7 @@ namespace PriroZa.DAL
         /// </summary>
         public static int ConflictStaffMovement(int staff_id, byte current_station, int move_station, DateTime? move)
         {
-            _log.Debug(".CheckStaffMovement(staff_id:" + staff_id + ",current_station:" + current_station + ",move_station:" + move_station + ",move:" + move + ")");
+            _log.Debug(".ConflictStaffMovement(staff_id:" + staff_id + ",current_station:" + current_station + ",move_station:" + move_station + ",move:" + move + ")");
 
             string sql = "SELECT [dbo].[fnStaffTimesheet_MoveConflict](@staffId, @currentStation, @moveStation, @moveDate) AS conflict";
 
@@ -409,7 +409,7 @@ namespace PriroZa.DAL
                     string result = cmd.ExecuteScalar().ToString();
                     // Only the text "False" counts as no conflict. Any other result counts as a
                     // conflict.
-                    return (result == "False") ? false : true;
+                    return result != "False";
                 }
             }
         }
@@ -517,7 +517,7 @@ namespace PriroZa.DAL
         /// </summary>
         internal static void FinishSession()
         {
-            _log.Debug(".FinishSession(session_id:)");
+            _log.Debug(".FinishSession()");
             string sql = "update staff_timesheet set "
                         + " endDateTime = getDate() "
                         + " , endSource = 1 "
@@ -533,7 +533,7 @@ namespace PriroZa.DAL
         /// </summary>
         internal static void FinishSessionForStationNumber(int station_no)
         {
-            _log.Debug(".FinishSession(session_id:)");
+            _log.Debug(".FinishSessionForStationNumber(station_no:" + station_no + ")");
             string sql = "update staff_timesheet set "
                         + " endDateTime = getDate() "
                         + " , endSource = 1 "

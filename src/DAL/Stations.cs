@@ -16,14 +16,12 @@ namespace PriroZa.DAL
 
             string sql = "SELECT * FROM vwStations WHERE session_id = " + session_id + " ORDER BY station_no ASC ";
 
-            DataTable dt = Data.GetDataTable(sql);
-
-            return dt;
+            return Data.GetDataTable(sql);
         }
 
         internal static DataTable GetStationsWithNullTools(int session_id, bool includeNull)
         {
-            _log.Debug($".GetStations(session_id:{session_id})");
+            _log.Debug($".GetStationsWithNullTools(session_id:{session_id})");
 
             string sql = "";
 
@@ -42,14 +40,12 @@ namespace PriroZa.DAL
                         " WHERE s.session_id = " + session_id + 
                         " ORDER BY value ASC; ";
 
-            DataTable dt = Data.GetDataTable(sql);
-
-            return dt;
+            return Data.GetDataTable(sql);
         }
 
         internal static DataTable GetStationsWithNull(int session_id, bool includeNull)
         {
-            _log.Debug($".GetStations(session_id:{session_id})");
+            _log.Debug($".GetStationsWithNull(session_id:{session_id})");
 
             string sql = "";
 
@@ -66,19 +62,14 @@ namespace PriroZa.DAL
                         " WHERE s.session_id = " + session_id +
                         " ORDER BY value ASC; ";
 
-            DataTable dt = Data.GetDataTable(sql);
-
-            return dt;
+            return Data.GetDataTable(sql);
         }
 
         internal static bool Exists(int session_id)
         {
             _log.Debug($".{MethodBase.GetCurrentMethod().Name}(session_id:{session_id})");
 
-            DataTable dt = GetStations(session_id);
-
-            if (dt.Rows.Count > 0) return true;
-            else return false;
+            return GetStations(session_id).Rows.Count > 0;
         }
 
         internal static void CloneStations(int from_session_id, int to_session_id)
@@ -120,7 +111,7 @@ namespace PriroZa.DAL
             {
                 // target equals active members times the per-person target. For example, 4 staff
                 // times 250 gives 1000.
-                int target_value = ((int.Parse(r[0].ToString())) * target_person);
+                int target_value = int.Parse(r[0].ToString()) * target_person;
                 // The column holds station_id but is written to station_no, so the two must line
                 // up for the right row to be updated.
                 string station_no = r[1].ToString();

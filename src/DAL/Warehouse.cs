@@ -25,21 +25,16 @@ namespace PriroZa.DAL
         {
             _log.Debug(".GetWarehouse(session_id:" + session_id + ")");
 
-            DataTable dataTable = Data.GetDataset(string.Format("SELECT * FROM warehouse WHERE session_id = {0}", session_id)).Tables[0];
-            return dataTable;
+            return Data.GetDataset(string.Format("SELECT * FROM warehouse WHERE session_id = {0}", session_id)).Tables[0];
         }
 
         public static bool Exists(int session_id)
         {
             _log.Debug(".Exists(session_id:" + session_id + ")");
 
-            DataTable dataTable = GetWarehouse(session_id);
             // A session counts as existing whenever at least one warehouse row matches. More than
             // one row also yields true.
-            if (dataTable.Rows.Count > 0)
-                return true;
-            else
-                return false;
+            return GetWarehouse(session_id).Rows.Count > 0;
         }
 
         public static void AddWarehouse(int session_id, string warehouse_name, decimal average_plukker_basket)
@@ -174,16 +169,14 @@ namespace PriroZa.DAL
         {
             // Servers whose comport is 0 are left out; the ordering by server_id keeps the list in
             // a stable order between calls.
-            DataTable dataTable = Data.GetDataset("SELECT * FROM dbo.servers WHERE comport <> 0 ORDER BY server_id").Tables[0];
-            return dataTable;
+            return Data.GetDataset("SELECT * FROM dbo.servers WHERE comport <> 0 ORDER BY server_id").Tables[0];
         }
 
         public static DataRow GetServer(int server)
         {
-            DataTable theDataTable = Data.GetDataset(string.Format("SELECT * FROM dbo.servers WHERE server_id = {0}", server)).Tables[0];
             // A server_id with no row makes Rows[0] throw, so callers must pass an existing
             // server.
-            return theDataTable.Rows[0];
+            return Data.GetDataset(string.Format("SELECT * FROM dbo.servers WHERE server_id = {0}", server)).Tables[0].Rows[0];
         }
 
         public static void SaveServer(int server, int com)
@@ -252,7 +245,7 @@ namespace PriroZa.DAL
 
         public static void UpdateServerRadioModule(int server, string module)
         {
-            _log.Debug(".UpdateServerModule(server:" + server + ",module:" + module + ")");
+            _log.Debug(".UpdateServerRadioModule(server:" + server + ",module:" + module + ")");
 
             UpdateServerText("UPDATE dbo.servers SET [radiomodule] = @value WHERE server_id = @server_id", server, module);
         }
@@ -276,7 +269,7 @@ namespace PriroZa.DAL
 
         internal static void DeleteStationsGraders(int session_id)
         {
-            _log.Debug(".CloneStations(session_id:" + session_id + ")");
+            _log.Debug(".DeleteStationsGraders(session_id:" + session_id + ")");
 
             using (SqlConnection con = new SqlConnection(Properties.Settings.Default.connectionString))
             {

@@ -124,14 +124,7 @@ namespace PriroZa.DAL
                 }
             }
             // Any count of one or more means the name is taken.
-            if (result > 0)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return result > 0;
         }
 
     }
