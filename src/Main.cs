@@ -137,22 +137,22 @@ namespace PriroZa
                 // uninitialized never blocks idleness.
                 if (serial_1.sp != null)
                 {
-                    if (serial_1.sp.IsOpen && serial_1.initialized && !serial_1._grader_server_state.Equals("Idle"))
+                    if (serial_1.sp.IsOpen && serial_1.initialized && !serial_1._grader_server_state.Equals(Constants.STR_Server_Idle))
                         return false;
                 }
                 if (serial_2.sp != null)
                 {
-                    if (serial_2.sp.IsOpen && serial_2.initialized && !serial_2._grader_server_state.Equals("Idle"))
+                    if (serial_2.sp.IsOpen && serial_2.initialized && !serial_2._grader_server_state.Equals(Constants.STR_Server_Idle))
                         return false;
                 }
                 if (serial_3.sp != null)
                 {
-                    if (serial_3.sp.IsOpen && serial_3.initialized && !serial_3._grader_server_state.Equals("Idle"))
+                    if (serial_3.sp.IsOpen && serial_3.initialized && !serial_3._grader_server_state.Equals(Constants.STR_Server_Idle))
                         return false;
                 }
                 if (serial_4.sp != null)
                 {
-                    if (serial_4.sp.IsOpen && serial_4.initialized && !serial_4._grader_server_state.Equals("Idle"))
+                    if (serial_4.sp.IsOpen && serial_4.initialized && !serial_4._grader_server_state.Equals(Constants.STR_Server_Idle))
                         return false;
                 }
                 return true;
@@ -242,9 +242,9 @@ namespace PriroZa
                 // Columns are looked up by name. A NULL session_end or session_start gives an
                 // empty string through ToString, which counts as not finalized or not started.
                 session_id = int.Parse(dtSession.Rows[0][STR_Session_id].ToString());
-                session_finalized = string.IsNullOrEmpty(dtSession.Rows[0][STR_Session_end].ToString()) ? false : true;
-                session_started = string.IsNullOrEmpty(dtSession.Rows[0][STR_Session_start].ToString()) ? false : true;
-                string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+                session_finalized = !string.IsNullOrEmpty(dtSession.Rows[0][STR_Session_end].ToString());
+                session_started = !string.IsNullOrEmpty(dtSession.Rows[0][STR_Session_start].ToString());
+                string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
                 session_name = String.Format("TELVIDOR Assist v{0} - {1}", version, dtSession.Rows[0][STR_Description]);
                 if (Form.ActiveForm != null) Form.ActiveForm.Text = session_name;
             }
@@ -276,8 +276,8 @@ namespace PriroZa
             // itself.
             startupTimer.Stop();
 
-            Task clone = System.Threading.Tasks.Task.Factory.StartNew(() => Blocks.CloneToThisYear());
-            Task settings = System.Threading.Tasks.Task.Factory.StartNew(() => Settings.LoadSettings());
+            Task clone = Task.Factory.StartNew(() => Blocks.CloneToThisYear());
+            Task settings = Task.Factory.StartNew(() => Settings.LoadSettings());
 
             // A fixed en-ZA culture is used, but with "." as the decimal separator, so numbers
             // parse and format the same on every machine.
@@ -289,8 +289,8 @@ namespace PriroZa
             // is already running, so its culture is set separately.
             CultureInfo.DefaultThreadCurrentCulture = cul;
             CultureInfo.DefaultThreadCurrentUICulture = cul;
-            System.Threading.Thread.CurrentThread.CurrentCulture = cul;
-            System.Threading.Thread.CurrentThread.CurrentUICulture = cul;
+            Thread.CurrentThread.CurrentCulture = cul;
+            Thread.CurrentThread.CurrentUICulture = cul;
 
             // Both tasks must finish before the server rows are read and the session is loaded,
             // which uses Settings.
@@ -306,16 +306,16 @@ namespace PriroZa
                 started?.Dispose();
 
             DataRow dr = DAL.Warehouse.GetServer(1);
-            serial_1 = new RS232(1, this, int.Parse(dr["comport"].ToString()), int.Parse(dr["servertype"].ToString()));
+            serial_1 = new RS232(1, this, int.Parse(dr[Constants.STR_DB_servers_comport].ToString()), int.Parse(dr["servertype"].ToString()));
 
             dr = DAL.Warehouse.GetServer(2);
-            serial_2 = new RS232(2, this, int.Parse(dr["comport"].ToString()), int.Parse(dr["servertype"].ToString()));
+            serial_2 = new RS232(2, this, int.Parse(dr[Constants.STR_DB_servers_comport].ToString()), int.Parse(dr["servertype"].ToString()));
 
             dr = DAL.Warehouse.GetServer(3);
-            serial_3 = new RS232(3, this, int.Parse(dr["comport"].ToString()), int.Parse(dr["servertype"].ToString()));
+            serial_3 = new RS232(3, this, int.Parse(dr[Constants.STR_DB_servers_comport].ToString()), int.Parse(dr["servertype"].ToString()));
 
             dr = DAL.Warehouse.GetServer(4);
-            serial_4 = new RS232(4, this, int.Parse(dr["comport"].ToString()), int.Parse(dr["servertype"].ToString()));
+            serial_4 = new RS232(4, this, int.Parse(dr[Constants.STR_DB_servers_comport].ToString()), int.Parse(dr["servertype"].ToString()));
 
             RefreshServerStatus();
 
@@ -329,7 +329,7 @@ namespace PriroZa
             }
             else
             {
-                Task updateLib = System.Threading.Tasks.Task.Factory.StartNew(() => Graders.UpdateGraderInstructionLibrary());
+                Task updateLib = Task.Factory.StartNew(() => Graders.UpdateGraderInstructionLibrary());
 
                 updateLib.Wait();
 
@@ -473,11 +473,11 @@ namespace PriroZa
                                                 {
                                                     foreach (DataRow drr in ds.Tables[0].Rows)
                                                     {
-                                                        int giid = int.Parse(drr[0].ToString());
-                                                        _log.Debug("2 - XST Fetch - " + giid.ToString());
+                                                        int gid = int.Parse(drr[0].ToString());
+                                                        _log.Debug("2 - XST Fetch - " + gid.ToString());
                                                         try
                                                         {
-                                                            serial_2.GstSend(new int[] { giid });
+                                                            serial_2.GstSend(new int[] { gid });
                                                         }
                                                         catch (Exception e)
                                                         {
@@ -546,7 +546,7 @@ namespace PriroZa
                                     }
                                 }
                             }
-                            System.Threading.Thread.Sleep(100);
+                            Thread.Sleep(100);
                         }
                     });
                     gstThreads.Add(gst3Thread);
@@ -594,7 +594,7 @@ namespace PriroZa
                                     }
                                 }
                             }
-                            System.Threading.Thread.Sleep(100);
+                            Thread.Sleep(100);
                         }
                     });
                     // Threads 1 to 3 are added to gstThreads before Start, and thread 4 after.
@@ -859,18 +859,18 @@ namespace PriroZa
                 // A missing or closed port shows "Starting" during load and "Offline" afterwards.
                 // An open port keeps whatever state the server code set.
                 if (isLoading)
-                    serial._grader_server_state = "Starting";
+                    serial._grader_server_state = Constants.STR_Server_Starting;
                 else
-                    serial._grader_server_state = "Offline";
+                    serial._grader_server_state = Constants.STR_Server_Offline;
             }
             else
             {
                 if (!serial.sp.IsOpen)
                 {
                     if (isLoading)
-                        serial._grader_server_state = "Starting";
+                        serial._grader_server_state = Constants.STR_Server_Starting;
                     else
-                        serial._grader_server_state = "Offline";
+                        serial._grader_server_state = Constants.STR_Server_Offline;
                 }
                 else
                 {
@@ -920,29 +920,29 @@ namespace PriroZa
                     // Finalize is usable only while every open, initialized server reports "Idle".
                     // Stopped servers do not block it.
                     btnSessionFinalize.Enabled = ServersIdleGet;
-                    (btnSessionFinalize).Visible = Main.session_finalized ? false : true;
-                    (btnSessionNew).Visible = Main.session_finalized ? true : false;
+                    btnSessionFinalize.Visible = !Main.session_finalized;
+                    btnSessionNew.Visible = Main.session_finalized;
 
-                    btnSessionNew.Enabled = isLoading ? false : true;
-                    // The chained ternary disables the button when the session is finalized or
-                    // still loading, and enables it otherwise.
-                    btnPackInstructions.Enabled = Main.session_finalized ? false : isLoading ? false : true;
-                    btnOrders.Enabled = isLoading ? false : true;
+                    btnSessionNew.Enabled = !isLoading;
+                    // The button is disabled when the session is finalized or still loading, and
+                    // enabled otherwise.
+                    btnPackInstructions.Enabled = !Main.session_finalized && !isLoading;
+                    btnOrders.Enabled = !isLoading;
 
                     // While any server runs, Packshed settings are locked and Start is swapped for
                     // Stop. When all are stopped, the reverse applies.
                     if (ServersStartedGet)
                     {
-                        btnSaveInstructions.Enabled = Main.session_finalized ? false : isLoading ? false : true;
-                        btnRecallInstructions.Enabled = Main.session_finalized ? false : isLoading ? false : true;
-                        btnImageTransfer.Enabled = Main.session_finalized ? false : isLoading ? false : true;
-                        btnClear.Enabled = Main.session_finalized ? false : isLoading ? false : true;
-                        btnProjector.Enabled = Main.session_finalized ? false : isLoading ? false : true; ;
+                        btnSaveInstructions.Enabled = !Main.session_finalized && !isLoading;
+                        btnRecallInstructions.Enabled = !Main.session_finalized && !isLoading;
+                        btnImageTransfer.Enabled = !Main.session_finalized && !isLoading;
+                        btnClear.Enabled = !Main.session_finalized && !isLoading;
+                        btnProjector.Enabled = !Main.session_finalized && !isLoading;
 
                         // server "settings"
                         btnSettingsPackShed.Enabled = false;
-                        (btnStartServer).Visible = false;
-                        (btnStopServer).Visible = true;
+                        btnStartServer.Visible = false;
+                        btnStopServer.Visible = true;
 
                     }
                     else
@@ -955,8 +955,8 @@ namespace PriroZa
 
                         // server "settings"
                         btnSettingsPackShed.Enabled = true;
-                        (btnStartServer).Visible = true;
-                        (btnStopServer).Visible = false;
+                        btnStartServer.Visible = true;
+                        btnStopServer.Visible = false;
 
                     }
                 }
@@ -967,19 +967,19 @@ namespace PriroZa
         {
             switch (state)
             {
-                case "Offline":
+                case Constants.STR_Server_Offline:
                     return Properties.Resources.serverstatusoff;
-                case "Loading":
+                case Constants.STR_Server_Load:
                     return Properties.Resources.serverstatusload;
-                case "Starting":
+                case Constants.STR_Server_Starting:
                     return Properties.Resources.serverstatusinit;
-                case "Silent":
+                case Constants.STR_Server_Silent:
                     return Properties.Resources.serverstatussilent;
-                case "Idle":
+                case Constants.STR_Server_Idle:
                     return Properties.Resources.serverstatusidle;
-                case "Logging":
+                case Constants.STR_Server_Log:
                     return Properties.Resources.serverstatuslogging;
-                case "Online":
+                case Constants.STR_Server_Online:
                     return Properties.Resources.serverstatusonline;
                 // Any state not listed shows the offline image.
                 default:
@@ -997,7 +997,7 @@ namespace PriroZa
                 {
                     this.Invoke(new EventHandler(delegate
                     {
-                        (button).Visible = false;
+                        button.Visible = false;
                     }));
                 }
                 catch
@@ -1013,7 +1013,7 @@ namespace PriroZa
                 {
                     this.Invoke(new EventHandler(delegate
                     {
-                        (button).Visible = true;
+                        button.Visible = true;
                         button.TextLine2 = serial._grader_server_state;
                         button.ImageLarge = StatusImage(serial._grader_server_state);
                     }));
@@ -1034,7 +1034,7 @@ namespace PriroZa
         {
             if (serial.sp == null)
             {
-                if (serial._grader_server_state == "Offline" || serial._grader_server_state == "Starting" || serial._grader_server_state == "Loading")
+                if (serial._grader_server_state == Constants.STR_Server_Offline || serial._grader_server_state == Constants.STR_Server_Starting || serial._grader_server_state == Constants.STR_Server_Load)
                 {
 
                 }
@@ -1052,7 +1052,7 @@ namespace PriroZa
             {
                 if (!serial.sp.IsOpen)
                 {
-                    if (serial._grader_server_state == "Offline" || serial._grader_server_state == "Starting" || serial._grader_server_state == "Loading")
+                    if (serial._grader_server_state == Constants.STR_Server_Offline || serial._grader_server_state == Constants.STR_Server_Starting || serial._grader_server_state == Constants.STR_Server_Load)
                     {
 
                     }
@@ -1238,18 +1238,18 @@ namespace PriroZa
             // With RFID on, the user is offered a logout of all graders before finalizing.
             if (Settings.rfidEnabled)
             {
-                DialogResult result1 = PriroZa.COM.UI.ShowMessageBox("Would you like to log everyone out from the graders?", Main.STR_FinaliseSession, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (result1 == DialogResult.Yes)
+                DialogResult logOutResult = PriroZa.COM.UI.ShowMessageBox("Would you like to log everyone out from the graders?", Main.STR_FinaliseSession, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                if (logOutResult == DialogResult.Yes)
                 {
-                    using (InstructionsLogOut InstructionsFormFrm = new InstructionsLogOut())
+                    using (InstructionsLogOut frm = new InstructionsLogOut())
                     {
-                        InstructionsFormFrm.ShowDialog();
+                        frm.ShowDialog();
                     }
                 }
             }
 
-            DialogResult result2 = PriroZa.COM.UI.ShowMessageBox(Main.STR_FinaliseTheCurrentSessionPleaseNoteThatNoFurther, Main.STR_FinaliseSession, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-            if (result2 == DialogResult.Yes)
+            DialogResult finaliseResult = PriroZa.COM.UI.ShowMessageBox(Main.STR_FinaliseTheCurrentSessionPleaseNoteThatNoFurther, Main.STR_FinaliseSession, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            if (finaliseResult == DialogResult.Yes)
             {
                 // The local flags change only if the user confirms. Buttons are refreshed either
                 // way.
@@ -1380,7 +1380,7 @@ namespace PriroZa
 
         private void btnSessionNew_Click(object sender, EventArgs e)
         {
-            _log.Debug(".btnCommsTools_Click(sender:" + ((sender != null) ? sender.ToString() : null) + ",e:" + ((e != null) ? e.ToString() : null) + ")");
+            _log.Debug(".btnSessionNew_Click(sender:" + ((sender != null) ? sender.ToString() : null) + ",e:" + ((e != null) ? e.ToString() : null) + ")");
 
             closeAllForms();
 
@@ -1447,7 +1447,7 @@ namespace PriroZa
                     catch (Exception ex)
                     {
                         _log.Error(".btnProjector_Click(sender:" + ((sender != null) ? sender.ToString() : null) + ",e:" + ((e != null) ? e.ToString() : null) + ")", ex);
-                        PriroZa.COM.UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        PriroZa.COM.UI.ShowMessageBox(ex.Message, Constants.STR_MessageBox_Header_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
 

@@ -98,10 +98,10 @@ namespace PriroZa
             // The leading space is part of the value and must match exactly here, in
             // PopulateCOMPorts and in changeSelection. Because the lists are sorted, it also
             // places " Off" ahead of the COM names.
-            if (cbo.SelectedItem.ToString() == " Off")
+            if (cbo.SelectedItem.ToString() == Constants.STR_Server_COM_OFF)
                 return 0;
             else
-                return int.Parse(cbo.SelectedItem.ToString().Replace("COM", string.Empty));
+                return int.Parse(cbo.SelectedItem.ToString().Replace(Constants.STR_Server_COM, string.Empty));
         }
 
         /* confirms whether all grader server COM ports have a unique value */
@@ -117,7 +117,7 @@ namespace PriroZa
             // This runs before the uniqueness check, so an all-Off choice shows only this message.
             if (com1 == 0 && com2 == 0 && com3 == 0 && com4 == 0)
             {
-                UI.ShowMessageBox("Please assign at least one Server to an available COM Port!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                UI.ShowMessageBox(Constants.STR_AtLeastOneServer, Constants.STR_MessageBox_Header_Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return false;
             }
 
@@ -133,7 +133,7 @@ namespace PriroZa
                 retVal = false;
 
             if (!retVal)
-                UI.ShowMessageBox("Each Server must be assigned a unique COM Port value!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                UI.ShowMessageBox(Constants.STR_EachServerMustBeAssignedAUniqueCOMPortValue, Constants.STR_MessageBox_Header_Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
             return retVal;
         }
@@ -209,46 +209,46 @@ namespace PriroZa
             // When comport is empty or not a number, TryParse leaves port at 0, so that server
             // loads as Off. The out value is always rewritten, so nothing carries over from the
             // previous row.
-            int.TryParse(dr["comport"].ToString(), out port);
+            int.TryParse(dr[Constants.STR_DB_servers_comport].ToString(), out port);
             if (port != 0)
                 comm1 = port;
             dr = Warehouse.GetServer(2);
-            int.TryParse(dr["comport"].ToString(), out port);
+            int.TryParse(dr[Constants.STR_DB_servers_comport].ToString(), out port);
             if (port != 0)
                 comm2 = port;
             dr = Warehouse.GetServer(3);
-            int.TryParse(dr["comport"].ToString(), out port);
+            int.TryParse(dr[Constants.STR_DB_servers_comport].ToString(), out port);
             if (port != 0)
                 comm3 = port;
             dr = Warehouse.GetServer(4);
-            int.TryParse(dr["comport"].ToString(), out port);
+            int.TryParse(dr[Constants.STR_DB_servers_comport].ToString(), out port);
             if (port != 0)
                 comm4 = port;
 
             /* The grader servers have saved COM ports that the PC doesn't have so add them to the lists */
-            if (comm1 != 0 && !cboCOM1.Items.Contains("COM" + comm1.ToString()))
-                cboCOM1.Items.Add("COM" + comm1.ToString());
-            if (comm2 != 0 && !cboCOM2.Items.Contains("COM" + comm2.ToString()))
-                cboCOM2.Items.Add("COM" + comm2.ToString());
-            if (comm3 != 0 && !cboCOM3.Items.Contains("COM" + comm3.ToString()))
-                cboCOM3.Items.Add("COM" + comm3.ToString());
-            if (comm4 != 0 && !cboCOM4.Items.Contains("COM" + comm4.ToString()))
-                cboCOM4.Items.Add("COM" + comm4.ToString());
+            if (comm1 != 0 && !cboCOM1.Items.Contains(Constants.STR_Server_COM + comm1.ToString()))
+                cboCOM1.Items.Add(Constants.STR_Server_COM + comm1.ToString());
+            if (comm2 != 0 && !cboCOM2.Items.Contains(Constants.STR_Server_COM + comm2.ToString()))
+                cboCOM2.Items.Add(Constants.STR_Server_COM + comm2.ToString());
+            if (comm3 != 0 && !cboCOM3.Items.Contains(Constants.STR_Server_COM + comm3.ToString()))
+                cboCOM3.Items.Add(Constants.STR_Server_COM + comm3.ToString());
+            if (comm4 != 0 && !cboCOM4.Items.Contains(Constants.STR_Server_COM + comm4.ToString()))
+                cboCOM4.Items.Add(Constants.STR_Server_COM + comm4.ToString());
 
 
             /* Put in this special "OFF" option as first choice so that the user can disable any Grader Server */
-            cboCOM1.Items.Add(" Off");
-            cboCOM2.Items.Add(" Off");
-            cboCOM3.Items.Add(" Off");
-            cboCOM4.Items.Add(" Off");
+            cboCOM1.Items.Add(Constants.STR_Server_COM_OFF);
+            cboCOM2.Items.Add(Constants.STR_Server_COM_OFF);
+            cboCOM3.Items.Add(Constants.STR_Server_COM_OFF);
+            cboCOM4.Items.Add(Constants.STR_Server_COM_OFF);
 
             /* Select the saved comm port for each interface 0 = Off */
-            cboCOM1.SelectedItem = comm1 == 0 ? " Off" : "COM" + comm1.ToString();
+            cboCOM1.SelectedItem = comm1 == 0 ? Constants.STR_Server_COM_OFF : Constants.STR_Server_COM + comm1.ToString();
             // Each of these assignments raises SelectedIndexChanged. That clears the tick icons
             // set in the designer and writes each row's label.
-            cboCOM2.SelectedItem = comm2 == 0 ? " Off" : "COM" + comm2.ToString();
-            cboCOM3.SelectedItem = comm3 == 0 ? " Off" : "COM" + comm3.ToString();
-            cboCOM4.SelectedItem = comm4 == 0 ? " Off" : "COM" + comm4.ToString();
+            cboCOM2.SelectedItem = comm2 == 0 ? Constants.STR_Server_COM_OFF : Constants.STR_Server_COM + comm2.ToString();
+            cboCOM3.SelectedItem = comm3 == 0 ? Constants.STR_Server_COM_OFF : Constants.STR_Server_COM + comm3.ToString();
+            cboCOM4.SelectedItem = comm4 == 0 ? Constants.STR_Server_COM_OFF : Constants.STR_Server_COM + comm4.ToString();
         }
 
         private void MainGraderServers_Load(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace PriroZa
                 lbl.Text = ex.Message;
             }
             // The state becomes Offline even when ClosePort throws or no port was assigned.
-            server._grader_server_state = string.Format ("Offline");            
+            server._grader_server_state = Constants.STR_Server_Offline;            
         }
 
         public void StopServers()
@@ -354,9 +354,9 @@ namespace PriroZa
         {
             if (pic.InvokeRequired)
             {
-                SetPictureImageCallBack SetBallColorCallBack = new SetPictureImageCallBack(
+                SetPictureImageCallBack SetPictureCallBack = new SetPictureImageCallBack(
                     this.SetPictureImage);
-                pic.Invoke(SetBallColorCallBack, new object[] { pic, img });
+                pic.Invoke(SetPictureCallBack, new object[] { pic, img });
             }
             else
             {
@@ -370,11 +370,11 @@ namespace PriroZa
             if (server.com == 0)
                 return;
 
-            lbl.Text = "Port opening, please wait...";
+            lbl.Text = Constants.STR_Server_PortOpening;
             pic.Image = null;
             // The Starting state is published before the worker runs so that the parent can show
             // it at once.
-            server._grader_server_state = string.Format("Starting");
+            server._grader_server_state = Constants.STR_Server_Starting;
             parent.RefreshServerStatus();
             
             Application.DoEvents();
@@ -439,7 +439,7 @@ namespace PriroZa
                 lbl1.Text = e.Result.ToString();
                 // Only the exact text "Open" counts as success. Any other result is shown in the
                 // label as an error and marks the port closed.
-                if (lbl1.Text.Equals("Open"))
+                if (lbl1.Text.Equals(Constants.STR_Server_Open))
                 {
                     pic1.Image = Resources.bullet_tick;
                     com1Open = true;
@@ -518,7 +518,7 @@ namespace PriroZa
             else
             {
                 lbl2.Text = e.Result.ToString();
-                if (lbl2.Text.Equals("Open"))
+                if (lbl2.Text.Equals(Constants.STR_Server_Open))
                 {
                     pic2.Image = Resources.bullet_tick;
                     com2Open = true;
@@ -594,7 +594,7 @@ namespace PriroZa
             else
             {
                 lbl3.Text = e.Result.ToString();
-                if (lbl3.Text.Equals("Open"))
+                if (lbl3.Text.Equals(Constants.STR_Server_Open))
                 {
                     pic3.Image = Resources.bullet_tick;
                     com3Open = true;
@@ -668,7 +668,7 @@ namespace PriroZa
             else
             {
                 lbl4.Text = e.Result.ToString();
-                if (lbl4.Text.Equals("Open"))
+                if (lbl4.Text.Equals(Constants.STR_Server_Open))
                 {
                     pic4.Image = Resources.bullet_tick;
                     com4Open = true;
@@ -773,9 +773,9 @@ namespace PriroZa
 
             // " Off" shows "No Port Selected"; any port clears the label until a start result
             // arrives.
-            if (box.SelectedItem.ToString() == " Off")
+            if (box.SelectedItem.ToString() == Constants.STR_Server_COM_OFF)
             {
-                label.Text = "No Port Selected";
+                label.Text = Constants.STR_Server_NoPortSelected;
             }
             else
             {

@@ -73,7 +73,7 @@ namespace PriroZa
             // With no finalized session there is nothing to name the file after.
             if (cboSession.SelectedItem == null)
                 return;
-            filename = folder + "telvidorStaffPay_" + ((System.Data.DataRowView)cboSession.SelectedItem)["display"].ToString() + ".csv";
+            filename = folder + "telvidorStaffPay_" + ((DataRowView)cboSession.SelectedItem)["display"].ToString() + ".csv";
             txtFile.Text = filename;
         }
 
@@ -97,8 +97,8 @@ namespace PriroZa
 
             prgProgress.Value = 0;
 
-            btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
-            btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
+            btnCancel1.Enabled = ButtonEnabled.False;
+            btnSave1.Enabled = ButtonEnabled.False;
 
             Application.DoEvents();
 
@@ -111,9 +111,9 @@ namespace PriroZa
             {
                 // A file that cannot be written, such as one open in another program.
                 _log.Fatal(".btnSave_Click()", ex);
-                MessageBox.Show(ex.Message, "Error");
-                btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                MessageBox.Show(ex.Message, Constants.STR_MessageBox_Header_Error);
+                btnCancel1.Enabled = ButtonEnabled.True;
+                btnSave1.Enabled = ButtonEnabled.True;
                 return;
             }
 
@@ -126,14 +126,14 @@ namespace PriroZa
         private bool SaveCSV()
         {
             DataTable dt_export = DAL.StaffTimesheet.GetPayExportBySessionID(
-                Int32.Parse(((System.Data.DataRowView)cboSession.SelectedItem)["value"].ToString()), this.chkBarcode.Checked);
+                Int32.Parse(((DataRowView)cboSession.SelectedItem)["value"].ToString()), this.chkBarcode.Checked);
 
             if(dt_export.Rows.Count == 0)
             {
-                MessageBox.Show("No Records to Export!", "Error");
+                MessageBox.Show("No Records to Export!", Constants.STR_MessageBox_Header_Error);
 
-                btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                btnCancel1.Enabled = ButtonEnabled.True;
+                btnSave1.Enabled = ButtonEnabled.True;
                 return false;
             }
 
@@ -155,7 +155,7 @@ namespace PriroZa
 
                     csv.WriteField("");
                     csv.WriteField("Individual Bonuses for Session @ "+ 
-                        ((System.Data.DataRowView)cboSession.SelectedItem)["display"].ToString());
+                        ((DataRowView)cboSession.SelectedItem)["display"].ToString());
                     for (int i = 0; i < 14; i++)
                     {
                         csv.WriteField("");
@@ -238,8 +238,8 @@ namespace PriroZa
 
             MessageBox.Show("Export Completed!", "Success");
 
-            btnCancel1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-            btnSave1.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+            btnCancel1.Enabled = ButtonEnabled.True;
+            btnSave1.Enabled = ButtonEnabled.True;
             return true;
         }
 

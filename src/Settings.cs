@@ -88,170 +88,170 @@ namespace PriroZa
                     // Codes are matched exactly and are case-sensitive. An unknown code falls
                     // through to default and is ignored. If a code appears more than once, the
                     // last row wins.
-                    switch (r["code"].ToString())
+                    switch (r[Constants.STR_DB_settings_code].ToString())
                     {
-                        case "sid_value":
+                        case Constants.STR_SETTING_sid_value:
                             // int.Parse throws on a DBNull or empty cell, because
                             // DBNull.ToString() gives an empty string. The exception escapes
                             // LoadSettings, and the fields set by earlier rows keep their new
                             // values.
-                            SID = int.Parse(r["value_int"].ToString());
+                            SID = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GeneralD":
-                            generalDelay = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_GeneralDelay:
+                            generalDelay = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GeneralT":
-                            generalTimeout = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_GeneralTimeout:
+                            generalTimeout = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GeneralR":
-                            generalRetry = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_GeneralRetry:
+                            generalRetry = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "SaveD":
-                            saveDelay = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_SaveDelay:
+                            saveDelay = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "SaveT":
-                            saveTimeout = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_SaveTimeout:
+                            saveTimeout = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "SaveR":
-                            saveRetry = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_SaveRetry:
+                            saveRetry = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgVerifyD":
-                            imgVerifyDelay = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgVerifyDelay:
+                            imgVerifyDelay = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgVerifyT":
-                            imgVerifyTimeout = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgVerifyTimeout:
+                            imgVerifyTimeout = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgVerifyR":
-                            imgVerifyRetry = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgVerifyRetry:
+                            imgVerifyRetry = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgD":
-                            imgDelay = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgDelay:
+                            imgDelay = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgT":
-                            imgTimeout = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgTimeout:
+                            imgTimeout = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgR":
-                            imgRetry = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgRetry:
+                            imgRetry = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ImgRe":
-                            imgReset = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ImgReset:
+                            imgReset = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GetParametersD":
+                        case Constants.STR_SETTING_gapDelay:
                             // The GetParameters settings are stored in the gap fields.
-                            gapDelay = int.Parse(r["value_int"].ToString());
+                            gapDelay = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GetParametersT":
-                            gapTimeout = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_gapTimeout:
+                            gapTimeout = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "GetParametersR":
-                            gapRetry = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_gapRetry:
+                            gapRetry = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "ReportServer":
+                        case Constants.STR_SETTING_ReportServer:
                             // A DBNull cell becomes an empty string here, not null. A missing row
                             // leaves the field null.
-                            ReportServer = r["value_string"].ToString();
+                            ReportServer = r[Constants.STR_DB_settings_value_string].ToString();
                             break;
 
-                        case "BarcodePrinter":
-                            PrinterName = r["value_string"].ToString();
+                        case Constants.STR_SETTING_PrinterName:
+                            PrinterName = r[Constants.STR_DB_settings_value_string].ToString();
                             break;
 
-                        case "BarcodePrinterPPLB":
+                        case Constants.STR_SETTING_PrinterPPLB:
                             // bool.Parse accepts only "True" or "False" in any case. A DBNull
                             // cell, 0 or 1 throws here instead of giving false.
-                            PrinterPPLB = bool.Parse(r["value_bool"].ToString());
+                            PrinterPPLB = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "CalibrationGram":
+                        case Constants.STR_SETTING_CalibrationGram:
                             // value_int is read as a count of grams and divided by 1000 to give
                             // kilograms, so a stored 500 becomes 0.5 and 1250 becomes 1.25.
-                            CalibrationGram = decimal.Parse(r["value_int"].ToString()) / 1000;
+                            CalibrationGram = decimal.Parse(r[Constants.STR_DB_settings_value_int].ToString()) / 1000;
                             // The string always has three decimal places, so 0.5 becomes "0.500".
                             // It is built with the current culture, so the separator can be a
                             // comma on some machines.
                             CalibrationGramString = string.Format("{0:0.000}", CalibrationGram);
                             break;
 
-                        case "ScannerIdle":
-                            scanneridle = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_ScannerIdle:
+                            scanneridle = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "XSTMAXPACKKG":
+                        case Constants.STR_SETTING_maxPackKG:
                             // Unlike the calibration, this value is taken as whole kilograms with
                             // no scaling, so a stored 25 means 25 kg.
-                            xstMaxPackKG = decimal.Parse(r["value_int"].ToString());
+                            xstMaxPackKG = decimal.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "XSTMAXWASTEKG":
-                            xstMaxWasteKG = decimal.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_maxWasteKG:
+                            xstMaxWasteKG = decimal.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "PROJECTORMESSAGEDEFAULTDURATIONSECONDS":
-                            projectorMessageDuration = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_projectorDefaultDuration:
+                            projectorMessageDuration = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "DATABASESCRIPTNUMBER":
-                            databaseScriptNumber = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_databaseScriptNumber:
+                            databaseScriptNumber = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
                         // The stored code says Green but fills the warning field, and the Yellow
                         // code below fills the severe field. The field names are the ones other
                         // code reads.
-                        case "WasteThresholdGreenPercent":
-                            wasteWarning = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_WasteWarning:
+                            wasteWarning = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "WasteThresholdYellowPercent":
-                            wasteSevere = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_WasteSevere:
+                            wasteSevere = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "PackoutThresholdGreenPercent":
-                            packWarning = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_PackWarning:
+                            packWarning = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "PackoutThresholdYellowPercent":
-                            packSevere = int.Parse(r["value_int"].ToString());
+                        case Constants.STR_SETTING_PackSevere:
+                            packSevere = int.Parse(r[Constants.STR_DB_settings_value_int].ToString());
                             break;
 
-                        case "rfidenabled":
-                            rfidEnabled = bool.Parse(r["value_bool"].ToString());
+                        case Constants.STR_SETTING_RFIDEnable:
+                            rfidEnabled = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "ShowBarcodePackName":
-                            barcodeShowPackName = bool.Parse(r["value_bool"].ToString());
+                        case Constants.STR_SETTING_BarcodeShowPackName:
+                            barcodeShowPackName = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "ShowBarcodeWeightName":
-                            barcodeShowWeightName = bool.Parse(r["value_bool"].ToString());
+                        case Constants.STR_SETTING_BarcodeShowWeightName:
+                            barcodeShowWeightName = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "ShowBarcodeBarcodeName":
-                            barcodeShowBarcodeName = bool.Parse(r["value_bool"].ToString());
+                        case Constants.STR_SETTING_BarcodeShowBarcodeName:
+                            barcodeShowBarcodeName = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "ShowBarcodeStationNumber":
-                            barcodeShowStationNumber = bool.Parse(r["value_bool"].ToString());
+                        case Constants.STR_SETTING_BarcodeShowStationNumber:
+                            barcodeShowStationNumber = bool.Parse(r[Constants.STR_DB_settings_value_bool].ToString());
                             break;
 
-                        case "MarqueeText":
-                            marqueeText = r["value_string"].ToString();
+                        case Constants.STR_SETTING_MarqueeText:
+                            marqueeText = r[Constants.STR_DB_settings_value_string].ToString();
                             break;
 
                         default:

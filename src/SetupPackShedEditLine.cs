@@ -116,7 +116,7 @@ namespace PriroZa
 				Servers c = new Servers
 				{
 					id = int.Parse(dr["server_id"].ToString()),
-					comport = dr["comport"].ToString(),
+					comport = dr[Constants.STR_DB_servers_comport].ToString(),
 					status = dr["status"].ToString(),
 					Ack = dr["ack_received"].ToString()
 				};

@@ -48,11 +48,10 @@ namespace PriroZa
 
         private void SetupPackshed_VisibleChanged(object sender, EventArgs e)
         {
-            _log.Debug(".frmSetupPackshed_VisibleChanged(sender:" + sender + ",e:" + e + ")");
+            _log.Debug(".SetupPackshed_VisibleChanged(sender:" + sender + ",e:" + e + ")");
 
-            // VisibleChanged also fires when the form hides. Save hides the form instead of
-            // closing it, so the same instance is reused and reloads from the database each time
-            // it is shown.
+            // VisibleChanged also fires when the form hides, so the warehouse is loaded from the
+            // database only when the form is shown.
             if (Visible) LoadWarehouse();
         }
 
@@ -105,7 +104,7 @@ namespace PriroZa
                     var s = new COM.Servers
                     {
                         id = int.Parse(dr["server_id"].ToString()),
-                        comport = dr["comport"].ToString(),
+                        comport = dr[Constants.STR_DB_servers_comport].ToString(),
                         status = dr["status"].ToString(),
                         Ack = dr["ack_received"].ToString()
                     };
@@ -172,7 +171,7 @@ namespace PriroZa
 
         void btnSave_Click(object sender, EventArgs e)
         {
-            _log.Debug(".btnSaveWarehouse_Click(sender:" + sender + ",e:" + e + ")");
+            _log.Debug(".btnSave_Click(sender:" + sender + ",e:" + e + ")");
 
             // Saving without stations is allowed, but only after the user confirms it.
             if (!Stations.Exists(Main.session_id))
@@ -236,9 +235,9 @@ namespace PriroZa
             // The button stays disabled while counting and creating, so a second click cannot
             // start another create.
             btnCreateGradersStations.Enabled = false;
-            int gs = Warehouse.CountGradersByLineDetails(Main.session_id);
+            int graders = Warehouse.CountGradersByLineDetails(Main.session_id);
 
-            if (gs == 0)
+            if (graders == 0)
             {
                 COM.UI.ShowMessageBox("No Stations or Graders to Create!", "Create Stations and Graders", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 btnCreateGradersStations.Enabled = true;
@@ -246,9 +245,9 @@ namespace PriroZa
             }
             // The limit is inclusive: 253 graders are accepted and 254 are rejected. Every early
             // exit re-enables the button.
-            if (gs > 253)
+            if (graders > 253)
             {
-                COM.UI.ShowMessageBox("Invalid number of Graders, no more than 253 graders may be created. You have configured the Line Sections to contain " + gs.ToString() + " Graders. Please reconfigure the Line Sections.", "Invalid number of Graders", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                COM.UI.ShowMessageBox("Invalid number of Graders, no more than 253 graders may be created. You have configured the Line Sections to contain " + graders.ToString() + " Graders. Please reconfigure the Line Sections.", "Invalid number of Graders", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 btnCreateGradersStations.Enabled = true;
                 return;
             }

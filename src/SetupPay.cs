@@ -49,7 +49,7 @@ namespace PriroZa
 
         private void SetupPay_VisibleChanged(object sender, EventArgs e)
         {
-            _log.Debug(".frmSetupPackshed_VisibleChanged(sender:" + sender + ",e:" + e + ")");
+            _log.Debug(".SetupPay_VisibleChanged(sender:" + sender + ",e:" + e + ")");
             // Stored values are reloaded on every show, so edits left unsaved when the form was
             // hidden are replaced.
             if (this.Visible)
@@ -63,14 +63,14 @@ namespace PriroZa
         private void LoadWarehouse()
         {
             _log.Debug(".LoadWarehouse()");
-            DataTable dt = Warehouse.GetWarehouse((int)Main.session_id);
+            DataTable dt = Warehouse.GetWarehouse(Main.session_id);
             // The first open form must be Main; RefreshButtons is called on it after saving.
             this.parent = (Main)Application.OpenForms[0];
 
             if (dt.Rows.Count > 0)
             {
                 hasData = true;
-                if (bool.Parse(dt.Rows[0]["bonus_per_pack_instruction"].ToString()) == true)
+                if (bool.Parse(dt.Rows[0]["bonus_per_pack_instruction"].ToString()))
                 {
 
                     radBonusPack.Enabled = true;
@@ -109,8 +109,8 @@ namespace PriroZa
         #endregion Methods
         private void btnSave_Click(object sender, EventArgs e)
         {
-            _log.Debug(".btnSaveWarehouse_Click(sender:" + sender + ",e:" + e + ")");
-            if (!Stations.Exists((int)Main.session_id))
+            _log.Debug(".btnSave_Click(sender:" + sender + ",e:" + e + ")");
+            if (!Stations.Exists(Main.session_id))
             {
                 DialogResult dlgResult = UI.ShowMessageBox("You have not Created Stations and Graders for this Session, are you sure you want to Save the PackShed?", "Save PackShed", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 // Answering No leaves both the setting and the database unchanged.
@@ -122,10 +122,10 @@ namespace PriroZa
             Settings.BonusPerPackInstruction = radBonusPack.Checked;
             // Only a session that already has a warehouse row is written to the database;
             // otherwise only Settings.BonusPerPackInstruction changes.
-            if (hasData == true)
+            if (hasData)
             {
             //Save bonuses
-                Warehouse.UpdateWarehousePay((int)Main.session_id, Convert.ToInt32(numTarget.Value), Convert.ToInt32(numBonus.Value), radBonusPack.Checked);
+                Warehouse.UpdateWarehousePay(Main.session_id, Convert.ToInt32(numTarget.Value), Convert.ToInt32(numBonus.Value), radBonusPack.Checked);
             }
 
             this.parent.RefreshButtons();

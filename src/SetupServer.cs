@@ -113,11 +113,11 @@ namespace PriroZa
         private void LoadSettings()
         {
             _log.Debug(".LoadSettings()");
-            // update startsudq field
+            // the main window is the first form opened
             parent = (Main)Application.OpenForms[0];
             // The SID interval can only be edited while the servers are stopped, as the header
             // text tells the user.
-            nmSid.Enabled = parent.ServersStartedGet ? false : true;
+            nmSid.Enabled = !parent.ServersStartedGet;
             bool badvalue = false;
             try
             {
@@ -344,41 +344,41 @@ namespace PriroZa
         {
             // Convert.ToInt32 rounds a decimal. All the controls here step in whole numbers, so
             // nothing is lost.
-            DAL.Settings.UpdateIntValue("sid_value", Convert.ToInt32(nmSid.Value));
-            DAL.Settings.UpdateIntValue("GeneralD", Convert.ToInt32(numGeneralD.Value));
-            DAL.Settings.UpdateIntValue("GeneralT", Convert.ToInt32(numGeneralT.Value));
-            DAL.Settings.UpdateIntValue("GeneralR", Convert.ToInt32(numGeneralR.Value));
-            DAL.Settings.UpdateIntValue("SaveD", Convert.ToInt32(numSaveD.Value));
-            DAL.Settings.UpdateIntValue("SaveT", Convert.ToInt32(numSaveT.Value));
-            DAL.Settings.UpdateIntValue("SaveR", Convert.ToInt32(numSaveR.Value));
-            DAL.Settings.UpdateIntValue("GetParametersD", Convert.ToInt32(numGAPD.Value));
-            DAL.Settings.UpdateIntValue("GetParametersT", Convert.ToInt32(numGAPT.Value));
-            DAL.Settings.UpdateIntValue("GetParametersR", Convert.ToInt32(numGAPR.Value));
-            DAL.Settings.UpdateIntValue("ImgVerifyD", Convert.ToInt32(numImgVerifyD.Value));
-            DAL.Settings.UpdateIntValue("ImgVerifyT", Convert.ToInt32(numImgVerifyT.Value));
-            DAL.Settings.UpdateIntValue("ImgVerifyR", Convert.ToInt32(numImgVerifyR.Value));
-            DAL.Settings.UpdateIntValue("ImgD", Convert.ToInt32(numImgD.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_sid_value, Convert.ToInt32(nmSid.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_GeneralDelay, Convert.ToInt32(numGeneralD.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_GeneralTimeout, Convert.ToInt32(numGeneralT.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_GeneralRetry, Convert.ToInt32(numGeneralR.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_SaveDelay, Convert.ToInt32(numSaveD.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_SaveTimeout, Convert.ToInt32(numSaveT.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_SaveRetry, Convert.ToInt32(numSaveR.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_gapDelay, Convert.ToInt32(numGAPD.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_gapTimeout, Convert.ToInt32(numGAPT.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_gapRetry, Convert.ToInt32(numGAPR.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgVerifyDelay, Convert.ToInt32(numImgVerifyD.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgVerifyTimeout, Convert.ToInt32(numImgVerifyT.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgVerifyRetry, Convert.ToInt32(numImgVerifyR.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgDelay, Convert.ToInt32(numImgD.Value));
             // There is no control for ImgT. It is always written as 0.
-            DAL.Settings.UpdateIntValue("ImgT", 0);
-            DAL.Settings.UpdateIntValue("ImgR", Convert.ToInt32(numImgR.Value));
-            DAL.Settings.UpdateIntValue("ImgRe", Convert.ToInt32(numImgRe.Value));
-            DAL.Settings.UpdateStringValue("BarcodePrinter", txtPrinter.Text);
-            DAL.Settings.UpdateBoolValue("BarcodePrinterPPLB", chkPrinterPPLB.Checked);
-            DAL.Settings.UpdateIntValue("XSTMAXPACKKG", Convert.ToInt32(numMaxPackKG.Value));
-            DAL.Settings.UpdateIntValue("XSTMAXWASTEKG", Convert.ToInt32(numMaxWasteKG.Value));
-            DAL.Settings.UpdateIntValue("PROJECTORMESSAGEDEFAULTDURATIONSECONDS", Convert.ToInt32(numProjectorMessageDuration.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgTimeout, 0);
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgRetry, Convert.ToInt32(numImgR.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_ImgReset, Convert.ToInt32(numImgRe.Value));
+            DAL.Settings.UpdateStringValue(Constants.STR_SETTING_PrinterName, txtPrinter.Text);
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_PrinterPPLB, chkPrinterPPLB.Checked);
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_maxPackKG, Convert.ToInt32(numMaxPackKG.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_maxWasteKG, Convert.ToInt32(numMaxWasteKG.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_projectorDefaultDuration, Convert.ToInt32(numProjectorMessageDuration.Value));
             // The Warning and Severe controls are stored under the Green and Yellow threshold keys
             // in this pairing. No check is made that Warning is below Severe.
-            DAL.Settings.UpdateIntValue("WasteThresholdGreenPercent", Convert.ToInt32(numWasteWarning.Value));
-            DAL.Settings.UpdateIntValue("WasteThresholdYellowPercent", Convert.ToInt32(numWasteSevere.Value));
-            DAL.Settings.UpdateIntValue("PackoutThresholdGreenPercent", Convert.ToInt32(numPackWarning.Value));
-            DAL.Settings.UpdateIntValue("PackoutThresholdYellowPercent", Convert.ToInt32(numPackSevere.Value));
-            DAL.Settings.UpdateBoolValue("ShowBarcodePackName", chkBarcodeShowPackName.Checked);
-            DAL.Settings.UpdateBoolValue("ShowBarcodeBarcodeName", chkBarcodeShowName.Checked);
-            DAL.Settings.UpdateBoolValue("ShowBarcodeWeightName", chkBarcodeShowWeight.Checked);
-            DAL.Settings.UpdateBoolValue("ShowBarcodeStationNumber", chkBarcodeShowStation.Checked);
-            DAL.Settings.UpdateStringValue("MarqueeText", txtMarquee.Text);
-            DAL.Settings.UpdateBoolValue("rfidenabled", chkRFID.Checked);
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_WasteWarning, Convert.ToInt32(numWasteWarning.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_WasteSevere, Convert.ToInt32(numWasteSevere.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_PackWarning, Convert.ToInt32(numPackWarning.Value));
+            DAL.Settings.UpdateIntValue(Constants.STR_SETTING_PackSevere, Convert.ToInt32(numPackSevere.Value));
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_BarcodeShowPackName, chkBarcodeShowPackName.Checked);
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_BarcodeShowBarcodeName, chkBarcodeShowName.Checked);
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_BarcodeShowWeightName, chkBarcodeShowWeight.Checked);
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_BarcodeShowStationNumber, chkBarcodeShowStation.Checked);
+            DAL.Settings.UpdateStringValue(Constants.STR_SETTING_MarqueeText, txtMarquee.Text);
+            DAL.Settings.UpdateBoolValue(Constants.STR_SETTING_RFIDEnable, chkRFID.Checked);
         }
 
         /// <summary>

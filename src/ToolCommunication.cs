@@ -58,7 +58,7 @@ namespace PriroZa
             cboScanner.DisplayMember = "display";
             cboScanner.ValueMember = "value";
 
-            System.Windows.Forms.Application.DoEvents();
+            Application.DoEvents();
         }
 
 
@@ -78,13 +78,13 @@ namespace PriroZa
 
             // Other handlers rely on this exact text, "255", to select every grader or every
             // server.
-            cmbGraders.Items.Add("255");
-            System.Windows.Forms.Application.DoEvents();
+            cmbGraders.Items.Add(Constants.STR_Grader_255);
+            Application.DoEvents();
 
             multiStation.DataSource = DAL.Stations.GetStationsWithNullTools(Main.session_id, false);
             multiStation.DisplayMember = "display";
             multiStation.ValueMember = "value";
-            System.Windows.Forms.Application.DoEvents();
+            Application.DoEvents();
         }
 
         private void cmbCommand_SelectedIndexChanged(object sender, EventArgs e)
@@ -158,7 +158,7 @@ namespace PriroZa
                         // 255 is the "all graders" entry that Load appends. With 255, the server
                         // picked in serialPort is ignored and every open server gets the command,
                         // with 255 as the grader id.
-                        if (cmbGraders.Text.Trim().Equals("255"))
+                        if (cmbGraders.Text.Trim().Equals(Constants.STR_Grader_255))
                         {
                             if (parent.serial_1.sp != null)
                                 if (parent.serial_1.sp.IsOpen)
@@ -218,30 +218,30 @@ namespace PriroZa
                     }
                     catch (Exception ex)
                     {
-                        UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        UI.ShowMessageBox(ex.Message, Constants.STR_MessageBox_Header_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     break;
                 case "Custom Command":
                     // In the 255 case, ports named COM0 are skipped as well as closed or null
                     // ones. The single-grader branch sends on serialPort with none of these
                     // checks.
-                    if (cmbGraders.Text.Trim().Equals("255"))
+                    if (cmbGraders.Text.Trim().Equals(Constants.STR_Grader_255))
                     {
                         if (parent.serial_1.sp != null)
                             if (parent.serial_1.sp.IsOpen)
-                                if (!parent.serial_1.sp.PortName.Equals("COM0"))
+                                if (!parent.serial_1.sp.PortName.Equals(Constants.STR_Server_COM0))
                                     parent.serial_1.SendCustom(txtCustom.Text);
                         if (parent.serial_2.sp != null)
                             if (parent.serial_2.sp.IsOpen)
-                                if (!parent.serial_2.sp.PortName.Equals("COM0"))
+                                if (!parent.serial_2.sp.PortName.Equals(Constants.STR_Server_COM0))
                                     parent.serial_2.SendCustom(txtCustom.Text);
                         if (parent.serial_3.sp != null)
                             if (parent.serial_3.sp.IsOpen)
-                                if (!parent.serial_3.sp.PortName.Equals("COM0"))
+                                if (!parent.serial_3.sp.PortName.Equals(Constants.STR_Server_COM0))
                                     parent.serial_3.SendCustom(txtCustom.Text);
                         if (parent.serial_4.sp != null)
                             if (parent.serial_4.sp.IsOpen)
-                                if (!parent.serial_4.sp.PortName.Equals("COM0"))
+                                if (!parent.serial_4.sp.PortName.Equals(Constants.STR_Server_COM0))
                                     parent.serial_4.SendCustom(txtCustom.Text);
                     }
                     else
@@ -262,7 +262,7 @@ namespace PriroZa
 
             // The text set here is what the send, receive and reprocess handlers match on, so it
             // must stay in the form "Server N".
-            if (cmbGraders.Text.Trim().Equals("255"))
+            if (cmbGraders.Text.Trim().Equals(Constants.STR_Grader_255))
                 txtServer.Text = "All Servers";
             else
                 txtServer.Text = "Server " + DAL.Graders.GetGraderServer(Main.session_id, cmbGraders.Text.Trim());
@@ -387,7 +387,7 @@ namespace PriroZa
             catch (Exception ex)
             {
                 _log.Fatal(".btnResetGraderServer_Click()No server specified for grader");
-                UI.ShowMessageBox(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                UI.ShowMessageBox(ex.Message, Constants.STR_MessageBox_Header_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -408,19 +408,19 @@ namespace PriroZa
 
             if (parent.serial_1.sp != null)
                 if (parent.serial_1.sp.IsOpen)
-                    if (!parent.serial_1.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_1.sp.PortName.Equals(Constants.STR_Server_COM0))
                         parent.serial_1.SUIWithAck(int.Parse(cmbGraders.Text.Trim()), false, (int)nmDelay.Value);
             if (parent.serial_2.sp != null)
                 if (parent.serial_2.sp.IsOpen)
-                    if (!parent.serial_2.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_2.sp.PortName.Equals(Constants.STR_Server_COM0))
                         parent.serial_2.SUIWithAck(int.Parse(cmbGraders.Text.Trim()), false, (int)nmDelay.Value);
             if (parent.serial_3.sp != null)
                 if (parent.serial_3.sp.IsOpen)
-                    if (!parent.serial_3.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_3.sp.PortName.Equals(Constants.STR_Server_COM0))
                         parent.serial_3.SUIWithAck(int.Parse(cmbGraders.Text.Trim()), false, (int)nmDelay.Value);
             if (parent.serial_4.sp != null)
                 if (parent.serial_4.sp.IsOpen)
-                    if (!parent.serial_4.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_4.sp.PortName.Equals(Constants.STR_Server_COM0))
                         parent.serial_4.SUIWithAck(int.Parse(cmbGraders.Text.Trim()), false, (int)nmDelay.Value);
 
             btnRFIDEnableOrDisable.Enabled = true;
@@ -440,7 +440,7 @@ namespace PriroZa
 
             if (parent.serial_1.sp != null)
                 if (parent.serial_1.sp.IsOpen)
-                    if (!parent.serial_1.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_1.sp.PortName.Equals(Constants.STR_Server_COM0))
                     {
                         // Unlike disable, enabling for 255 queries each server's own graders and
                         // sends one SUIWithAck per grader. It waits Settings.generalTimeout
@@ -467,7 +467,7 @@ namespace PriroZa
                     }
             if (parent.serial_2.sp != null)
                 if (parent.serial_2.sp.IsOpen)
-                    if (!parent.serial_2.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_2.sp.PortName.Equals(Constants.STR_Server_COM0))
                     {
                         if (int.Parse(cmbGraders.Text.Trim()) == 255)
                         {
@@ -489,7 +489,7 @@ namespace PriroZa
                     }
             if (parent.serial_3.sp != null)
                 if (parent.serial_3.sp.IsOpen)
-                    if (!parent.serial_3.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_3.sp.PortName.Equals(Constants.STR_Server_COM0))
                     {
                         if (int.Parse(cmbGraders.Text.Trim()) == 255)
                         {
@@ -510,7 +510,7 @@ namespace PriroZa
                     }
             if (parent.serial_4.sp != null)
                 if (parent.serial_4.sp.IsOpen)
-                    if (!parent.serial_4.sp.PortName.Equals("COM0"))
+                    if (!parent.serial_4.sp.PortName.Equals(Constants.STR_Server_COM0))
                     {
                         if (int.Parse(cmbGraders.Text.Trim()) == 255)
                         {
