@@ -103,7 +103,7 @@ namespace PriroZa
         #region Constructor
         public Main()
         {
-            _log.Debug(".frmMain()");
+            _log.Debug(".Main()");
 
             InitializeComponent();
             

@@ -23,7 +23,7 @@ namespace PriroZa
         /// </summary>
         public ToolCommunication(Main parent)
         {
-            _log.Debug(".frmSupportComm()");
+            _log.Debug(".ToolCommunication()");
             InitializeComponent();
             CheckForIllegalCrossThreadCalls = false;
             this.parent = parent;

@@ -104,7 +104,7 @@ namespace PriroZa.DAL
             // The checksum method is read from the row returned by Warehouse.GetServer(1). Type 0
             // hashes the decoded image, type 1 hashes the grader hex form of the stored JPEG, and
             // any other value leaves the checksum at 0.
-            int imgchksumtype = int.Parse(dr["imgChksumType"].ToString());
+            int imgchksumtype = int.Parse(dr[Constants.STR_DB_servers_imgChkSumType].ToString());
             int imgchksum = 0;
             string sql = @"INSERT INTO [dbo].[materials] ([material_code], [material_description], 
                             [stock_left], [material_category_id], [material_image] 
@@ -232,7 +232,7 @@ namespace PriroZa.DAL
                     if (updateImage)
                     {
                         DataRow dr = Warehouse.GetServer(1);
-                        int imgchksumtype = int.Parse(dr["imgChksumType"].ToString());
+                        int imgchksumtype = int.Parse(dr[Constants.STR_DB_servers_imgChkSumType].ToString());
                         int imgchksum = 0;
 
                         if (imgchksumtype == 0)
@@ -258,7 +258,7 @@ namespace PriroZa.DAL
 
             if (updateImage)
             {
-                if (int.Parse(Warehouse.GetServer(1)["imgChksumType"].ToString()) == 1)
+                if (int.Parse(Warehouse.GetServer(1)[Constants.STR_DB_servers_imgChkSumType].ToString()) == 1)
                 {
                     Globals.exportMaterials();
                     UpdateChecksum(id, Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(id)).ToCharArray()));
@@ -399,7 +399,7 @@ namespace PriroZa.DAL
 
                     // The server row is read again for every material rather than once per call.
                     DataRow serverRow = Warehouse.GetServer(1);
-                    int graderChksumType = int.Parse(serverRow["imgChksumType"].ToString());
+                    int graderChksumType = int.Parse(serverRow[Constants.STR_DB_servers_imgChkSumType].ToString());
                     int checksum = 0;
                     // Any type other than 0 takes the grader hex path here. In AddMaterial and
                     // EditMaterial, unknown types yield 0 instead.
@@ -436,7 +436,7 @@ namespace PriroZa.DAL
                     Image img = Globals.byteArrayToImage(b);
 
                     DataRow serverRow = Warehouse.GetServer(1);
-                    int graderChksumType = int.Parse(serverRow["imgChksumType"].ToString());
+                    int graderChksumType = int.Parse(serverRow[Constants.STR_DB_servers_imgChkSumType].ToString());
                     int checksum = 0;
                     if (graderChksumType == 0) checksum = Globals.CheckSumImage(img); else checksum = Globals.calculateImageChecksum(Globals.toGraderHex(Globals.readImageMaterialJpegBytes(material_id)).ToCharArray());
                     img.Dispose();
