@@ -146,8 +146,8 @@ namespace PriroZa
             // Shows the Add Barcodes panel and places it through topHeader.
             mnuLeftPanel.Enabled = true;
             hgMain.Enabled = true;
-            categoriesHeader.Visible = true;
-            COM.UI.topHeader(categoriesHeader, parent);
+            barcodesHeader.Visible = true;
+            COM.UI.topHeader(barcodesHeader, parent);
         }
 
         private bool ValidateForm()
@@ -437,7 +437,7 @@ namespace PriroZa
 
             string[] completeFile = list.ToArray();
 
-            string selectedPack = cboPackInstruction.GetItemText(cboPackInstruction.SelectedItem).ToString();
+            string selectedPack = cboPackInstruction.GetItemText(cboPackInstruction.SelectedItem);
             // The timestamp uses the invariant culture so the name does not change with locale.
             // The pack instruction's display text becomes part of the file name, with the
             // characters a file name cannot hold replaced by '_'.
@@ -445,8 +445,8 @@ namespace PriroZa
             string fileName = Application.StartupPath + @"\Barcodes\" + DateTime.Now.ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture) + "-" + selectedPack + ".PRN";
 
             // This has no effect if the folder already exists.
-            System.IO.Directory.CreateDirectory(Application.StartupPath + @"\Barcodes");
-            System.IO.File.WriteAllLines(fileName, completeFile, System.Text.Encoding.Default);
+            Directory.CreateDirectory(Application.StartupPath + @"\Barcodes");
+            File.WriteAllLines(fileName, completeFile, System.Text.Encoding.Default);
 
             multiStation.CheckedItems.Clear();
             cboPackInstruction.SelectedIndex = 0;
@@ -457,7 +457,7 @@ namespace PriroZa
             colColour.OverrideDefault.Back.Color1 = Color.White;
             colColour.OverrideDefault.Back.Color2 = Color.White;
 
-            categoriesHeader.Visible = false;
+            barcodesHeader.Visible = false;
             mnuLeftPanel.Enabled = true;
             hgMain.Enabled = true;
 
@@ -468,7 +468,7 @@ namespace PriroZa
         {
             _log.Debug(".btnCancel_Click(sender:" + ((sender != null) ? sender.ToString() : null) + ",e:" + ((e != null) ? e.ToString() : null) + ")");
 
-            categoriesHeader.Visible = false;
+            barcodesHeader.Visible = false;
             mnuLeftPanel.Enabled = true;
             hgMain.Enabled = true;
         }
@@ -495,12 +495,12 @@ namespace PriroZa
         {
             // The Colour cell must hold an integer string, or int.Parse throws while the row is
             // painted.
-            int temp = int.Parse(dgBarcodeBatch.Rows[e.RowIndex].Cells["Colour"].Value.ToString());
+            int argb = int.Parse(dgBarcodeBatch.Rows[e.RowIndex].Cells["Colour"].Value.ToString());
 
             // Rebuilds the colour from the ARGB integer stored by AddBatch (Color.ToArgb). Opaque
             // red is stored as 0xFFFF0000, a negative int, and the shifts split it into alpha 255,
             // red 255, green 0 and blue 0.
-            Color c = Color.FromArgb((temp >> 24) & 0xff, (temp >> 16) & 0xff, (temp >> 8) & 0xff, temp & 0xff);
+            Color c = Color.FromArgb((argb >> 24) & 0xff, (argb >> 16) & 0xff, (argb >> 8) & 0xff, argb & 0xff);
 
             dgBarcodeBatch.Rows[e.RowIndex].Cells["Colour"].Style.BackColor = c;
             dgBarcodeBatch.Rows[e.RowIndex].Cells["Colour"].Style.SelectionBackColor = c;
@@ -525,8 +525,8 @@ namespace PriroZa
         {
             // Anchoring to the top only lets topHeader set the horizontal position without the
             // anchor overriding it.
-            categoriesHeader.Anchor = AnchorStyles.Top;
-            COM.UI.topHeader(categoriesHeader, parent);
+            barcodesHeader.Anchor = AnchorStyles.Top;
+            COM.UI.topHeader(barcodesHeader, parent);
         }
 
         private void kryptonButton2_Click(object sender, EventArgs e)
@@ -538,14 +538,14 @@ namespace PriroZa
         {
             Size size = new Size((int)txtBarcodeWidth.Value, (int)txtBarcodeHeight.Value);
 
-            System.Drawing.Image preImage = new Bitmap(1, 1);
+            Image preImage = new Bitmap(1, 1);
             Graphics g = Graphics.FromImage(preImage);
-            Syncfusion.Windows.Forms.Barcode.SfBarcode barcode = new Syncfusion.Windows.Forms.Barcode.SfBarcode();
+            SfBarcode barcode = new SfBarcode();
 
             barcode.Symbology = BarcodeSymbolType.Code128A;
             barcode.Size = size;
 
-            System.Drawing.Image image = barcode.ToImage();
+            Image image = barcode.ToImage();
 
             // The bitmap is kept in a field because printDocument_PrintPage draws it. It must be
             // set before Print is called.
@@ -578,7 +578,7 @@ namespace PriroZa
 
         private KryptonHeaderGroup kryptonHeaderGroup1;
         private KryptonPanel panelFill;
-        private KryptonHeaderGroup categoriesHeader;
+        private KryptonHeaderGroup barcodesHeader;
         private KryptonLabel lblStation;
         private ButtonSpecHeaderGroup btnSave;
         private ButtonSpecHeaderGroup btnCancel;
@@ -656,7 +656,7 @@ namespace PriroZa
             this.btnRefresh = new ButtonSpecHeaderGroup();
             this.btnShowAll = new ButtonSpecHeaderGroup();
             this.btnAdd = new ButtonSpecHeaderGroup();
-            this.categoriesHeader = new KryptonHeaderGroup();
+            this.barcodesHeader = new KryptonHeaderGroup();
             this.btnSave = new ButtonSpecHeaderGroup();
             this.btnCancel = new ButtonSpecHeaderGroup();
             this.kryptonLabel11 = new KryptonLabel();
@@ -714,10 +714,10 @@ namespace PriroZa
             ((System.ComponentModel.ISupportInitialize)(this.hgMain.Panel)).BeginInit();
             this.hgMain.Panel.SuspendLayout();
             this.hgMain.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.categoriesHeader)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.categoriesHeader.Panel)).BeginInit();
-            this.categoriesHeader.Panel.SuspendLayout();
-            this.categoriesHeader.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.barcodesHeader)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barcodesHeader.Panel)).BeginInit();
+            this.barcodesHeader.Panel.SuspendLayout();
+            this.barcodesHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.multiStation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboPackInstruction)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgBarcodeBatch)).BeginInit();
@@ -928,7 +928,7 @@ namespace PriroZa
             this.hgMain.HeaderVisibleSecondary = false;
             this.hgMain.Location = new Point(0, 0);
             this.hgMain.Name = "hgMain";
-            this.hgMain.Panel.Controls.Add(this.categoriesHeader);
+            this.hgMain.Panel.Controls.Add(this.barcodesHeader);
             this.hgMain.Panel.Controls.Add(this.dgBarcodeBatch);
             this.hgMain.Size = new Size(950, 498);
             this.hgMain.StateCommon.HeaderPrimary.Content.Padding = new Padding(7, 4, -1, 2);
@@ -966,48 +966,48 @@ namespace PriroZa
             this.btnAdd.UniqueName = "1B57D3ED30704B3F6492C6CBA7BDAF9E";
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             // 
-            // categoriesHeader
+            // barcodesHeader
             // 
-            this.categoriesHeader.AllowButtonSpecToolTips = true;
-            this.categoriesHeader.Anchor = AnchorStyles.Top;
-            this.categoriesHeader.AutoCollapseArrow = false;
-            this.categoriesHeader.ButtonSpecs.AddRange(new ButtonSpecHeaderGroup[] { this.btnSave, this.btnCancel });
-            this.categoriesHeader.GroupBackStyle = PaletteBackStyle.ControlClient;
-            this.categoriesHeader.GroupBorderStyle = PaletteBorderStyle.ControlClient;
-            this.categoriesHeader.HeaderPositionSecondary = VisualOrientation.Top;
-            this.categoriesHeader.HeaderStyleSecondary = HeaderStyle.DockActive;
-            this.categoriesHeader.Location = new Point(0, 0);
-            this.categoriesHeader.Name = "categoriesHeader";
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel11);
-            this.categoriesHeader.Panel.Controls.Add(this.txtBarcodeSpacing);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonButton2);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonButton1);
-            this.categoriesHeader.Panel.Controls.Add(this.txtMarginRight);
-            this.categoriesHeader.Panel.Controls.Add(this.txtMarginBottom);
-            this.categoriesHeader.Panel.Controls.Add(this.txtMarginLeft);
-            this.categoriesHeader.Panel.Controls.Add(this.printPreviewControl1);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel9);
-            this.categoriesHeader.Panel.Controls.Add(this.txtBarcodeColumns);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel8);
-            this.categoriesHeader.Panel.Controls.Add(this.txtMarginTop);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel7);
-            this.categoriesHeader.Panel.Controls.Add(this.txtBarcodeHeight);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel6);
-            this.categoriesHeader.Panel.Controls.Add(this.txtBarcodeWidth);
-            this.categoriesHeader.Panel.Controls.Add(this.multiStation);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel3);
-            this.categoriesHeader.Panel.Controls.Add(this.numAmount);
-            this.categoriesHeader.Panel.Controls.Add(this.colColour);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel2);
-            this.categoriesHeader.Panel.Controls.Add(this.kryptonLabel1);
-            this.categoriesHeader.Panel.Controls.Add(this.cboPackInstruction);
-            this.categoriesHeader.Panel.Controls.Add(this.lblStation);
-            this.categoriesHeader.Size = new Size(892, 360);
-            this.categoriesHeader.TabIndex = 10;
-            this.categoriesHeader.ValuesPrimary.Heading = "Add Barcodes";
-            this.categoriesHeader.ValuesPrimary.Image = Properties.Resources.barcode;
-            this.categoriesHeader.ValuesSecondary.Heading = "Barcode Printer Files will be generated in C:\\TELVIDOR\\Barcodes";
-            this.categoriesHeader.Visible = false;
+            this.barcodesHeader.AllowButtonSpecToolTips = true;
+            this.barcodesHeader.Anchor = AnchorStyles.Top;
+            this.barcodesHeader.AutoCollapseArrow = false;
+            this.barcodesHeader.ButtonSpecs.AddRange(new ButtonSpecHeaderGroup[] { this.btnSave, this.btnCancel });
+            this.barcodesHeader.GroupBackStyle = PaletteBackStyle.ControlClient;
+            this.barcodesHeader.GroupBorderStyle = PaletteBorderStyle.ControlClient;
+            this.barcodesHeader.HeaderPositionSecondary = VisualOrientation.Top;
+            this.barcodesHeader.HeaderStyleSecondary = HeaderStyle.DockActive;
+            this.barcodesHeader.Location = new Point(0, 0);
+            this.barcodesHeader.Name = "barcodesHeader";
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel11);
+            this.barcodesHeader.Panel.Controls.Add(this.txtBarcodeSpacing);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonButton2);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonButton1);
+            this.barcodesHeader.Panel.Controls.Add(this.txtMarginRight);
+            this.barcodesHeader.Panel.Controls.Add(this.txtMarginBottom);
+            this.barcodesHeader.Panel.Controls.Add(this.txtMarginLeft);
+            this.barcodesHeader.Panel.Controls.Add(this.printPreviewControl1);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel9);
+            this.barcodesHeader.Panel.Controls.Add(this.txtBarcodeColumns);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel8);
+            this.barcodesHeader.Panel.Controls.Add(this.txtMarginTop);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel7);
+            this.barcodesHeader.Panel.Controls.Add(this.txtBarcodeHeight);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel6);
+            this.barcodesHeader.Panel.Controls.Add(this.txtBarcodeWidth);
+            this.barcodesHeader.Panel.Controls.Add(this.multiStation);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel3);
+            this.barcodesHeader.Panel.Controls.Add(this.numAmount);
+            this.barcodesHeader.Panel.Controls.Add(this.colColour);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel2);
+            this.barcodesHeader.Panel.Controls.Add(this.kryptonLabel1);
+            this.barcodesHeader.Panel.Controls.Add(this.cboPackInstruction);
+            this.barcodesHeader.Panel.Controls.Add(this.lblStation);
+            this.barcodesHeader.Size = new Size(892, 360);
+            this.barcodesHeader.TabIndex = 10;
+            this.barcodesHeader.ValuesPrimary.Heading = "Add Barcodes";
+            this.barcodesHeader.ValuesPrimary.Image = Properties.Resources.barcode;
+            this.barcodesHeader.ValuesSecondary.Heading = "Barcode Printer Files will be generated in C:\\TELVIDOR\\Barcodes";
+            this.barcodesHeader.Visible = false;
             // 
             // btnSave
             // 
@@ -1371,11 +1371,11 @@ namespace PriroZa
             this.hgMain.Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.hgMain)).EndInit();
             this.hgMain.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.categoriesHeader.Panel)).EndInit();
-            this.categoriesHeader.Panel.ResumeLayout(false);
-            this.categoriesHeader.Panel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.categoriesHeader)).EndInit();
-            this.categoriesHeader.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.barcodesHeader.Panel)).EndInit();
+            this.barcodesHeader.Panel.ResumeLayout(false);
+            this.barcodesHeader.Panel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.barcodesHeader)).EndInit();
+            this.barcodesHeader.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.multiStation)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboPackInstruction)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgBarcodeBatch)).EndInit();

@@ -191,15 +191,15 @@ namespace PriroZa
             // Add, Edit and Delete are enabled only for today's year, so past years are view only.
             if (current_year.Equals(DateTime.Today.Year))
             {
-                btnAddRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                btnEditRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
-                btnDeleteRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.True;
+                btnAddRecord.Enabled = ButtonEnabled.True;
+                btnEditRecord.Enabled = ButtonEnabled.True;
+                btnDeleteRecord.Enabled = ButtonEnabled.True;
             }
             else
             {
-                btnAddRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
-                btnEditRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
-                btnDeleteRecord.Enabled = ComponentFactory.Krypton.Toolkit.ButtonEnabled.False;
+                btnAddRecord.Enabled = ButtonEnabled.False;
+                btnEditRecord.Enabled = ButtonEnabled.False;
+                btnDeleteRecord.Enabled = ButtonEnabled.False;
             }
 
             LoadData();
@@ -226,10 +226,10 @@ namespace PriroZa
             plant_yearTextBox.Text = "";
             varietyTextBox.Text = "";
             root_stockTextBox.Text = "";
-            nm_betweenRow.Value = (decimal)0.0;
-            nm_inRow.Value = (decimal)0.0;
-            nmTotalStocks.Value = (decimal)0;
-            nm_area.Value = (decimal)0.0;
+            nm_betweenRow.Value = 0;
+            nm_inRow.Value = 0;
+            nmTotalStocks.Value = 0;
+            nm_area.Value = 0;
             wateringTextBox.Text = "";
             shadeTextBox.Text = "";
 
@@ -270,7 +270,7 @@ namespace PriroZa
             nm_betweenRow.Value = decimal.Parse(row["between_row"].ToString());
             nm_inRow.Value = decimal.Parse(row["in_row"].ToString());
             // Total stocks is a whole number. The control's maximum of 10,000,000 fits in an int.
-            nmTotalStocks.Value = (decimal)int.Parse(row["total_stocks"].ToString());
+            nmTotalStocks.Value = int.Parse(row["total_stocks"].ToString());
             nm_area.Value = decimal.Parse(row["area"].ToString());
             wateringTextBox.Text = row["watering"].ToString();
             shadeTextBox.Text = row["shade"].ToString();

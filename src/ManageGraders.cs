@@ -49,7 +49,7 @@ namespace PriroZa
             InitializeComponent();
             // Assumes the first open form is always Main. Any other type there makes this cast
             // throw InvalidCastException and the screen cannot be built.
-            parent = (Main)System.Windows.Forms.Application.OpenForms[0];
+            parent = (Main)Application.OpenForms[0];
 
         }
 
@@ -79,9 +79,8 @@ namespace PriroZa
         {
             _log.Debug(".LoadGraders()");
 
-            DataTable dt;
             // When Show Disabled is checked, disabled graders are included in the fetched rows.
-            dt = DAL.Graders.GetGradersBySession(Main.session_id, this.btnShowDisabled.Checked == ComponentFactory.Krypton.Toolkit.ButtonCheckState.Checked);
+            DataTable dt = DAL.Graders.GetGradersBySession(Main.session_id, this.btnShowDisabled.Checked == ComponentFactory.Krypton.Toolkit.ButtonCheckState.Checked);
 
             // The source column names must match what GetGradersBySession returns. A missing name
             // makes the indexer return null, so the rename throws NullReferenceException. Every
@@ -237,7 +236,7 @@ namespace PriroZa
             DataRow drServer = DAL.Warehouse.GetServer(1);
             // The field must hold an integer string. DBNull turns into an empty string, which
             // makes int.Parse throw FormatException and stops the reload part way through.
-            var imgChksumType = int.Parse(drServer["imgChksumType"].ToString());
+            var imgChksumType = int.Parse(drServer[Constants.STR_DB_servers_imgChkSumType].ToString());
             // The designer disables these five extended buttons. Only this branch turns them on,
             // and it also disables clock in/out. When the value is 1 the designer state is left as
             // it is.
@@ -255,7 +254,7 @@ namespace PriroZa
         #endregion
 
         #region Form Controls...
-        private void dgOrders_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgGraders_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only clicks on data rows get past this check. Header clicks give RowIndex -1.
             if (e.RowIndex > -1)
@@ -354,7 +353,7 @@ namespace PriroZa
             this.LoadGraders();
         }
 
-        private void dgOrders_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        private void dgGraders_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             // Value.ToString() assumes the cell is never null. DBNull gives an empty string, so
             // graders with no reading stay uncoloured. Any non-integer text makes int.Parse throw
@@ -435,9 +434,8 @@ namespace PriroZa
             // id is what the data layer calls below are keyed on.
             var grader = int.Parse(this.dgGraders.SelectedRows[0].Cells["Grader"].Value.ToString());
 
-            DialogResult dr;
             // The grader is disabled only after a Yes answer. Any other result changes nothing.
-            dr = COM.UI.ShowMessageBox(string.Format("Are you sure you want to Disable Grader '{0}'? This will also automatically remove the relevant Starting Station from Staff. It is recommended to adjust Staff Starting Stations AND Timesheets before performing this step.", this.dgGraders.SelectedRows[0].Cells["Grader"].Value).Trim(), "Disable Grader", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = COM.UI.ShowMessageBox(string.Format("Are you sure you want to Disable Grader '{0}'? This will also automatically remove the relevant Starting Station from Staff. It is recommended to adjust Staff Starting Stations AND Timesheets before performing this step.", this.dgGraders.SelectedRows[0].Cells["Grader"].Value).Trim(), "Disable Grader", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 // Disabling comes before removing the starting station. If the removal throws, the
@@ -461,8 +459,7 @@ namespace PriroZa
 
             var grader = int.Parse(this.dgGraders.SelectedRows[0].Cells["Grader"].Value.ToString());
 
-            DialogResult dr;
-            dr = COM.UI.ShowMessageBox(string.Format("Are you sure you want to Enable Grader '{0}'?", this.dgGraders.SelectedRows[0].Cells["Grader"].Value).Trim(), "Enable Grader", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = COM.UI.ShowMessageBox(string.Format("Are you sure you want to Enable Grader '{0}'?", this.dgGraders.SelectedRows[0].Cells["Grader"].Value).Trim(), "Enable Grader", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 // Only the flag is set back. Starting stations removed when the grader was
@@ -814,8 +811,8 @@ namespace PriroZa
             this.dgGraders.ShowRowErrors = false;
             this.dgGraders.Size = new System.Drawing.Size(948, 549);
             this.dgGraders.TabIndex = 6;
-            this.dgGraders.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgOrders_CellDoubleClick);
-            this.dgGraders.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgOrders_RowPrePaint);
+            this.dgGraders.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgGraders_CellDoubleClick);
+            this.dgGraders.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dgGraders_RowPrePaint);
             // 
             // ManageGraders
             // 

@@ -63,10 +63,10 @@ namespace PriroZa
                     Dock = DockStyle.Top,
                     Size = new Size(255, 25),
                     Name = "leftmenuitem" + i.ToString(),
-                    Tag = (dtMaterialCategory.Rows[i]["material_category_id"]).ToString()
+                    Tag = dtMaterialCategory.Rows[i]["material_category_id"].ToString()
                 };
 
-                kcb.Values.Text = (dtMaterialCategory.Rows[i]["category_name"]).ToString();
+                kcb.Values.Text = dtMaterialCategory.Rows[i]["category_name"].ToString();
 
                 kcb.StateCommon.Border.DrawBorders = PaletteDrawBorders.Bottom;
 

@@ -173,7 +173,7 @@ namespace PriroZa
             // Server 1's imgChksumType chooses the mode. 0 compares checksums; any other value
             // writes the grader JPEG and always marks the image for update.
             DataRow srow = DAL.Warehouse.GetServer(1);
-            int imgType = int.Parse(srow["imgChksumType"].ToString());
+            int imgType = int.Parse(srow[Constants.STR_DB_servers_imgChkSumType].ToString());
             switch (imgType)
             {
                 case 0: updateImage = (checksumOLD != COM.Globals.CheckSumImage(imgMaterial.Image)); break;
@@ -186,7 +186,7 @@ namespace PriroZa
 
                     Bitmap newImg = (Bitmap)imgMaterial.Image;
                     // Round-trips through the 150 byte form to get a separate Bitmap for saving.
-                    newImg = ((Bitmap)COM.Globals.byteArrayToImage(COM.Globals.GetImage(newImg ,150)));
+                    newImg = (Bitmap)COM.Globals.byteArrayToImage(COM.Globals.GetImage(newImg ,150));
                     System.Drawing.Imaging.ImageCodecInfo[] Info = System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders();
 
                     System.Drawing.Imaging.ImageCodecInfo myImageCodecInfo = null;

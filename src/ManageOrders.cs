@@ -48,7 +48,7 @@ namespace PriroZa
 
             // VisibleChanged also fires on hide, so the reload only runs when the screen is being
             // shown.
-            if (this.Visible == false)
+            if (!this.Visible)
                 return;
 
             LoadOrders();

@@ -47,7 +47,7 @@ namespace PriroZa
                 // Selecting the order's instruction fills txtUnitsPerPallet; the box holds pallets.
                 cboPackInstruction.SelectedValue = dr["pack_library_id"];
 
-                numUnits.Value = (decimal)(int.Parse(dr["units"].ToString()) / int.Parse(txtUnitsPerPallet.Text));
+                numUnits.Value = int.Parse(dr["units"].ToString()) / int.Parse(txtUnitsPerPallet.Text);
             }
         }
 
@@ -72,11 +72,11 @@ namespace PriroZa
             {
                 // Total units saved is pallets times units per pallet, e.g. 12 pallets × 48 = 576.
                 // This needs txtUnitsPerPallet to already hold an integer.
-                int m = int.Parse(numUnits.Value.ToString()) * int.Parse(txtUnitsPerPallet.Text);
+                int units = int.Parse(numUnits.Value.ToString()) * int.Parse(txtUnitsPerPallet.Text);
                 if (Order_id == 0)
                 {
 
-                    DAL.Orders.Add(int.Parse(((DataRowView)cboPackInstruction.SelectedItem)["value"].ToString()),m);
+                    DAL.Orders.Add(int.Parse(((DataRowView)cboPackInstruction.SelectedItem)["value"].ToString()),units);
                     // The new id is fetched as the newest order, so callers can read Order_id
                     // after saving.
                     Order_id = DAL.Orders.GetNewest();
@@ -84,7 +84,7 @@ namespace PriroZa
                 }
                 else
                 {
-                    DAL.Orders.Edit(Order_id, int.Parse(((DataRowView)cboPackInstruction.SelectedItem)["value"].ToString()),m);
+                    DAL.Orders.Edit(Order_id, int.Parse(((DataRowView)cboPackInstruction.SelectedItem)["value"].ToString()),units);
                 }
 
                 // The caller reads saved and Order_id after the dialog closes.

@@ -135,8 +135,7 @@ namespace PriroZa
             // - 005 Assigned".
             headGroups.Values.Description = "Graders: " + curr.ToString().PadLeft(3, '0') + " Set - " + assign.ToString().PadLeft(3, '0') + " Assigned";
 
-            DataTable dt;
-            dt = DAL.Group.GetPackInstructions(currentGroup).Tables[0];
+            DataTable dt = DAL.Group.GetPackInstructions(currentGroup).Tables[0];
             // Same renaming as LoadPackInstructions, plus "Block" and "Set Required". Group-only
             // columns such as group_instructions_id and order_id keep their database names.
             dt.Columns["product_name"].ColumnName = "Name";
@@ -455,10 +454,10 @@ namespace PriroZa
         private void Edit(bool top)
         {
             // top is true when the edit starts from the library grid and false when it starts from
-            // the group grid. linkID is the record to edit. pack2id is the selection in the other
+            // the group grid. linkID is the record to edit. otherPackID is the selection in the other
             // grid, kept only so both selections can be restored after the reload.
             int linkID;
-            int pack2id;
+            int otherPackID;
 
             if (top)
             {
@@ -467,11 +466,11 @@ namespace PriroZa
                 // used instead.
                 try
                 {
-                    pack2id = int.Parse(dgInstructionsGroup.SelectedRows[0].Cells["pack_library_id"].Value.ToString());
+                    otherPackID = int.Parse(dgInstructionsGroup.SelectedRows[0].Cells["pack_library_id"].Value.ToString());
                 }
                 catch
                 {
-                    pack2id = 0;
+                    otherPackID = 0;
                 }
             }
             else
@@ -479,11 +478,11 @@ namespace PriroZa
                 linkID = int.Parse(dgInstructionsGroup.SelectedRows[0].Cells["pack_library_id"].Value.ToString());
                 try
                 {
-                    pack2id = int.Parse(dgInstructions.SelectedRows[0].Cells["pack_library_id"].Value.ToString());
+                    otherPackID = int.Parse(dgInstructions.SelectedRows[0].Cells["pack_library_id"].Value.ToString());
                 }
                 catch
                 {
-                    pack2id = 0;
+                    otherPackID = 0;
                 }
             }
 
@@ -509,11 +508,11 @@ namespace PriroZa
                     if (top)
                     {
                         COM.UI.SelectGridRowIndexByIDColumn(dgInstructions, linkID, "pack_library_id");
-                        COM.UI.SelectGridRowIndexByIDColumn(dgInstructionsGroup, pack2id, "pack_library_id");
+                        COM.UI.SelectGridRowIndexByIDColumn(dgInstructionsGroup, otherPackID, "pack_library_id");
                     }
                     else
                     {
-                        COM.UI.SelectGridRowIndexByIDColumn(dgInstructions, pack2id, "pack_library_id");
+                        COM.UI.SelectGridRowIndexByIDColumn(dgInstructions, otherPackID, "pack_library_id");
                         COM.UI.SelectGridRowIndexByIDColumn(dgInstructionsGroup, linkID, "pack_library_id");
                     }
                 }
@@ -645,8 +644,7 @@ namespace PriroZa
                 navGroups.Pages.RemoveAt(i);
             }
 
-            DataTable dt;
-            dt = DAL.Group.GetGroups(Main.session_id).Tables[0];
+            DataTable dt = DAL.Group.GetGroups(Main.session_id).Tables[0];
             KryptonPage pg0 = null;
             // One page per group, in the order GetGroups returns them. Tag holds the group_id as
             // an int, which LoadPackagingForGroup parses back. A group set on at least one grader
@@ -658,8 +656,8 @@ namespace PriroZa
                 int gid = int.Parse(row["group_id"].ToString());
                 pg.Tag = gid;
 
-                int cnt1 = DAL.Group.CountCurrentGraders(gid);
-                pg.ImageSmall = (cnt1 > 0) ? Properties.Resources.bullet_square_green : null;
+                int currentGraders = DAL.Group.CountCurrentGraders(gid);
+                pg.ImageSmall = (currentGraders > 0) ? Properties.Resources.bullet_square_green : null;
 
                 if (currentGroup == gid)
                 {

@@ -91,17 +91,17 @@ namespace PriroZa
             listMaterial = new List<MaterialItem>();
 
             MaterialItem item;
-            int iitem = 0;
+            int key = 0;
 
             DataTable dt = Materials.GetAll("material_code",true);
             foreach (DataRow dr in dt.Rows)
             {
                 item = new MaterialItem();
-                item.key = iitem;
+                item.key = key;
                 item.id = int.Parse(dr["material_id"].ToString());
-                imageList1.Images.Add((item.id).ToString(), Globals.byteArrayToImage((byte[])(dr["thumb"])));
-                item.code           = (dr["material_code"].ToString());
-                item.description    = (dr["material_description"].ToString());
+                imageList1.Images.Add(item.id.ToString(), Globals.byteArrayToImage((byte[])dr["thumb"]));
+                item.code           = dr["material_code"].ToString();
+                item.description    = dr["material_description"].ToString();
                 // Material id 0 gets a tare of 0 without reading tare_weight. Every other row must
                 // hold a parseable tare_weight.
                 if (item.id == 0)
@@ -113,7 +113,7 @@ namespace PriroZa
                     item.tare = decimal.Parse(dr["tare_weight"].ToString());
                 }
 
-                iitem++;
+                key++;
                 listMaterial.Add(item);
             }
         }
@@ -134,12 +134,10 @@ namespace PriroZa
 
         private static decimal CalculateMaterialTareWeight(KryptonCheckBox include, KryptonNumericUpDown count, KryptonTextBox weight)
         {
-            decimal result;
-
-            result = 0;
+            decimal result = 0;
             // The text is parsed only when the material is included and the count is above zero.
             // This keeps a still-empty tare box from being parsed while the form is loading.
-            if (include.Checked == true && count.Value > 0)
+            if (include.Checked && count.Value > 0)
             {
                 // For example, count 2 with a material tare of 0.015 gives 0.030.
                 result = (count.Value * decimal.Parse(weight.Text));
@@ -188,19 +186,19 @@ namespace PriroZa
                 dr = PackLibrary.GetByID(this.pack_id);
 
                 product_name_textbox.Text = dr["product_name"].ToString();
-                nm_berry_size_min.Value = (int.Parse(dr["berry_size_min"].ToString()));
-                nm_berry_size_max.Value = (int.Parse(dr["berry_size_max"].ToString()));
-                nm_berry_weight.Value = (decimal.Parse(dr["berry_weight"].ToString()));
+                nm_berry_size_min.Value = int.Parse(dr["berry_size_min"].ToString());
+                nm_berry_size_max.Value = int.Parse(dr["berry_size_max"].ToString());
+                nm_berry_weight.Value = decimal.Parse(dr["berry_weight"].ToString());
                 this.txtCultivar.Text = dr["inventory"].ToString();
-                nmUnitsPerPallet.Value = (int.Parse(dr["unitsperpallet"].ToString()));
-                nmUnitsPerScan.Value = (int.Parse(dr["unitsperscan"].ToString()));
-                nm_lim_low.Value = (decimal.Parse(dr["lim_low"].ToString()));
-                nm_lim_high.Value = (decimal.Parse(dr["lim_high"].ToString()));
-                nm_lockout_range.Value = (decimal.Parse(dr["lockout_range"].ToString()));
-                nm_tare.Value = (decimal.Parse(dr["tare"].ToString()));
-                nm_lockoutdelay.Value = (int.Parse(dr["lockout_delay"].ToString()));
-                nm_unit_weight.Value = (decimal.Parse(dr["unit_weight"].ToString()));
-                nmBonusCents.Value = (int.Parse(dr["bonus_cents_per_instruction"].ToString()));
+                nmUnitsPerPallet.Value = int.Parse(dr["unitsperpallet"].ToString());
+                nmUnitsPerScan.Value = int.Parse(dr["unitsperscan"].ToString());
+                nm_lim_low.Value = decimal.Parse(dr["lim_low"].ToString());
+                nm_lim_high.Value = decimal.Parse(dr["lim_high"].ToString());
+                nm_lockout_range.Value = decimal.Parse(dr["lockout_range"].ToString());
+                nm_tare.Value = decimal.Parse(dr["tare"].ToString());
+                nm_lockoutdelay.Value = int.Parse(dr["lockout_delay"].ToString());
+                nm_unit_weight.Value = decimal.Parse(dr["unit_weight"].ToString());
+                nmBonusCents.Value = int.Parse(dr["bonus_cents_per_instruction"].ToString());
 
                 // Every stored image id must exist in listMaterial, or Find yields null and the
                 // next line throws. Assigning SelectedIndex raises Image1Selected, which looks the
@@ -229,16 +227,16 @@ namespace PriroZa
                 // Weighs are set before the include flags. nmWeighs ValueChanged disables the
                 // include box when weighs exceed 1, and the include change then disables the
                 // weighs box when it is checked.
-                nmWeighs1.Value = (int.Parse(dr["material1_weighs"].ToString()));
-                nmWeighs2.Value = (int.Parse(dr["material2_weighs"].ToString()));
-                nmWeighs3.Value = (int.Parse(dr["material3_weighs"].ToString()));
+                nmWeighs1.Value = int.Parse(dr["material1_weighs"].ToString());
+                nmWeighs2.Value = int.Parse(dr["material2_weighs"].ToString());
+                nmWeighs3.Value = int.Parse(dr["material3_weighs"].ToString());
 
                 chkInclude1.Checked = bool.Parse(dr["material1_include_tare"].ToString());
                 chkInclude2.Checked = bool.Parse(dr["material2_include_tare"].ToString());
                 chkInclude3.Checked = bool.Parse(dr["material3_include_tare"].ToString());
 
                 // Unit weight is locked once the record is marked weighed.
-                nm_unit_weight.Enabled = (!(bool.Parse(dr["weighed"].ToString())));
+                nm_unit_weight.Enabled = !bool.Parse(dr["weighed"].ToString());
                 this.lblLastModified.Text = dr["modified_datetime"].ToString();
                 // This is kept to compare with the checksum returned by Update. A difference means
                 // the graders need a re-upload.
@@ -310,71 +308,71 @@ namespace PriroZa
             /// 
             if (string.IsNullOrEmpty(product_name_textbox.Text))
             {
-                UI.ShowMessageBox("Please enter a Name!", "Name required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Name!", "Name required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 product_name_textbox.Focus();
                 return false;
             }
             if (nm_lim_low.Value <= 0)
             {
-                UI.ShowMessageBox("Please enter a Low Limit above zero!", "Low Limit required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Low Limit above zero!", "Low Limit required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_lim_low.Focus();
                 return false;
             }
             if (nm_lim_high.Value <= 0)
             {
-                UI.ShowMessageBox("Please enter a High Limit above zero!", "High Limit required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a High Limit above zero!", "High Limit required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_lim_high.Focus();
                 return false;
             }
             // Checks the displayed text, so the value is the one at three decimals. With a
             // calibration of 0.005, 0.125 passes and 0.123 fails, because 0.123 % 0.005 = 0.003.
-            if ((decimal.Parse(nm_lim_low.Text)) % Settings.CalibrationGram != 0)
+            if (decimal.Parse(nm_lim_low.Text) % Settings.CalibrationGram != 0)
             {
-                UI.ShowMessageBox("Please enter a Low Limit accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Low Limit", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Low Limit accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Low Limit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_lim_low.Focus();
                 return false;
             }
             if (nm_lim_high.Value <= nm_lim_low.Value)
             {
-                UI.ShowMessageBox("Please enter a High Limit that exceeds the Low Limit!", "High Limit > Low Limit", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a High Limit that exceeds the Low Limit!", "High Limit > Low Limit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_lim_high.Focus();
                 return false;
             }
-            if ((decimal.Parse(nm_lim_high.Text)) % Settings.CalibrationGram != 0)
+            if (decimal.Parse(nm_lim_high.Text) % Settings.CalibrationGram != 0)
             {
-                UI.ShowMessageBox("Please enter a High Limit accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid High Limit", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a High Limit accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid High Limit", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_lim_high.Focus();
                 return false;
             }
             if (nm_unit_weight.Value <= 0)
             {
-                UI.ShowMessageBox("Please enter a Unit Weight above zero!", "Unit Weight required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Unit Weight above zero!", "Unit Weight required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_unit_weight.Focus();
                 return false;
             }
-            if ((decimal.Parse(nm_unit_weight.Text)) % Settings.CalibrationGram != 0)
+            if (decimal.Parse(nm_unit_weight.Text) % Settings.CalibrationGram != 0)
             {
-                UI.ShowMessageBox("Please enter a Unit Weight accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Unit Weight", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Unit Weight accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Unit Weight", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_unit_weight.Focus();
                 return false;
             }
             if (nm_berry_weight.Value <= 0)
             {
-                UI.ShowMessageBox("Please enter a Berry Weight above zero!", "Berry Weight required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Berry Weight above zero!", "Berry Weight required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_berry_weight.Focus();
                 return false;
             }
             // The tare offset has only the calibration check. Its minimum allows negative values,
             // and zero is accepted.
-            if ((decimal.Parse(nm_tare.Text)) % Settings.CalibrationGram != 0)
+            if (decimal.Parse(nm_tare.Text) % Settings.CalibrationGram != 0)
             {
-                UI.ShowMessageBox("Please enter a Tare Weight Offset accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Tare Weight Offset", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please enter a Tare Weight Offset accurate to your Calibration of " + Settings.CalibrationGramString + "kg!", "Invalid Tare Weight Offset", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 nm_tare.Focus();
                 return false;
             }
             if (galImages1.SelectedIndex < 0)
             {
-                UI.ShowMessageBox("Please select an image for Image 1!", "Image 1 required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please select an image for Image 1!", "Image 1 required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // Resets the gallery to the first material before returning false, so a later save
                 // finds a selection.
                 galImages1.SelectedIndex = 0;
@@ -383,14 +381,14 @@ namespace PriroZa
             }
             if (galImages2.SelectedIndex < 0)
             {
-                UI.ShowMessageBox("Please select an image for Image 2!", "Image 2 required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please select an image for Image 2!", "Image 2 required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 galImages2.SelectedIndex = 0;
                 galImages2.Focus();
                 return false;
             }
             if (galImages3.SelectedIndex < 0)
             {
-                UI.ShowMessageBox("Please select an image for Image 3!", "Image 3 required", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                UI.ShowMessageBox("Please select an image for Image 3!", "Image 3 required", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 galImages3.SelectedIndex = 0;
                 galImages3.Focus();
                 return false;
@@ -405,7 +403,7 @@ namespace PriroZa
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            _log.Debug(".btnOK_Click(sender:" + sender + ",e:" + e + ")");
+            _log.Debug(".btnSave_Click(sender:" + sender + ",e:" + e + ")");
 
             if (!ValidateForm())
             {
@@ -471,8 +469,8 @@ namespace PriroZa
                     itemMaterial2.id,
                     itemMaterial3.id,
                     product_name_textbox.Text,
-                    decimal.Parse(nm_lockout_range.Value.ToString()),
-                    decimal.Parse(nm_berry_weight.Value.ToString()),
+                    nm_lockout_range.Value,
+                    nm_berry_weight.Value,
                     nm_unit_weight.Value,
                     int.Parse(nm_lockoutdelay.Value.ToString()),
                     int.Parse(nmUnitsPerPallet.Value.ToString()),
@@ -519,19 +517,19 @@ namespace PriroZa
         /// </summary>
         private void chkInclude1_CheckedChanged(object sender, EventArgs e)
         {
-            this.nmWeighs1.Enabled = (!(this.chkInclude1.Checked));
+            this.nmWeighs1.Enabled = !this.chkInclude1.Checked;
             UpdateTotalTare();
         }
 
         private void chkInclude2_CheckedChanged(object sender, EventArgs e)
         {
-            this.nmWeighs2.Enabled = (!(this.chkInclude2.Checked));
+            this.nmWeighs2.Enabled = !this.chkInclude2.Checked;
             UpdateTotalTare();
         }
 
         private void chkInclude3_CheckedChanged(object sender, EventArgs e)
         {
-            this.nmWeighs3.Enabled = (!(this.chkInclude3.Checked));
+            this.nmWeighs3.Enabled = !this.chkInclude3.Checked;
             UpdateTotalTare();
         }
 

@@ -57,15 +57,15 @@ namespace PriroZa {
         }
 
         private void LoadGraders() {
-            _log.Debug(".RefreshGraders()");
+            _log.Debug(".LoadGraders()");
             DataTable dt = DAL.Graders.GetGraders_BySession(PriroZa.Main.session_id).Tables[0];
             foreach (DataRow dr in dt.Rows) {
-                COM.GraderList e = new COM.GraderList();
-                e.id = int.Parse(dr["grader_id"].ToString());
-                e.line = short.Parse(dr["line_num"].ToString());
-                e.station = int.Parse(dr["station_no"].ToString());
-                e.name = dr["network_id"].ToString();
-                _graderList.Add(e);
+                COM.GraderList g = new COM.GraderList();
+                g.id = int.Parse(dr["grader_id"].ToString());
+                g.line = short.Parse(dr["line_num"].ToString());
+                g.station = int.Parse(dr["station_no"].ToString());
+                g.name = dr["network_id"].ToString();
+                _graderList.Add(g);
             }
         }
 

@@ -28,7 +28,7 @@ namespace PriroZa
 
         public ManageStaffEdit(int instaff_id)
         {
-            _log.Debug(".ManageMaterialsEdit()");
+            _log.Debug(".ManageStaffEdit()");
 
             this.staff_id = instaff_id;
 
@@ -37,9 +37,9 @@ namespace PriroZa
 
 		#region Event Handlers
 
-		private void ManageMaterialsEdit_Load(object sender, EventArgs e)
+		private void ManageStaffEdit_Load(object sender, EventArgs e)
 		{
-            _log.Debug(".ManageMaterialsEdit_Load(sender:" + sender?.ToString() + ",e:" + e?.ToString() + ")");
+            _log.Debug(".ManageStaffEdit_Load(sender:" + sender?.ToString() + ",e:" + e?.ToString() + ")");
 
             // The data source is bound before any SelectedIndex is set, since index 0 needs the
             // list filled.
@@ -48,7 +48,7 @@ namespace PriroZa
             cboStartStation.ValueMember = "value";
             if (staff_id == 0)
             {
-                materialHeader.ValuesPrimary.Heading = "Add Staff";
+                staffHeader.ValuesPrimary.Heading = "Add Staff";
                 txtNo.Text = string.Empty;
                 txtName.Text = string.Empty;
                 txtSurname.Text = string.Empty;
@@ -58,11 +58,11 @@ namespace PriroZa
                 chkEnabled.Checked = true;
                 cboStartStation.SelectedIndex = 0;
                 txtRfText.Enabled = false;
-                lblMaterialLastModified.Visible= false;
+                lblStaffLastModified.Visible= false;
             }
             else
             {
-                materialHeader.ValuesPrimary.Heading = "Edit Staff";
+                staffHeader.ValuesPrimary.Heading = "Edit Staff";
                 DataRow drStaff = Staff.GetByID(staff_id);
                 txtNo.Text = drStaff["staff_no"].ToString();
                 txtName.Text = drStaff["first_name"].ToString().Trim();
@@ -84,15 +84,15 @@ namespace PriroZa
                 {
                     // FindStringExact matches the display text. A stored station with no matching
                     // entry falls back to the first entry.
-                    this.cboStartStation.SelectedIndex = this.cboStartStation.FindStringExact((drStaff["startStation"].ToString()));
+                    this.cboStartStation.SelectedIndex = this.cboStartStation.FindStringExact(drStaff["startStation"].ToString());
                     if (cboStartStation.SelectedIndex == -1)
                     {
                         cboStartStation.SelectedIndex = 0;
                     }
                 }
 
-                lblMaterialLastModified.Text = drStaff["modified_datetime"].ToString();
-                lblMaterialLastModified.Visible = true;
+                lblStaffLastModified.Text = drStaff["modified_datetime"].ToString();
+                lblStaffLastModified.Visible = true;
             }
 
             this.txtNo.Focus();
@@ -209,39 +209,39 @@ namespace PriroZa
 		{
             _log.Debug(".btnSave_Click(sender:" + sender?.ToString() + ",e:" + e?.ToString() + ")");
 
-            if (ValidateForm() == false)
+            if (!ValidateForm())
             {
                 return;
             }
 
-            string x3 = "";
+            string rfTag = "";
 
             // After validation a non-empty tag has 7 to 10 characters, so this only skips empty
             // tags. An empty tag is saved with an empty code.
             if (txtTagNumber.Text.Length > 5)
             {
-                x3 = Globals.getRFIDHex(long.Parse(txtTagNumber.Text.Trim()));
+                rfTag = Globals.getRFIDHex(long.Parse(txtTagNumber.Text.Trim()));
             }
             if (staff_id == 0)
             {
                 // staff_id becomes the new record's id, so the form no longer counts as add mode.
-                staff_id = Staff.AddStaff(int.Parse(txtNo.Text), txtName.Text.Trim(), txtSurname.Text.Trim(), txtId.Text.Trim(), int.Parse(cboStartStation.SelectedValue.ToString()), chkEnabled.Checked, x3, txtTagNumber.Text.Trim());
+                staff_id = Staff.AddStaff(int.Parse(txtNo.Text), txtName.Text.Trim(), txtSurname.Text.Trim(), txtId.Text.Trim(), int.Parse(cboStartStation.SelectedValue.ToString()), chkEnabled.Checked, rfTag, txtTagNumber.Text.Trim());
             }
             else
             {
-                int input_end_station;
+                int input_start_station;
                 // When editing, the first entry is stored as 0. When adding, its SelectedValue is
                 // parsed as it stands.
                 if (cboStartStation.SelectedIndex == 0)
                 {
-                    input_end_station = 0;
+                    input_start_station = 0;
                 }
                 else
                 {
-                    input_end_station = int.Parse(cboStartStation.SelectedValue.ToString());
+                    input_start_station = int.Parse(cboStartStation.SelectedValue.ToString());
                 }
                     
-                Staff.EditStaff(int.Parse(this.txtNo.Text), this.txtName.Text.Trim(), this.txtSurname.Text.Trim(), this.txtId.Text.Trim(), input_end_station, this.chkEnabled.Checked, this.staff_id, x3, this.txtTagNumber.Text.Trim());
+                Staff.EditStaff(int.Parse(this.txtNo.Text), this.txtName.Text.Trim(), this.txtSurname.Text.Trim(), this.txtId.Text.Trim(), input_start_station, this.chkEnabled.Checked, this.staff_id, rfTag, this.txtTagNumber.Text.Trim());
             }
             this.saved = true;
 			Close();
@@ -284,7 +284,7 @@ namespace PriroZa
 
         private void InitializeComponent()
         {
-            this.materialHeader = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
+            this.staffHeader = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
             this.btnSave = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
             this.btnCancel = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
             this.txtRfText = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
@@ -302,12 +302,12 @@ namespace PriroZa
             this.kryptonWrapLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             this.txtNo = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.kryptonWrapLabel23 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-            this.lblMaterialLastModified = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.lblStaffLastModified = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader.Panel)).BeginInit();
-            this.materialHeader.Panel.SuspendLayout();
-            this.materialHeader.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.staffHeader)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.staffHeader.Panel)).BeginInit();
+            this.staffHeader.Panel.SuspendLayout();
+            this.staffHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cboStartStation)).BeginInit();
             this.SuspendLayout();
             // 
@@ -319,46 +319,46 @@ namespace PriroZa
             kryptonLabel1.TabIndex = 105;
             kryptonLabel1.Values.Text = "Last Modified At:";
             // 
-            // materialHeader
+            // staffHeader
             // 
-            this.materialHeader.AllowButtonSpecToolTips = true;
-            this.materialHeader.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
+            this.staffHeader.AllowButtonSpecToolTips = true;
+            this.staffHeader.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
             this.btnSave,
             this.btnCancel});
-            this.materialHeader.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.materialHeader.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelAlternate;
-            this.materialHeader.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.PanelAlternate;
-            this.materialHeader.HeaderPositionSecondary = ComponentFactory.Krypton.Toolkit.VisualOrientation.Top;
-            this.materialHeader.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.DockInactive;
-            this.materialHeader.Location = new System.Drawing.Point(0, 0);
-            this.materialHeader.Name = "materialHeader";
+            this.staffHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.staffHeader.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.PanelAlternate;
+            this.staffHeader.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.PanelAlternate;
+            this.staffHeader.HeaderPositionSecondary = ComponentFactory.Krypton.Toolkit.VisualOrientation.Top;
+            this.staffHeader.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.DockInactive;
+            this.staffHeader.Location = new System.Drawing.Point(0, 0);
+            this.staffHeader.Name = "staffHeader";
             // 
-            // materialHeader.Panel
+            // staffHeader.Panel
             // 
-            this.materialHeader.Panel.Controls.Add(this.txtRfText);
-            this.materialHeader.Panel.Controls.Add(this.txtTagNumber);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel6);
-            this.materialHeader.Panel.Controls.Add(this.chkEnabled);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel3);
-            this.materialHeader.Panel.Controls.Add(this.cboStartStation);
-            this.materialHeader.Panel.Controls.Add(this.txtId);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel5);
-            this.materialHeader.Panel.Controls.Add(this.txtSurname);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel2);
-            this.materialHeader.Panel.Controls.Add(this.txtName);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel1);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel4);
-            this.materialHeader.Panel.Controls.Add(this.txtNo);
-            this.materialHeader.Panel.Controls.Add(this.kryptonWrapLabel23);
-            this.materialHeader.Panel.Controls.Add(this.lblMaterialLastModified);
-            this.materialHeader.Panel.Controls.Add(kryptonLabel1);
-            this.materialHeader.Size = new System.Drawing.Size(477, 314);
-            this.materialHeader.StateCommon.HeaderSecondary.Content.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
-            this.materialHeader.TabIndex = 10;
-            this.materialHeader.ValuesPrimary.Heading = "Add";
-            this.materialHeader.ValuesPrimary.Image = global::PriroZa.Properties.Resources.staff;
-            this.materialHeader.ValuesSecondary.Description = "Starting Station will only take effect in the next Session.";
-            this.materialHeader.ValuesSecondary.Heading = "";
+            this.staffHeader.Panel.Controls.Add(this.txtRfText);
+            this.staffHeader.Panel.Controls.Add(this.txtTagNumber);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel6);
+            this.staffHeader.Panel.Controls.Add(this.chkEnabled);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel3);
+            this.staffHeader.Panel.Controls.Add(this.cboStartStation);
+            this.staffHeader.Panel.Controls.Add(this.txtId);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel5);
+            this.staffHeader.Panel.Controls.Add(this.txtSurname);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel2);
+            this.staffHeader.Panel.Controls.Add(this.txtName);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel1);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel4);
+            this.staffHeader.Panel.Controls.Add(this.txtNo);
+            this.staffHeader.Panel.Controls.Add(this.kryptonWrapLabel23);
+            this.staffHeader.Panel.Controls.Add(this.lblStaffLastModified);
+            this.staffHeader.Panel.Controls.Add(kryptonLabel1);
+            this.staffHeader.Size = new System.Drawing.Size(477, 314);
+            this.staffHeader.StateCommon.HeaderSecondary.Content.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
+            this.staffHeader.TabIndex = 10;
+            this.staffHeader.ValuesPrimary.Heading = "Add";
+            this.staffHeader.ValuesPrimary.Image = global::PriroZa.Properties.Resources.staff;
+            this.staffHeader.ValuesSecondary.Description = "Starting Station will only take effect in the next Session.";
+            this.staffHeader.ValuesSecondary.Heading = "";
             // 
             // btnSave
             // 
@@ -512,13 +512,13 @@ namespace PriroZa
             this.kryptonWrapLabel23.Size = new System.Drawing.Size(109, 15);
             this.kryptonWrapLabel23.Text = "Reference Number:";
             // 
-            // lblMaterialLastModified
+            // lblStaffLastModified
             // 
-            this.lblMaterialLastModified.Location = new System.Drawing.Point(122, 201);
-            this.lblMaterialLastModified.Name = "lblMaterialLastModified";
-            this.lblMaterialLastModified.Size = new System.Drawing.Size(129, 20);
-            this.lblMaterialLastModified.TabIndex = 106;
-            this.lblMaterialLastModified.Values.Text = "07:59 25 August 1979";
+            this.lblStaffLastModified.Location = new System.Drawing.Point(122, 201);
+            this.lblStaffLastModified.Name = "lblStaffLastModified";
+            this.lblStaffLastModified.Size = new System.Drawing.Size(129, 20);
+            this.lblStaffLastModified.TabIndex = 106;
+            this.lblStaffLastModified.Values.Text = "07:59 25 August 1979";
             // 
             // ManageStaffEdit
             // 
@@ -526,7 +526,7 @@ namespace PriroZa
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(477, 314);
-            this.Controls.Add(this.materialHeader);
+            this.Controls.Add(this.staffHeader);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -535,12 +535,12 @@ namespace PriroZa
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ManageStaffEdit";
-            this.Load += new System.EventHandler(this.ManageMaterialsEdit_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader.Panel)).EndInit();
-            this.materialHeader.Panel.ResumeLayout(false);
-            this.materialHeader.Panel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader)).EndInit();
-            this.materialHeader.ResumeLayout(false);
+            this.Load += new System.EventHandler(this.ManageStaffEdit_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.staffHeader.Panel)).EndInit();
+            this.staffHeader.Panel.ResumeLayout(false);
+            this.staffHeader.Panel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.staffHeader)).EndInit();
+            this.staffHeader.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cboStartStation)).EndInit();
             this.ResumeLayout(false);
 
@@ -551,10 +551,10 @@ namespace PriroZa
         #region Private member variables
 
         private IContainer components = null;
-        private KryptonHeaderGroup materialHeader;
+        private KryptonHeaderGroup staffHeader;
         private ButtonSpecHeaderGroup btnSave;
         private ButtonSpecHeaderGroup btnCancel;
-        private KryptonLabel lblMaterialLastModified;
+        private KryptonLabel lblStaffLastModified;
 		private KryptonTextBox txtId;
 		private KryptonWrapLabel kryptonWrapLabel5;
 		private KryptonTextBox txtSurname;

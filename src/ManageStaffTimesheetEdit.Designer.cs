@@ -15,7 +15,7 @@ namespace PriroZa
 
         private void InitializeComponent()
         {
-            this.materialHeader = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
+            this.timesheetHeader = new ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup();
             this.btnSave = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
             this.btnCancel = new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup();
             this.datDate = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
@@ -23,17 +23,17 @@ namespace PriroZa
             this.datStart = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.datEnd = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.cboStation = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
-            this.lblMaterialLastModified = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.lblTimesheetLastModified = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             ComponentFactory.Krypton.Toolkit.KryptonLabel kryptonLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel3 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel5 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel1 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
             ComponentFactory.Krypton.Toolkit.KryptonWrapLabel kryptonWrapLabel23 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader.Panel)).BeginInit();
-            this.materialHeader.Panel.SuspendLayout();
-            this.materialHeader.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.timesheetHeader)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.timesheetHeader.Panel)).BeginInit();
+            this.timesheetHeader.Panel.SuspendLayout();
+            this.timesheetHeader.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cboStation)).BeginInit();
             this.SuspendLayout();
             // 
@@ -96,42 +96,42 @@ namespace PriroZa
             kryptonWrapLabel23.Size = new System.Drawing.Size(103, 20);
             kryptonWrapLabel23.Text = "Staff member:";
             // 
-            // materialHeader
+            // timesheetHeader
             // 
-            this.materialHeader.AllowButtonSpecToolTips = true;
-            this.materialHeader.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
+            this.timesheetHeader.AllowButtonSpecToolTips = true;
+            this.timesheetHeader.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup[] {
             this.btnSave,
             this.btnCancel});
-            this.materialHeader.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.materialHeader.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
-            this.materialHeader.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
-            this.materialHeader.HeaderPositionSecondary = ComponentFactory.Krypton.Toolkit.VisualOrientation.Top;
-            this.materialHeader.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.DockActive;
-            this.materialHeader.Location = new System.Drawing.Point(0, 0);
-            this.materialHeader.Margin = new System.Windows.Forms.Padding(4);
-            this.materialHeader.Name = "materialHeader";
+            this.timesheetHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.timesheetHeader.GroupBackStyle = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.ControlClient;
+            this.timesheetHeader.GroupBorderStyle = ComponentFactory.Krypton.Toolkit.PaletteBorderStyle.ControlClient;
+            this.timesheetHeader.HeaderPositionSecondary = ComponentFactory.Krypton.Toolkit.VisualOrientation.Top;
+            this.timesheetHeader.HeaderStyleSecondary = ComponentFactory.Krypton.Toolkit.HeaderStyle.DockActive;
+            this.timesheetHeader.Location = new System.Drawing.Point(0, 0);
+            this.timesheetHeader.Margin = new System.Windows.Forms.Padding(4);
+            this.timesheetHeader.Name = "timesheetHeader";
             // 
-            // materialHeader.Panel
+            // timesheetHeader.Panel
             // 
-            this.materialHeader.Panel.Controls.Add(this.datDate);
-            this.materialHeader.Panel.Controls.Add(this.lblStaff);
-            this.materialHeader.Panel.Controls.Add(this.datStart);
-            this.materialHeader.Panel.Controls.Add(this.datEnd);
-            this.materialHeader.Panel.Controls.Add(kryptonWrapLabel3);
-            this.materialHeader.Panel.Controls.Add(this.cboStation);
-            this.materialHeader.Panel.Controls.Add(kryptonWrapLabel5);
-            this.materialHeader.Panel.Controls.Add(kryptonWrapLabel1);
-            this.materialHeader.Panel.Controls.Add(kryptonWrapLabel4);
-            this.materialHeader.Panel.Controls.Add(kryptonWrapLabel23);
-            this.materialHeader.Panel.Controls.Add(this.lblMaterialLastModified);
-            this.materialHeader.Panel.Controls.Add(kryptonLabel1);
-            this.materialHeader.Size = new System.Drawing.Size(663, 336);
-            this.materialHeader.StateCommon.HeaderSecondary.Content.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
-            this.materialHeader.TabIndex = 10;
-            this.materialHeader.ValuesPrimary.Heading = "Add";
-            this.materialHeader.ValuesPrimary.Image = global::PriroZa.Properties.Resources.stafftimesheet;
-            this.materialHeader.ValuesSecondary.Description = "Uncheck Start Time if the Timesheet entry should start with the Session.\r\nUncheck End Time if the Timesheet entry should end with the Session.\r\n";
-            this.materialHeader.ValuesSecondary.Heading = "";
+            this.timesheetHeader.Panel.Controls.Add(this.datDate);
+            this.timesheetHeader.Panel.Controls.Add(this.lblStaff);
+            this.timesheetHeader.Panel.Controls.Add(this.datStart);
+            this.timesheetHeader.Panel.Controls.Add(this.datEnd);
+            this.timesheetHeader.Panel.Controls.Add(kryptonWrapLabel3);
+            this.timesheetHeader.Panel.Controls.Add(this.cboStation);
+            this.timesheetHeader.Panel.Controls.Add(kryptonWrapLabel5);
+            this.timesheetHeader.Panel.Controls.Add(kryptonWrapLabel1);
+            this.timesheetHeader.Panel.Controls.Add(kryptonWrapLabel4);
+            this.timesheetHeader.Panel.Controls.Add(kryptonWrapLabel23);
+            this.timesheetHeader.Panel.Controls.Add(this.lblTimesheetLastModified);
+            this.timesheetHeader.Panel.Controls.Add(kryptonLabel1);
+            this.timesheetHeader.Size = new System.Drawing.Size(663, 336);
+            this.timesheetHeader.StateCommon.HeaderSecondary.Content.LongText.TextH = ComponentFactory.Krypton.Toolkit.PaletteRelativeAlign.Near;
+            this.timesheetHeader.TabIndex = 10;
+            this.timesheetHeader.ValuesPrimary.Heading = "Add";
+            this.timesheetHeader.ValuesPrimary.Image = global::PriroZa.Properties.Resources.stafftimesheet;
+            this.timesheetHeader.ValuesSecondary.Description = "Uncheck Start Time if the Timesheet entry should start with the Session.\r\nUncheck End Time if the Timesheet entry should end with the Session.\r\n";
+            this.timesheetHeader.ValuesSecondary.Heading = "";
             // 
             // btnSave
             // 
@@ -225,14 +225,14 @@ namespace PriroZa
             this.cboStation.Size = new System.Drawing.Size(88, 25);
             this.cboStation.TabIndex = 1;
             // 
-            // lblMaterialLastModified
+            // lblTimesheetLastModified
             // 
-            this.lblMaterialLastModified.Location = new System.Drawing.Point(165, 186);
-            this.lblMaterialLastModified.Margin = new System.Windows.Forms.Padding(4);
-            this.lblMaterialLastModified.Name = "lblMaterialLastModified";
-            this.lblMaterialLastModified.Size = new System.Drawing.Size(159, 24);
-            this.lblMaterialLastModified.TabIndex = 106;
-            this.lblMaterialLastModified.Values.Text = "07:59 25 August 1979";
+            this.lblTimesheetLastModified.Location = new System.Drawing.Point(165, 186);
+            this.lblTimesheetLastModified.Margin = new System.Windows.Forms.Padding(4);
+            this.lblTimesheetLastModified.Name = "lblTimesheetLastModified";
+            this.lblTimesheetLastModified.Size = new System.Drawing.Size(159, 24);
+            this.lblTimesheetLastModified.TabIndex = 106;
+            this.lblTimesheetLastModified.Values.Text = "07:59 25 August 1979";
             // 
             // ManageStaffTimesheetEdit
             // 
@@ -240,7 +240,7 @@ namespace PriroZa
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(663, 336);
-            this.Controls.Add(this.materialHeader);
+            this.Controls.Add(this.timesheetHeader);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
@@ -251,19 +251,19 @@ namespace PriroZa
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ManageStaffEdit";
             this.Load += new System.EventHandler(this.ManageStaffTimesheetEdit_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader.Panel)).EndInit();
-            this.materialHeader.Panel.ResumeLayout(false);
-            this.materialHeader.Panel.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.materialHeader)).EndInit();
-            this.materialHeader.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.timesheetHeader.Panel)).EndInit();
+            this.timesheetHeader.Panel.ResumeLayout(false);
+            this.timesheetHeader.Panel.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.timesheetHeader)).EndInit();
+            this.timesheetHeader.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cboStation)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup materialHeader;
+        private ComponentFactory.Krypton.Toolkit.KryptonHeaderGroup timesheetHeader;
         private ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup btnSave;
         private ComponentFactory.Krypton.Toolkit.ButtonSpecHeaderGroup btnCancel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblMaterialLastModified;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel lblTimesheetLastModified;
         private ComponentFactory.Krypton.Toolkit.KryptonComboBox cboStation;
         private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker datEnd;
         private ComponentFactory.Krypton.Toolkit.KryptonWrapLabel lblStaff;

@@ -57,18 +57,18 @@ namespace PriroZa
             if (staff_timesheet_id == 0)
             {
                 // Add Mode
-                materialHeader.ValuesPrimary.Heading = "Add Timesheet";
+                timesheetHeader.ValuesPrimary.Heading = "Add Timesheet";
                 datStart.Checked = true;
                 datEnd.Checked = false;
                 // FindStringExact matches the display text and returns -1 when nothing matches,
                 // which leaves no station selected.
                 cboStation.SelectedIndex = cboStation.FindStringExact(startStation);
-                lblMaterialLastModified.Visible = false;
+                lblTimesheetLastModified.Visible = false;
             }
             else
             {
                 // Edit Mode
-                materialHeader.ValuesPrimary.Heading = "Edit Timesheet";
+                timesheetHeader.ValuesPrimary.Heading = "Edit Timesheet";
                 DataRow dr = DAL.StaffTimesheet.GetByID(staff_timesheet_id);
                 cboStation.SelectedIndex = cboStation.FindStringExact(dr["station_no"].ToString());
                 // An empty stored time leaves the picker unchecked, so the entry follows the
@@ -92,8 +92,8 @@ namespace PriroZa
                 {
                     datEnd.Value = DateTime.Parse(dr["endDateTime"].ToString());
                 }
-                lblMaterialLastModified.Text = dr["modified_datetime"].ToString();
-                lblMaterialLastModified.Visible = true;
+                lblTimesheetLastModified.Text = dr["modified_datetime"].ToString();
+                lblTimesheetLastModified.Visible = true;
             }
             cboStation.Focus();
         }
@@ -111,7 +111,7 @@ namespace PriroZa
                 return false;
             }
             DateTime date = datDate.Value;
-            if (datStart.Checked == true)
+            if (datStart.Checked)
             {
                 start = datStart.Value;
                 // Only hour and minute come from the time picker; the day comes from datDate and
@@ -124,7 +124,7 @@ namespace PriroZa
             {
                 start = null;
             }
-            if (datEnd.Checked == true)
+            if (datEnd.Checked)
             {
                 end = datEnd.Value;
                 end = new DateTime(date.Year, date.Month, date.Day, end.Value.Hour, end.Value.Minute, 0);
@@ -135,7 +135,7 @@ namespace PriroZa
             }
             // The order check runs only when both times are set, since a null side follows the
             // session.
-            if ((datStart.Checked == true) & (datEnd.Checked == true) && (start >= end))
+            if (datStart.Checked & datEnd.Checked && (start >= end))
             {
                 COM.UI.ShowMessageBox("Start Time must be before End Time.", "Invalid Start Time", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -152,7 +152,7 @@ namespace PriroZa
         private void btnSave_Click(object sender, EventArgs e)
         {
             _log.Debug(".btnSave_Click(sender:" + (sender != null ? sender.ToString() : null) + ",e:" + (e != null ? e.ToString() : null) + ")");
-            if (ValidateForm() == false)
+            if (!ValidateForm())
             {
                 return;
             }
